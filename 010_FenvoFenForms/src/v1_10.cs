@@ -1,0 +1,79 @@
+using System;
+
+
+
+
+using System.IO;
+
+using FenvoFen.Forms.TW1_7.v1_10E;
+
+using System.Xml.Schema;
+
+
+
+namespace FenvoFen.Forms
+
+{
+    internal sealed partial class v1_10 : BaseTW1_x_Form
+
+    {
+
+        internal v1_10(IETwDocumentFormType formType)
+
+        {
+
+            SetFormType(formType);
+
+
+
+            FormName = "v1_10";
+
+            FormDescription =  "enquete intern";
+
+        }
+
+
+
+
+
+
+        public override bool HasPrintableVersion
+
+        {
+
+            get
+
+            {
+
+                return true;
+
+            }
+
+        }
+
+
+
+        public override Object DeserializeDocumentToObject()
+
+        {
+
+            return this.BuildSerializer().Create(Document);
+
+        }
+
+
+
+        public override void SerializeObjectToDocument(object o)
+
+        {
+
+            this.Document = this.BuildSerializer().Create((TDokument)o);
+
+        }
+
+
+
+
+    }
+
+}

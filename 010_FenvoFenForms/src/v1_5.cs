@@ -1,0 +1,79 @@
+using System;
+
+
+
+
+using System.IO;
+
+using FenvoFen.Forms.TW1_5;
+
+using System.Xml.Schema;
+
+
+
+namespace FenvoFen.Forms
+
+{
+    internal sealed partial class v1_5 : BaseTW1_x_Form
+
+    {
+
+        internal v1_5(IETwDocumentFormType formType)
+
+        {
+
+            SetFormType(formType);
+
+
+
+            FormName = "v1_5";
+
+            FormDescription =  "enquete zur wartung";
+
+        }
+
+
+
+
+
+
+        public override bool HasPrintableVersion
+
+        {
+
+            get
+
+            {
+
+                return true;
+
+            }
+
+        }
+
+
+
+        public override Object DeserializeDocumentToObject()
+
+        {
+
+            return this.BuildSerializer().Create(Document);
+
+        }
+
+
+
+        public override void SerializeObjectToDocument(object o)
+
+        {
+
+            this.Document = this.BuildSerializer().Create((TDokument)o);
+
+        }
+
+
+
+
+    }
+
+}

@@ -1,0 +1,90 @@
+namespace Jpk.Forms.JPK_KR_PD_1 {
+    using System.Xml.Serialization;
+
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2022/01/05/eD/DefinicjeTypy/")]
+    public class TAdresZagraniczny {
+        
+        private TKodKraju kodKrajuField;
+        
+        private string kodPocztowyField;
+        
+        private string miejscowoscField;
+        
+        private string ulicaField;
+        
+        private string nrDomuField;
+        
+        private string nrLokaluField;
+        
+        /// <remarks/>
+        public TKodKraju KodKraju {
+            get {
+                return this.kodKrajuField;
+            }
+            set {
+                this.kodKrajuField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string KodPocztowy {
+            get {
+                return this.kodPocztowyField;
+            }
+            set {
+                this.kodPocztowyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Miejscowosc {
+            get {
+                return this.miejscowoscField;
+            }
+            set {
+                this.miejscowoscField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Ulica {
+            get {
+                return this.ulicaField;
+            }
+            set {
+                this.ulicaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string NrDomu {
+            get {
+                return this.nrDomuField;
+            }
+            set {
+                this.nrDomuField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string NrLokalu {
+            get {
+                return this.nrLokaluField;
+            }
+            set {
+                this.nrLokaluField = value;
+            }
+        }
+    }
+}

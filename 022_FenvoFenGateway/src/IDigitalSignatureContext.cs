@@ -1,0 +1,11 @@
+namespace FenvoFen.Gateway
+{
+	/// <summary>
+	/// Callers are expected to pair each AcquireContext with ReleaseContext.
+	/// </summary>
+	public interface IDigitalSignatureContext
+	{
+		void AcquireContext();
+		void ReleaseContext();
+	}
+}

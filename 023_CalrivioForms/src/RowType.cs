@@ -1,0 +1,12 @@
+namespace Calrivio.Forms
+{
+	/// <summary>
+	/// Kinds of row; the numeric values are fixed explicitly.
+	/// </summary>
+	public enum RowType
+	{
+		Main = 0,
+		Details = 1,
+		DetailsPodstawaPrawna = 2,
+	}
+}

@@ -1,0 +1,14 @@
+namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Bank" +
+        "Struktury")]
+    public enum TNaglowekSprawozdaniaFinansowegoBankWZlotychWariantSprawozdania {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("1")]
+        Item1,
+    }
+}

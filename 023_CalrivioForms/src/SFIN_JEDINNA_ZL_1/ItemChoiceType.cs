@@ -1,0 +1,16 @@
+namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Def" +
+        "inicjeTypySprawozdaniaFinansowe/")]
+    public enum ItemChoiceType {
+        
+        /// <remarks/>
+        CALRIVIO,
+        
+        /// <remarks/>
+        NIP,
+    }
+}

@@ -1,0 +1,220 @@
+#pragma warning disable 1591
+
+namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20 {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/StrukturyDanychSprFin/")]
+    public class TAdres1 {
+        
+        private object itemField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("AdresPol", typeof(TAdresPolski1))]
+        [System.Xml.Serialization.XmlElementAttribute("AdresZagr", typeof(TAdresZagraniczny))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/StrukturyDanychSprFin/")]
+    public class TAdresPolski1 {
+        
+        private TAdresPolski1KodKraju kodKrajuField;
+        
+        private string wojewodztwoField;
+        
+        private string powiatField;
+        
+        private string gminaField;
+        
+        private string ulicaField;
+        
+        private string nrDomuField;
+        
+        private string nrLokaluField;
+        
+        private string miejscowoscField;
+        
+        private string kodPocztowyField;
+        
+        public TAdresPolski1KodKraju KodKraju {
+            get {
+                return this.kodKrajuField;
+            }
+            set {
+                this.kodKrajuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Wojewodztwo {
+            get {
+                return this.wojewodztwoField;
+            }
+            set {
+                this.wojewodztwoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Powiat {
+            get {
+                return this.powiatField;
+            }
+            set {
+                this.powiatField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Gmina {
+            get {
+                return this.gminaField;
+            }
+            set {
+                this.gminaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Ulica {
+            get {
+                return this.ulicaField;
+            }
+            set {
+                this.ulicaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string NrDomu {
+            get {
+                return this.nrDomuField;
+            }
+            set {
+                this.nrDomuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string NrLokalu {
+            get {
+                return this.nrLokaluField;
+            }
+            set {
+                this.nrLokaluField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Miejscowosc {
+            get {
+                return this.miejscowoscField;
+            }
+            set {
+                this.miejscowoscField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string KodPocztowy {
+            get {
+                return this.kodPocztowyField;
+            }
+            set {
+                this.kodPocztowyField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/StrukturyDanychSprFin/")]
+    public class TAdresZagraniczny {
+        
+        private TAdresZagranicznyKodKraju kodKrajuField;
+        
+        private string kodPocztowyField;
+        
+        private string miejscowoscField;
+        
+        private string ulicaField;
+        
+        private string nrDomuField;
+        
+        private string nrLokaluField;
+        
+        public TAdresZagranicznyKodKraju KodKraju {
+            get {
+                return this.kodKrajuField;
+            }
+            set {
+                this.kodKrajuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string KodPocztowy {
+            get {
+                return this.kodPocztowyField;
+            }
+            set {
+                this.kodPocztowyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Miejscowosc {
+            get {
+                return this.miejscowoscField;
+            }
+            set {
+                this.miejscowoscField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Ulica {
+            get {
+                return this.ulicaField;
+            }
+            set {
+                this.ulicaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string NrDomu {
+            get {
+                return this.nrDomuField;
+            }
+            set {
+                this.nrDomuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string NrLokalu {
+            get {
+                return this.nrLokaluField;
+            }
+            set {
+                this.nrLokaluField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,122 @@
+using System.Xml.Serialization;
+
+namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/" +
+        "JednostkaInnaWZlotych")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/" +
+        "JednostkaInnaWZlotych", IsNullable=false)]
+    public class JednostkaInna {
+        
+        private TNaglowekSprawozdaniaFinansowegoJednostkaInnaWZlotych naglowekField;
+        
+        private JednostkaInnaWprowadzenieDoSprawozdaniaFinansowego wprowadzenieDoSprawozdaniaFinansowegoField;
+        
+        private BilansJednostkaInna bilansField;
+        
+        private RZiSJednostkaInna rZiSField;
+        
+        private ZestZmianWKapitaleJednostkaInna zestZmianWKapitaleField;
+        
+        private RachPrzeplywowJednostkaInna rachPrzeplywowField;
+        
+        private JednostkaInnaDodatkoweInformacjeIObjasnieniaJednostkaInna dodatkoweInformacjeIObjasnieniaJednostkaInnaField;
+        
+        public TNaglowekSprawozdaniaFinansowegoJednostkaInnaWZlotych Naglowek {
+            get {
+                return this.naglowekField;
+            }
+            set {
+                this.naglowekField = value;
+            }
+        }
+        
+        public JednostkaInnaWprowadzenieDoSprawozdaniaFinansowego WprowadzenieDoSprawozdaniaFinansowego {
+            get {
+                return this.wprowadzenieDoSprawozdaniaFinansowegoField;
+            }
+            set {
+                this.wprowadzenieDoSprawozdaniaFinansowegoField = value;
+            }
+        }
+        
+        public BilansJednostkaInna Bilans {
+            get {
+                return this.bilansField;
+            }
+            set {
+                this.bilansField = value;
+            }
+        }
+        
+        public RZiSJednostkaInna RZiS {
+            get {
+                return this.rZiSField;
+            }
+            set {
+                this.rZiSField = value;
+            }
+        }
+        
+        public ZestZmianWKapitaleJednostkaInna ZestZmianWKapitale {
+            get {
+                return this.zestZmianWKapitaleField;
+            }
+            set {
+                this.zestZmianWKapitaleField = value;
+            }
+        }
+        
+        public RachPrzeplywowJednostkaInna RachPrzeplywow {
+            get {
+                return this.rachPrzeplywowField;
+            }
+            set {
+                this.rachPrzeplywowField = value;
+            }
+        }
+        
+        public JednostkaInnaDodatkoweInformacjeIObjasnieniaJednostkaInna DodatkoweInformacjeIObjasnieniaJednostkaInna {
+            get {
+                return this.dodatkoweInformacjeIObjasnieniaJednostkaInnaField;
+            }
+            set {
+                this.dodatkoweInformacjeIObjasnieniaJednostkaInnaField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/" +
+        "JednostkaInnaWZlotych")]
+    public class JednostkaInnaDodatkoweInformacjeIObjasnieniaJednostkaInna {
+        
+        private TInformacjaDodatkowa[] dodatkoweInformacjeIObjasnieniaField;
+        
+        private TInformacjaDodatkowaDotyczacaPodatkuDochodowego informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("DodatkoweInformacjeIObjasnienia")]
+        public TInformacjaDodatkowa[] DodatkoweInformacjeIObjasnienia {
+            get {
+                return this.dodatkoweInformacjeIObjasnieniaField;
+            }
+            set {
+                this.dodatkoweInformacjeIObjasnieniaField = value;
+            }
+        }
+        
+        public TInformacjaDodatkowaDotyczacaPodatkuDochodowego InformacjaDodatkowaDotyczacaPodatkuDochodowego {
+            get {
+                return this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+            }
+            set {
+                this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField = value;
+            }
+        }
+    }
+}

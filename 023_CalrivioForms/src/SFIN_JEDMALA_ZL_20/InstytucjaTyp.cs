@@ -1,0 +1,90 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20 {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/instytucja/2009/11/16/")]
+    [System.Xml.Serialization.XmlRootAttribute("Instytucja", Namespace="http://crd.gov.pl/xml/schematy/instytucja/2009/11/16/", IsNullable=false)]
+    public class InstytucjaTyp {
+        
+        private IdInstytucjiTyp idInstytucjiField;
+        
+        private string nazwaInstytucjiField;
+        
+        private AdresTyp adresField;
+        
+        private KontaktTyp kontaktField;
+        
+        private JednostkaTyp jednostkaField;
+        
+        private PracownikTyp pracownikField;
+        
+        /// <remarks/>
+        public IdInstytucjiTyp IdInstytucji {
+            get {
+                return this.idInstytucjiField;
+            }
+            set {
+                this.idInstytucjiField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string NazwaInstytucji {
+            get {
+                return this.nazwaInstytucjiField;
+            }
+            set {
+                this.nazwaInstytucjiField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://crd.gov.pl/xml/schematy/adres/2009/11/09/")]
+        public AdresTyp Adres {
+            get {
+                return this.adresField;
+            }
+            set {
+                this.adresField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://crd.gov.pl/xml/schematy/adres/2009/11/09/")]
+        public KontaktTyp Kontakt {
+            get {
+                return this.kontaktField;
+            }
+            set {
+                this.kontaktField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaTyp Jednostka {
+            get {
+                return this.jednostkaField;
+            }
+            set {
+                this.jednostkaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public PracownikTyp Pracownik {
+            get {
+                return this.pracownikField;
+            }
+            set {
+                this.pracownikField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/wzor/2025/08/07/13818/")]
+    [System.Xml.Serialization.XmlRootAttribute("Dokument", Namespace="http://crd.gov.pl/wzor/2025/08/07/13818/", IsNullable=false)]
+    public class TDokument {
+        
+        private OpisDokumentuTyp opisDokumentuField;
+        
+        private DaneDokumentuTyp daneDokumentuField;
+        
+        private TTrescDokumentu trescDokumentuField;
+        
+        /// <remarks/>
+        public OpisDokumentuTyp OpisDokumentu {
+            get {
+                return this.opisDokumentuField;
+            }
+            set {
+                this.opisDokumentuField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public DaneDokumentuTyp DaneDokumentu {
+            get {
+                return this.daneDokumentuField;
+            }
+            set {
+                this.daneDokumentuField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TTrescDokumentu TrescDokumentu {
+            get {
+                return this.trescDokumentuField;
+            }
+            set {
+                this.trescDokumentuField = value;
+            }
+        }
+    }
+}

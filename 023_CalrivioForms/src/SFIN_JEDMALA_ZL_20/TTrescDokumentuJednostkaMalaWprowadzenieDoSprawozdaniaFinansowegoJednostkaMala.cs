@@ -1,0 +1,109 @@
+namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/wzor/2025/08/07/13818/")]
+    public class TTrescDokumentuJednostkaMalaWprowadzenieDoSprawozdaniaFinansowegoJednostkaMala {
+        private TTrescDokumentuJednostkaMalaWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_1 p_1Field;
+        
+        private TZakresDatOpcjonalnych p_2Field;
+        
+        private TZakresDatSF p_3Field;
+        
+        private string p_4Field;
+        
+        private TTrescDokumentuJednostkaMalaWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_5 p_5Field;
+        
+        private TTrescDokumentuJednostkaMalaWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_6 p_6Field;
+        
+        private decimal p_7Field;
+        
+        private sbyte p_8Field;
+        
+        private TPozycjaUzytkownika[] p_9Field;
+        
+        public TTrescDokumentuJednostkaMalaWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_1 P_1 {
+            get {
+                return this.p_1Field;
+            }
+            set {
+                this.p_1Field = value;
+            }
+        }
+        
+        public TZakresDatOpcjonalnych P_2 {
+            get {
+                return this.p_2Field;
+            }
+            set {
+                this.p_2Field = value;
+            }
+        }
+        
+        public TZakresDatSF P_3 {
+            get {
+                return this.p_3Field;
+            }
+            set {
+                this.p_3Field = value;
+            }
+        }
+        
+        public string P_4 {
+            get {
+                return this.p_4Field;
+            }
+            set {
+                this.p_4Field = value;
+            }
+        }
+        
+        public TTrescDokumentuJednostkaMalaWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_5 P_5 {
+            get {
+                return this.p_5Field;
+            }
+            set {
+                this.p_5Field = value;
+            }
+        }
+        
+        public TTrescDokumentuJednostkaMalaWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_6 P_6 {
+            get {
+                return this.p_6Field;
+            }
+            set {
+                this.p_6Field = value;
+            }
+        }
+        
+        public decimal P_7 {
+            get {
+                return this.p_7Field;
+            }
+            set {
+                this.p_7Field = value;
+            }
+        }
+        
+        public sbyte P_8 {
+            get {
+                return this.p_8Field;
+            }
+            set {
+                this.p_8Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("P_9")]
+        public TPozycjaUzytkownika[] P_9 {
+            get {
+                return this.p_9Field;
+            }
+            set {
+                this.p_9Field = value;
+            }
+        }
+    }
+}

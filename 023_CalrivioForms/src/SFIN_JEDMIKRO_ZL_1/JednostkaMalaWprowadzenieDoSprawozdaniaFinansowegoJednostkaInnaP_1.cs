@@ -1,0 +1,58 @@
+namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaMala" +
+        "WZlotych", AnonymousType=true)]
+    public class JednostkaMalaWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_1 {
+        
+        private TNazwaSiedziba p_1AField;
+        
+        private TAdresZOpcZagranicznym p_1BField;
+        
+        private PodklasyPKD_Type[] p_1CField;
+        
+        private TIdentyfikatorPodmiotu p_1DField;
+        
+        public TNazwaSiedziba P_1A {
+            get {
+                return this.p_1AField;
+            }
+            set {
+                this.p_1AField = value;
+            }
+        }
+        
+        public TAdresZOpcZagranicznym P_1B {
+            get {
+                return this.p_1BField;
+            }
+            set {
+                this.p_1BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("KodPKD", Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/0" +
+            "9/DefinicjeTypySprawozdaniaFinansowe/", IsNullable=false)]
+        public PodklasyPKD_Type[] P_1C {
+            get {
+                return this.p_1CField;
+            }
+            set {
+                this.p_1CField = value;
+            }
+        }
+        
+        public TIdentyfikatorPodmiotu P_1D {
+            get {
+                return this.p_1DField;
+            }
+            set {
+                this.p_1DField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Xml.Serialization;
+
+namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStruktury")]
+    public class TNaglowekSprawozdaniaFinansowegoJednostkaInnaWTysiacach : TNaglowekSprawozdaniaFinansowego
+    {
+
+        private TNaglowekSprawozdaniaFinansowegoJednostkaInnaWTysiacachKodSprawozdania kodSprawozdaniaField;
+
+        private TNaglowekSprawozdaniaFinansowegoJednostkaInnaWTysiacachWariantSprawozdania wariantSprawozdaniaField;
+
+        public TNaglowekSprawozdaniaFinansowegoJednostkaInnaWTysiacach()
+        {
+        }
+
+        public TNaglowekSprawozdaniaFinansowegoJednostkaInnaWTysiacachKodSprawozdania KodSprawozdania
+        {
+            get
+            {
+                return this.kodSprawozdaniaField;
+            }
+            set
+            {
+                this.kodSprawozdaniaField = value;
+            }
+        }
+
+        public TNaglowekSprawozdaniaFinansowegoJednostkaInnaWTysiacachWariantSprawozdania WariantSprawozdania
+        {
+            get
+            {
+                return this.wariantSprawozdaniaField;
+            }
+            set
+            {
+                this.wariantSprawozdaniaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,139 @@
+namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/J" +
+        "ednostkaMikroWZlotych")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/J" +
+        "ednostkaMikroWZlotych", IsNullable=false)]
+    public class JednostkaMikro {
+        
+        private TNaglowekSprawozdaniaFinansowegoJednostkaMikroWZlotych naglowekField;
+        
+        private object itemField;
+        
+        private object item1Field;
+        
+        private object item2Field;
+        
+        private ZestZmianWKapitaleJednostkaInna zestZmianWKapitaleJednostkaInnaField;
+        
+        private RachPrzeplywowJednostkaInna rachPrzeplywowJednostkaInnaField;
+        
+        private object item3Field;
+
+        public JednostkaMikro() {
+        }
+        
+        public TNaglowekSprawozdaniaFinansowegoJednostkaMikroWZlotych Naglowek {
+            get {
+                return this.naglowekField;
+            }
+            set {
+                this.naglowekField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("WprowadzenieDoSprawozdaniaFinansowegoJednostkaInna", typeof(JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInna))]
+        [System.Xml.Serialization.XmlElementAttribute("WprowadzenieDoSprawozdaniaFinansowegoJednostkaMala", typeof(JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMala))]
+        [System.Xml.Serialization.XmlElementAttribute("InformacjeOgolneJednostkaMikro", typeof(JednostkaMikroInformacjeOgolneJednostkaMikro))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("BilansJednostkaMala", typeof(BilansJednostkaMala))]
+        [System.Xml.Serialization.XmlElementAttribute("BilansJednostkaInna", typeof(BilansJednostkaInna))]
+        [System.Xml.Serialization.XmlElementAttribute("BilansJednostkaMikro", typeof(BilansJednostkaMikro))]
+        public object Item1 {
+            get {
+                return this.item1Field;
+            }
+            set {
+                this.item1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("RZiSJednostkaInna", typeof(RZiSJednostkaInna))]
+        [System.Xml.Serialization.XmlElementAttribute("RZiSJednostkaMala", typeof(RZiSJednostkaMala))]
+        [System.Xml.Serialization.XmlElementAttribute("RZiSJednostkaMikro", typeof(RZiSJednostkaMikro))]
+        public object Item2 {
+            get {
+                return this.item2Field;
+            }
+            set {
+                this.item2Field = value;
+            }
+        }
+        
+        public ZestZmianWKapitaleJednostkaInna ZestZmianWKapitaleJednostkaInna {
+            get {
+                return this.zestZmianWKapitaleJednostkaInnaField;
+            }
+            set {
+                this.zestZmianWKapitaleJednostkaInnaField = value;
+            }
+        }
+        
+        public RachPrzeplywowJednostkaInna RachPrzeplywowJednostkaInna {
+            get {
+                return this.rachPrzeplywowJednostkaInnaField;
+            }
+            set {
+                this.rachPrzeplywowJednostkaInnaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("DodatkoweInformacjeIObjasnieniaJednostkaMala", typeof(JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala))]
+        [System.Xml.Serialization.XmlElementAttribute("DodatkoweInformacjeIObjasnieniaJednostkaInna", typeof(JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaInna))]
+        [System.Xml.Serialization.XmlElementAttribute("InformacjeUzupelniajaceDoBilansuJednostkaMikro", typeof(JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro))]
+        public object Item3 {
+            get {
+                return this.item3Field;
+            }
+            set {
+                this.item3Field = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/J" +
+        "ednostkaMikroWZlotych")]
+    public class JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaInna {
+        
+        private TInformacjaDodatkowa[] dodatkoweInformacjeIObjasnieniaField;
+        
+        private TInformacjaDodatkowaDotyczacaPodatkuDochodowego informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+
+        public JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaInna() {
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("DodatkoweInformacjeIObjasnienia")]
+        public TInformacjaDodatkowa[] DodatkoweInformacjeIObjasnienia {
+            get {
+                return this.dodatkoweInformacjeIObjasnieniaField;
+            }
+            set {
+                this.dodatkoweInformacjeIObjasnieniaField = value;
+            }
+        }
+        
+        public TInformacjaDodatkowaDotyczacaPodatkuDochodowego InformacjaDodatkowaDotyczacaPodatkuDochodowego {
+            get {
+                return this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+            }
+            set {
+                this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField = value;
+            }
+        }
+    }
+}

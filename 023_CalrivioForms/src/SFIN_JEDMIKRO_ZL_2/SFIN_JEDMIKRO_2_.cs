@@ -1,0 +1,1152 @@
+#pragma warning disable 1591
+
+namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala {
+        
+        private TInformacjaDodatkowa[] dodatkoweInformacjeIObjasnieniaField;
+        
+        private TInformacjaDodatkowaDotyczacaPodatkuDochodowego informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("DodatkoweInformacjeIObjasnienia")]
+        public TInformacjaDodatkowa[] DodatkoweInformacjeIObjasnienia {
+            get {
+                return this.dodatkoweInformacjeIObjasnieniaField;
+            }
+            set {
+                this.dodatkoweInformacjeIObjasnieniaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TInformacjaDodatkowaDotyczacaPodatkuDochodowego InformacjaDodatkowaDotyczacaPodatkuDochodowego {
+            get {
+                return this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+            }
+            set {
+                this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroInformacjeOgolneJednostkaMikro {
+        
+        private JednostkaMikroInformacjeOgolneJednostkaMikroP_1 p_1Field;
+        
+        private TZakresDatOpcjonalnych p_2Field;
+        
+        private TZakresDatSF p_3Field;
+        
+        private string p_4Field;
+        
+        private JednostkaMikroInformacjeOgolneJednostkaMikroP_5 p_5Field;
+        
+        private JednostkaMikroInformacjeOgolneJednostkaMikroP_6 p_6Field;
+        
+        private TPozycjaUzytkownika[] p_7Field;
+        
+        /// <remarks/>
+        public JednostkaMikroInformacjeOgolneJednostkaMikroP_1 P_1 {
+            get {
+                return this.p_1Field;
+            }
+            set {
+                this.p_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TZakresDatOpcjonalnych P_2 {
+            get {
+                return this.p_2Field;
+            }
+            set {
+                this.p_2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TZakresDatSF P_3 {
+            get {
+                return this.p_3Field;
+            }
+            set {
+                this.p_3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_4 {
+            get {
+                return this.p_4Field;
+            }
+            set {
+                this.p_4Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaMikroInformacjeOgolneJednostkaMikroP_5 P_5 {
+            get {
+                return this.p_5Field;
+            }
+            set {
+                this.p_5Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaMikroInformacjeOgolneJednostkaMikroP_6 P_6 {
+            get {
+                return this.p_6Field;
+            }
+            set {
+                this.p_6Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_7")]
+        public TPozycjaUzytkownika[] P_7 {
+            get {
+                return this.p_7Field;
+            }
+            set {
+                this.p_7Field = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroInformacjeOgolneJednostkaMikroP_1 {
+        
+        private TNazwaSiedziba p_1AField;
+        
+        private TAdresZOpcZagranicznym p_1BField;
+        
+        private string p_1CField;
+        
+        private string p_1DField;
+        
+        /// <remarks/>
+        public TNazwaSiedziba P_1A {
+            get {
+                return this.p_1AField;
+            }
+            set {
+                this.p_1AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TAdresZOpcZagranicznym P_1B {
+            get {
+                return this.p_1BField;
+            }
+            set {
+                this.p_1BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_1C {
+            get {
+                return this.p_1CField;
+            }
+            set {
+                this.p_1CField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_1D {
+            get {
+                return this.p_1DField;
+            }
+            set {
+                this.p_1DField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroInformacjeOgolneJednostkaMikroP_5 {
+        
+        private bool p_5AField;
+        
+        private bool p_5BField;
+        
+        private string p_5CField;
+        
+        /// <remarks/>
+        public bool P_5A {
+            get {
+                return this.p_5AField;
+            }
+            set {
+                this.p_5AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool P_5B {
+            get {
+                return this.p_5BField;
+            }
+            set {
+                this.p_5BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_5C {
+            get {
+                return this.p_5CField;
+            }
+            set {
+                this.p_5CField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroInformacjeOgolneJednostkaMikroP_6 {
+        
+        private string[] p_6AField;
+        
+        private string[] p_6BField;
+        
+        private string[] p_6CField;
+        
+        private string[] p_6DField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6A")]
+        public string[] P_6A {
+            get {
+                return this.p_6AField;
+            }
+            set {
+                this.p_6AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6B")]
+        public string[] P_6B {
+            get {
+                return this.p_6BField;
+            }
+            set {
+                this.p_6BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6C")]
+        public string[] P_6C {
+            get {
+                return this.p_6CField;
+            }
+            set {
+                this.p_6CField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6D")]
+        public string[] P_6D {
+            get {
+                return this.p_6DField;
+            }
+            set {
+                this.p_6DField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro {
+        
+        private TInformacjaDodatkowa[] informacjeUzupelniajaceDoBilansuField;
+        
+        private TInformacjaDodatkowaDotyczacaPodatkuDochodowego informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("InformacjeUzupelniajaceDoBilansu")]
+        public TInformacjaDodatkowa[] InformacjeUzupelniajaceDoBilansu {
+            get {
+                return this.informacjeUzupelniajaceDoBilansuField;
+            }
+            set {
+                this.informacjeUzupelniajaceDoBilansuField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TInformacjaDodatkowaDotyczacaPodatkuDochodowego InformacjaDodatkowaDotyczacaPodatkuDochodowego {
+            get {
+                return this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+            }
+            set {
+                this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInna {
+        
+        private JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_1 p_1Field;
+        
+        private TZakresDatOpcjonalnych p_2Field;
+        
+        private TZakresDatSF p_3Field;
+        
+        private bool p_4Field;
+        
+        private JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_5 p_5Field;
+        
+        private JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_6 p_6Field;
+        
+        private JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_7 p_7Field;
+        
+        private TPozycjaUzytkownika[] p_8Field;
+        
+        private string p_9Field;
+        
+        /// <remarks/>
+        public JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_1 P_1 {
+            get {
+                return this.p_1Field;
+            }
+            set {
+                this.p_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TZakresDatOpcjonalnych P_2 {
+            get {
+                return this.p_2Field;
+            }
+            set {
+                this.p_2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TZakresDatSF P_3 {
+            get {
+                return this.p_3Field;
+            }
+            set {
+                this.p_3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool P_4 {
+            get {
+                return this.p_4Field;
+            }
+            set {
+                this.p_4Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_5 P_5 {
+            get {
+                return this.p_5Field;
+            }
+            set {
+                this.p_5Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_6 P_6 {
+            get {
+                return this.p_6Field;
+            }
+            set {
+                this.p_6Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_7 P_7 {
+            get {
+                return this.p_7Field;
+            }
+            set {
+                this.p_7Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_8")]
+        public TPozycjaUzytkownika[] P_8 {
+            get {
+                return this.p_8Field;
+            }
+            set {
+                this.p_8Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_9 {
+            get {
+                return this.p_9Field;
+            }
+            set {
+                this.p_9Field = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_1 {
+        
+        private TNazwaSiedziba p_1AField;
+        
+        private TAdresZOpcZagranicznym p_1BField;
+        
+        private PodklasyPKD_Type[] p_1CField;
+        
+        private string p_1DField;
+        
+        private string p_1EField;
+        
+        /// <remarks/>
+        public TNazwaSiedziba P_1A {
+            get {
+                return this.p_1AField;
+            }
+            set {
+                this.p_1AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TAdresZOpcZagranicznym P_1B {
+            get {
+                return this.p_1BField;
+            }
+            set {
+                this.p_1BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("KodPKD", Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+            "07/09/DefinicjeTypySprawozdaniaFinansowe/", IsNullable=false)]
+        public PodklasyPKD_Type[] P_1C {
+            get {
+                return this.p_1CField;
+            }
+            set {
+                this.p_1CField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_1D {
+            get {
+                return this.p_1DField;
+            }
+            set {
+                this.p_1DField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_1E {
+            get {
+                return this.p_1EField;
+            }
+            set {
+                this.p_1EField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_5 {
+        
+        private bool p_5AField;
+        
+        private bool p_5BField;
+        
+        private string p_5CField;
+        
+        /// <remarks/>
+        public bool P_5A {
+            get {
+                return this.p_5AField;
+            }
+            set {
+                this.p_5AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool P_5B {
+            get {
+                return this.p_5BField;
+            }
+            set {
+                this.p_5BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_5C {
+            get {
+                return this.p_5CField;
+            }
+            set {
+                this.p_5CField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_6 {
+        
+        private bool p_6AField;
+        
+        private string p_6BField;
+        
+        /// <remarks/>
+        public bool P_6A {
+            get {
+                return this.p_6AField;
+            }
+            set {
+                this.p_6AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_6B {
+            get {
+                return this.p_6BField;
+            }
+            set {
+                this.p_6BField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaInnaP_7 {
+        
+        private string[] p_7AField;
+        
+        private string[] p_7BField;
+        
+        private string[] p_7CField;
+        
+        private string[] p_7DField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_7A")]
+        public string[] P_7A {
+            get {
+                return this.p_7AField;
+            }
+            set {
+                this.p_7AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_7B")]
+        public string[] P_7B {
+            get {
+                return this.p_7BField;
+            }
+            set {
+                this.p_7BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_7C")]
+        public string[] P_7C {
+            get {
+                return this.p_7CField;
+            }
+            set {
+                this.p_7CField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_7D")]
+        public string[] P_7D {
+            get {
+                return this.p_7DField;
+            }
+            set {
+                this.p_7DField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMala {
+        
+        private JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_1 p_1Field;
+        
+        private TZakresDatOpcjonalnych p_2Field;
+        
+        private TZakresDatSF p_3Field;
+        
+        private string p_4Field;
+        
+        private JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_5 p_5Field;
+        
+        private JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_6 p_6Field;
+        
+        private TPozycjaUzytkownika[] p_7Field;
+        
+        /// <remarks/>
+        public JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_1 P_1 {
+            get {
+                return this.p_1Field;
+            }
+            set {
+                this.p_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TZakresDatOpcjonalnych P_2 {
+            get {
+                return this.p_2Field;
+            }
+            set {
+                this.p_2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TZakresDatSF P_3 {
+            get {
+                return this.p_3Field;
+            }
+            set {
+                this.p_3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_4 {
+            get {
+                return this.p_4Field;
+            }
+            set {
+                this.p_4Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_5 P_5 {
+            get {
+                return this.p_5Field;
+            }
+            set {
+                this.p_5Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_6 P_6 {
+            get {
+                return this.p_6Field;
+            }
+            set {
+                this.p_6Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_7")]
+        public TPozycjaUzytkownika[] P_7 {
+            get {
+                return this.p_7Field;
+            }
+            set {
+                this.p_7Field = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_1 {
+        
+        private TNazwaSiedziba p_1AField;
+        
+        private TAdresZOpcZagranicznym p_1BField;
+        
+        private string p_1CField;
+        
+        private string p_1DField;
+        
+        /// <remarks/>
+        public TNazwaSiedziba P_1A {
+            get {
+                return this.p_1AField;
+            }
+            set {
+                this.p_1AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TAdresZOpcZagranicznym P_1B {
+            get {
+                return this.p_1BField;
+            }
+            set {
+                this.p_1BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_1C {
+            get {
+                return this.p_1CField;
+            }
+            set {
+                this.p_1CField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_1D {
+            get {
+                return this.p_1DField;
+            }
+            set {
+                this.p_1DField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_5 {
+        
+        private bool p_5AField;
+        
+        private bool p_5BField;
+        
+        private string p_5CField;
+        
+        /// <remarks/>
+        public bool P_5A {
+            get {
+                return this.p_5AField;
+            }
+            set {
+                this.p_5AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool P_5B {
+            get {
+                return this.p_5BField;
+            }
+            set {
+                this.p_5BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string P_5C {
+            get {
+                return this.p_5CField;
+            }
+            set {
+                this.p_5CField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaMikroWZlotych")]
+    public partial class JednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_6 {
+        
+        private string[] p_6AField;
+        
+        private string[] p_6BField;
+        
+        private string[] p_6CField;
+        
+        private string[] p_6DField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6A")]
+        public string[] P_6A {
+            get {
+                return this.p_6AField;
+            }
+            set {
+                this.p_6AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6B")]
+        public string[] P_6B {
+            get {
+                return this.p_6BField;
+            }
+            set {
+                this.p_6BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6C")]
+        public string[] P_6C {
+            get {
+                return this.p_6CField;
+            }
+            set {
+                this.p_6CField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6D")]
+        public string[] P_6D {
+            get {
+                return this.p_6DField;
+            }
+            set {
+                this.p_6DField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaInnaStruktury")]
+    public partial class RachPrzeplywowJednostkaInna {
+        
+        private object itemField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PrzeplywyBezp", typeof(RachPrzeplywowJednostkaInnaPrzeplywyBezp))]
+        [System.Xml.Serialization.XmlElementAttribute("PrzeplywyPosr", typeof(RachPrzeplywowJednostkaInnaPrzeplywyPosr))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/" +
+        "07/09/JednostkaInnaStruktury")]
+    public partial class RachPrzeplywowJednostkaInnaPrzeplywyBezp {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private RachPrzeplywowJednostkaInnaPrzeplywyBezpA aField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        private RachPrzeplywowJednostkaInnaPrzeplywyBezpB bField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+        
+        private RachPrzeplywowJednostkaInnaPrzeplywyBezpC cField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+        
+        private TPozycjaSprawozdania dField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_5Field;
+        
+        private RachPrzeplywowJednostkaInnaPrzeplywyBezpE eField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_6Field;
+        
+        private TPozycjaSprawozdania fField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_7Field;
+        
+        private RachPrzeplywowJednostkaInnaPrzeplywyBezpG gField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_8Field;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RachPrzeplywowJednostkaInnaPrzeplywyBezpA A {
+            get {
+                return this.aField;
+            }
+            set {
+                this.aField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RachPrzeplywowJednostkaInnaPrzeplywyBezpB B {
+            get {
+                return this.bField;
+            }
+            set {
+                this.bField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RachPrzeplywowJednostkaInnaPrzeplywyBezpC C {
+            get {
+                return this.cField;
+            }
+            set {
+                this.cField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_4")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+            get {
+                return this.pozycjaUszczegolawiajaca_4Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_4Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania D {
+            get {
+                return this.dField;
+            }
+            set {
+                this.dField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_5")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_5 {
+            get {
+                return this.pozycjaUszczegolawiajaca_5Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_5Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RachPrzeplywowJednostkaInnaPrzeplywyBezpE E {
+            get {
+                return this.eField;
+            }
+            set {
+                this.eField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_6")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_6 {
+            get {
+                return this.pozycjaUszczegolawiajaca_6Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_6Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania F {
+            get {
+                return this.fField;
+            }
+            set {
+                this.fField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_7")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_7 {
+            get {
+                return this.pozycjaUszczegolawiajaca_7Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_7Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RachPrzeplywowJednostkaInnaPrzeplywyBezpG G {
+            get {
+                return this.gField;
+            }
+            set {
+                this.gField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_8")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_8 {
+            get {
+                return this.pozycjaUszczegolawiajaca_8Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_8Field = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

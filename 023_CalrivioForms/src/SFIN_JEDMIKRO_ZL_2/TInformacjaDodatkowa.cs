@@ -1,0 +1,41 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Definicj" +
+        "eTypySprawozdaniaFinansowe/")]
+    public partial class TInformacjaDodatkowa
+    {
+        private string opisField;
+
+        private TZalacznik plikField;
+
+        public string Opis
+        {
+            get
+            {
+                return this.opisField;
+            }
+            set
+            {
+                this.opisField = value;
+            }
+        }
+
+        public TZalacznik Plik
+        {
+            get
+            {
+                return this.plikField;
+            }
+            set
+            {
+                this.plikField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,396 @@
+namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/Jednos" +
+        "tkaMalaStruktury/")]
+    public partial class RZiSJednostkaMala {
+        
+        private object itemField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("RZiSKalk", typeof(RZiSJednostkaMalaRZiSKalk))]
+        [System.Xml.Serialization.XmlElementAttribute("RZiSPor", typeof(RZiSJednostkaMalaRZiSPor))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/Jednos" +
+        "tkaMalaStruktury/")]
+    public partial class RZiSJednostkaMalaRZiSKalk {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private TPozycjaSprawozdania aField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        private TPozycjaSprawozdania bField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+        
+        private TPozycjaSprawozdania cField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+        
+        private TPozycjaSprawozdania dField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_5Field;
+        
+        private TPozycjaSprawozdania eField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_6Field;
+        
+        private RZiSJednostkaMalaRZiSKalkF fField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_7Field;
+        
+        private RZiSJednostkaMalaRZiSKalkG gField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_8Field;
+        
+        private RZiSJednostkaMalaRZiSKalkH hField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_9Field;
+        
+        private RZiSJednostkaMalaRZiSKalkI iField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_10Field;
+        
+        private TPozycjaSprawozdania jField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_11Field;
+        
+        private TPozycjaSprawozdania kField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_12Field;
+        
+        private TPozycjaSprawozdania lField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_13Field;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania A {
+            get {
+                return this.aField;
+            }
+            set {
+                this.aField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania B {
+            get {
+                return this.bField;
+            }
+            set {
+                this.bField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania C {
+            get {
+                return this.cField;
+            }
+            set {
+                this.cField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_4")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+            get {
+                return this.pozycjaUszczegolawiajaca_4Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_4Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania D {
+            get {
+                return this.dField;
+            }
+            set {
+                this.dField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_5")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_5 {
+            get {
+                return this.pozycjaUszczegolawiajaca_5Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_5Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania E {
+            get {
+                return this.eField;
+            }
+            set {
+                this.eField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_6")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_6 {
+            get {
+                return this.pozycjaUszczegolawiajaca_6Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_6Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RZiSJednostkaMalaRZiSKalkF F {
+            get {
+                return this.fField;
+            }
+            set {
+                this.fField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_7")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_7 {
+            get {
+                return this.pozycjaUszczegolawiajaca_7Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_7Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RZiSJednostkaMalaRZiSKalkG G {
+            get {
+                return this.gField;
+            }
+            set {
+                this.gField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_8")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_8 {
+            get {
+                return this.pozycjaUszczegolawiajaca_8Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_8Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RZiSJednostkaMalaRZiSKalkH H {
+            get {
+                return this.hField;
+            }
+            set {
+                this.hField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_9")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_9 {
+            get {
+                return this.pozycjaUszczegolawiajaca_9Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_9Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RZiSJednostkaMalaRZiSKalkI I {
+            get {
+                return this.iField;
+            }
+            set {
+                this.iField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_10")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_10 {
+            get {
+                return this.pozycjaUszczegolawiajaca_10Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_10Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania J {
+            get {
+                return this.jField;
+            }
+            set {
+                this.jField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_11")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_11 {
+            get {
+                return this.pozycjaUszczegolawiajaca_11Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_11Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania K {
+            get {
+                return this.kField;
+            }
+            set {
+                this.kField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_12")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_12 {
+            get {
+                return this.pozycjaUszczegolawiajaca_12Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_12Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania L {
+            get {
+                return this.lField;
+            }
+            set {
+                this.lField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_13")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_13 {
+            get {
+                return this.pozycjaUszczegolawiajaca_13Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_13Field = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/Jednos" +
+        "tkaMalaStruktury/")]
+    public partial class RZiSJednostkaMalaRZiSKalkF : TKwotyPozycji {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private TPozycjaSprawozdania f_1Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TPozycjaSprawozdania F_1 {
+            get {
+                return this.f_1Field;
+            }
+            set {
+                this.f_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+    }
+}

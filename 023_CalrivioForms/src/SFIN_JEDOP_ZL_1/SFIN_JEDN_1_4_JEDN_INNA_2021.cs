@@ -1,0 +1,491 @@
+using System.Xml.Serialization;
+
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_1 {
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStruktury")]
+public class RachPrzeplywowJednostkaInna {
+    
+    private object itemField;
+    
+    [System.Xml.Serialization.XmlElementAttribute("PrzeplywyBezp", typeof(RachPrzeplywowJednostkaInnaPrzeplywyBezp))]
+    [System.Xml.Serialization.XmlElementAttribute("PrzeplywyPosr", typeof(RachPrzeplywowJednostkaInnaPrzeplywyPosr))]
+    public object Item {
+        get {
+            return this.itemField;
+        }
+        set {
+            this.itemField = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStruktury")]
+public class RachPrzeplywowJednostkaInnaPrzeplywyBezp {
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+    
+    private RachPrzeplywowJednostkaInnaPrzeplywyBezpA aField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+    
+    private RachPrzeplywowJednostkaInnaPrzeplywyBezpB bField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+    
+    private RachPrzeplywowJednostkaInnaPrzeplywyBezpC cField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+    
+    private TPozycjaSprawozdania dField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_5Field;
+    
+    private RachPrzeplywowJednostkaInnaPrzeplywyBezpE eField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_6Field;
+    
+    private TPozycjaSprawozdania fField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_7Field;
+    
+    private RachPrzeplywowJednostkaInnaPrzeplywyBezpG gField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_8Field;
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+        get {
+            return this.pozycjaUszczegolawiajaca_1Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_1Field = value;
+        }
+    }
+    
+    public RachPrzeplywowJednostkaInnaPrzeplywyBezpA A {
+        get {
+            return this.aField;
+        }
+        set {
+            this.aField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+        get {
+            return this.pozycjaUszczegolawiajaca_2Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_2Field = value;
+        }
+    }
+    
+    public RachPrzeplywowJednostkaInnaPrzeplywyBezpB B {
+        get {
+            return this.bField;
+        }
+        set {
+            this.bField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_3")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+        get {
+            return this.pozycjaUszczegolawiajaca_3Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_3Field = value;
+        }
+    }
+    
+    public RachPrzeplywowJednostkaInnaPrzeplywyBezpC C {
+        get {
+            return this.cField;
+        }
+        set {
+            this.cField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_4")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+        get {
+            return this.pozycjaUszczegolawiajaca_4Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_4Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania D {
+        get {
+            return this.dField;
+        }
+        set {
+            this.dField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_5")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_5 {
+        get {
+            return this.pozycjaUszczegolawiajaca_5Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_5Field = value;
+        }
+    }
+    
+    public RachPrzeplywowJednostkaInnaPrzeplywyBezpE E {
+        get {
+            return this.eField;
+        }
+        set {
+            this.eField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_6")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_6 {
+        get {
+            return this.pozycjaUszczegolawiajaca_6Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_6Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania F {
+        get {
+            return this.fField;
+        }
+        set {
+            this.fField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_7")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_7 {
+        get {
+            return this.pozycjaUszczegolawiajaca_7Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_7Field = value;
+        }
+    }
+    
+    public RachPrzeplywowJednostkaInnaPrzeplywyBezpG G {
+        get {
+            return this.gField;
+        }
+        set {
+            this.gField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_8")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_8 {
+        get {
+            return this.pozycjaUszczegolawiajaca_8Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_8Field = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStruktury")]
+public class RachPrzeplywowJednostkaInnaPrzeplywyBezpA : TKwotyPozycji {
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+    
+    private RachPrzeplywowJednostkaInnaPrzeplywyBezpAA_I a_IField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+    
+    private RachPrzeplywowJednostkaInnaPrzeplywyBezpAA_II a_IIField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+    
+    private TPozycjaSprawozdania a_IIIField;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+        get {
+            return this.pozycjaUszczegolawiajaca_1Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_1Field = value;
+        }
+    }
+    
+    public RachPrzeplywowJednostkaInnaPrzeplywyBezpAA_I A_I {
+        get {
+            return this.a_IField;
+        }
+        set {
+            this.a_IField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+        get {
+            return this.pozycjaUszczegolawiajaca_2Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_2Field = value;
+        }
+    }
+    
+    public RachPrzeplywowJednostkaInnaPrzeplywyBezpAA_II A_II {
+        get {
+            return this.a_IIField;
+        }
+        set {
+            this.a_IIField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_3")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+        get {
+            return this.pozycjaUszczegolawiajaca_3Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_3Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania A_III {
+        get {
+            return this.a_IIIField;
+        }
+        set {
+            this.a_IIIField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_4")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+        get {
+            return this.pozycjaUszczegolawiajaca_4Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_4Field = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStruktury")]
+public class RachPrzeplywowJednostkaInnaPrzeplywyBezpAA_I : TKwotyPozycji {
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+    
+    private TPozycjaSprawozdania a_I_1Field;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+    
+    private TPozycjaSprawozdania a_I_2Field;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+        get {
+            return this.pozycjaUszczegolawiajaca_1Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_1Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania A_I_1 {
+        get {
+            return this.a_I_1Field;
+        }
+        set {
+            this.a_I_1Field = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+        get {
+            return this.pozycjaUszczegolawiajaca_2Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_2Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania A_I_2 {
+        get {
+            return this.a_I_2Field;
+        }
+        set {
+            this.a_I_2Field = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_3")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+        get {
+            return this.pozycjaUszczegolawiajaca_3Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_3Field = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStruktury")]
+public class RachPrzeplywowJednostkaInnaPrzeplywyBezpAA_II : TKwotyPozycji {
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+    
+    private TPozycjaSprawozdania a_II_1Field;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+    
+    private TPozycjaSprawozdania a_II_2Field;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+    
+    private TPozycjaSprawozdania a_II_3Field;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+    
+    private TPozycjaSprawozdania a_II_4Field;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_5Field;
+    
+    private TPozycjaSprawozdania a_II_5Field;
+    
+    private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_6Field;
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+        get {
+            return this.pozycjaUszczegolawiajaca_1Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_1Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania A_II_1 {
+        get {
+            return this.a_II_1Field;
+        }
+        set {
+            this.a_II_1Field = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+        get {
+            return this.pozycjaUszczegolawiajaca_2Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_2Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania A_II_2 {
+        get {
+            return this.a_II_2Field;
+        }
+        set {
+            this.a_II_2Field = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_3")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+        get {
+            return this.pozycjaUszczegolawiajaca_3Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_3Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania A_II_3 {
+        get {
+            return this.a_II_3Field;
+        }
+        set {
+            this.a_II_3Field = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_4")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+        get {
+            return this.pozycjaUszczegolawiajaca_4Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_4Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania A_II_4 {
+        get {
+            return this.a_II_4Field;
+        }
+        set {
+            this.a_II_4Field = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_5")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_5 {
+        get {
+            return this.pozycjaUszczegolawiajaca_5Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_5Field = value;
+        }
+    }
+    
+    public TPozycjaSprawozdania A_II_5 {
+        get {
+            return this.a_II_5Field;
+        }
+        set {
+            this.a_II_5Field = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_6")]
+    public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_6 {
+        get {
+            return this.pozycjaUszczegolawiajaca_6Field;
+        }
+        set {
+            this.pozycjaUszczegolawiajaca_6Field = value;
+        }
+    }
+}
+}

@@ -1,0 +1,47 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_1 {
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Defin" +
+        "icjeTypySprawozdaniaFinansowe/")]
+    public class TPozycjaUzytkownikaInformacjiDodatkowej {
+        
+        private string nazwaPozycjiField;
+        
+        private TKwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotyField;
+        
+        private TPozycjaUzytkownikaInformacjiDodatkowej[] podpozycjaField;
+
+        public string NazwaPozycji {
+            get {
+                return this.nazwaPozycjiField;
+            }
+            set {
+                this.nazwaPozycjiField = value;
+            }
+        }
+
+        public TKwotaOkresInformacjiDodatkowejZPodstawaPrawna Kwoty {
+            get {
+                return this.kwotyField;
+            }
+            set {
+                this.kwotyField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("Podpozycja")]
+        public TPozycjaUzytkownikaInformacjiDodatkowej[] Podpozycja {
+            get {
+                return this.podpozycjaField;
+            }
+            set {
+                this.podpozycjaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,798 @@
+#region Using Directives
+
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+#endregion
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_2.FormServiceTypes
+{
+  #region Class: InformacjaDodatkowaKwotaRow
+
+  /// <summary>
+  /// Notes line that has only one current amount (RB) and one optional prior amount (RP). The B and
+  /// C columns always read null and ignore writes, and the CanHaveValue flags tell views which
+  /// columns to enable.
+  /// </summary>
+  public class InformacjaDodatkowaKwotaRow : IInformacjaDodatkowaRow
+  {
+    #region Fields
+
+    private TKwotaOkres _dataSource;
+
+    private bool _kwotaRBBCanHaveValue;
+    private bool _kwotaRBCCanHaveValue;
+    private bool _kwotaRPACanHaveValue;
+    private bool _kwotaRPBCanHaveValue;
+    private bool _kwotaRPCCanHaveValue;
+    private bool _canHaveDetails;
+
+    // Wspólne
+    private string _name;
+    private string _description;
+    private int _level;
+    private RowType _rowType;
+    private IInformacjaDodatkowaRow _parentRow;
+
+    #endregion
+    #region Constructors
+
+    public InformacjaDodatkowaKwotaRow (TKwotaOkres data)
+      : this (data, string.Empty, string.Empty)
+    {
+    }
+    public InformacjaDodatkowaKwotaRow (TKwotaOkres data, string name)
+      : this (data, name, null)
+    {
+    }
+    public InformacjaDodatkowaKwotaRow (TKwotaOkres data, string name, string description)
+    {
+      _dataSource = data;
+      Name = name;
+      Description = description;
+      _setRowType (RowType.Main);
+
+
+      // Only RPA is enabled among the optional columns. These flags are fixed at construction,
+      // because their setters are private.
+      _setKwotaRBBCanHaveValue (false);
+      _setKwotaRBCCanHaveValue (false);
+      _setKwotaRPBCanHaveValue (false);
+      _setKwotaRPACanHaveValue (true);
+      _setKwotaRPCCanHaveValue (false);
+      _setCanHaveDetails (false);
+    }
+
+    #endregion
+    #region Properties
+
+    /// <summary>
+    /// The current amount is not optional here: it maps directly to RB, with no Specified flag.
+    /// </summary>
+    public decimal KwotaRBA
+    {
+      get
+      {
+        return _dataSource.RB;
+      }
+      set
+      {
+        _dataSource.RB = value;
+      }
+    }
+    /// <summary>
+    /// There is no backing data for this column, so a value set here is dropped.
+    /// </summary>
+    public decimal? KwotaRBB
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public decimal? KwotaRBC
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    /// <summary>
+    /// Null means the RP value is left out. RPSpecified is cleared, and the stored RP is left in
+    /// place.
+    /// </summary>
+    public decimal? KwotaRPA
+    {
+      get
+      {
+        return _dataSource.RPSpecified ? _dataSource.RP : new Nullable<decimal>();
+      }
+      set
+      {
+        if (value.HasValue == false)
+        {
+          _dataSource.RPSpecified = false;
+        }
+        else
+        {
+          _dataSource.RPSpecified = true;
+          _dataSource.RP = value.Value;
+        }
+      }
+    }
+    public decimal? KwotaRPB
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public decimal? KwotaRPC
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+
+    public bool KwotaRBBCanHaveValue
+    {
+      get
+      {
+        return _kwotaRBBCanHaveValue;
+      }
+    }
+    private void _setKwotaRBBCanHaveValue (bool value)
+    {
+      _kwotaRBBCanHaveValue = value;
+    }
+    public bool KwotaRBCCanHaveValue
+    {
+      get
+      {
+        return _kwotaRBCCanHaveValue;
+      }
+    }
+    private void _setKwotaRBCCanHaveValue (bool value)
+    {
+      _kwotaRBCCanHaveValue = value;
+    }
+    public bool KwotaRPACanHaveValue
+    {
+      get
+      {
+        return _kwotaRPACanHaveValue;
+      }
+    }
+    private void _setKwotaRPACanHaveValue (bool value)
+    {
+      _kwotaRPACanHaveValue = value;
+    }
+    public bool KwotaRPBCanHaveValue
+    {
+      get
+      {
+        return _kwotaRPBCanHaveValue;
+      }
+    }
+    private void _setKwotaRPBCanHaveValue (bool value)
+    {
+      _kwotaRPBCanHaveValue = value;
+    }
+    public bool KwotaRPCCanHaveValue
+    {
+      get
+      {
+        return _kwotaRPCCanHaveValue;
+      }
+    }
+    private void _setKwotaRPCCanHaveValue (bool value)
+    {
+      _kwotaRPCCanHaveValue = value;
+    }
+
+    public bool CanHaveDetails
+    {
+      get
+      {
+        return _canHaveDetails;
+      }
+    }
+    private void _setCanHaveDetails (bool value)
+    {
+      _canHaveDetails = value;
+    }
+
+    public string Name
+    {
+      get
+      {
+        return _name;
+      }
+      set
+      {
+        _name = value;
+      }
+    }
+
+    public string Description
+    {
+      get
+      {
+        return _description;
+      }
+      set
+      {
+        _description = value;
+      }
+    }
+
+    /// <summary>
+    /// Legal-basis fields are not stored for this row type: they always read null, and writes are
+    /// discarded.
+    /// </summary>
+    public string PodstawaPrawna
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public string Art
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public string Ust
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public string Pkt
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public string Lit
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+
+    public int Level
+    {
+      get
+      {
+        return _level;
+      }
+      set
+      {
+        _level = value;
+      }
+    }
+
+    public RowType RowType
+    {
+      get
+      {
+        return _rowType;
+      }
+    }
+    private void _setRowType (RowType rowType)
+    {
+      _rowType = rowType;
+    }
+
+    public List<IInformacjaDodatkowaRow> ChildRows
+    {
+      get
+      {
+        return _childRows;
+      }
+    }
+    public IInformacjaDodatkowaRow ParentRow
+    {
+      get
+      {
+        return _parentRow;
+      }
+      set
+      {
+        _parentRow = value;
+      }
+    }
+    public object DataSource
+    {
+      get
+      {
+        return _dataSource;
+      }
+    }
+
+    /// <summary>
+    /// This row type takes no detail lines. The add methods always return null, and RemoveDetails
+    /// does nothing, which matches CanHaveDetails being false.
+    /// </summary>
+    public IInformacjaDodatkowaRow AddDetailsUser ()
+    {
+      return null;
+    }
+
+    public IInformacjaDodatkowaRow AddDetailsUser (object data)
+    {
+      return null;
+    }
+
+    public IInformacjaDodatkowaRow AddDetailsOther ()
+    {
+      return null;
+    }
+
+    public IInformacjaDodatkowaRow AddDetailsOther (object data)
+    {
+      return null;
+    }
+
+    public void RemoveDetails (IInformacjaDodatkowaRow wierszUszczegolowienia)
+    {
+      
+    }
+
+    #endregion
+    #region Children
+
+    private List<IInformacjaDodatkowaRow> _childRows = new List<IInformacjaDodatkowaRow> ();
+
+    #endregion
+  }
+
+  #endregion
+  #region Class: InformacjaDodatkowaPozostalaRow
+
+  /// <summary>
+  /// Row of type Details in which every amount column, for both current and prior periods, can be
+  /// edited. The data lives in two nested amount objects, RB and RP.
+  /// </summary>
+  public class InformacjaDodatkowaPozostalaRow : IInformacjaDodatkowaRow
+  {
+    #region Fields
+
+    private TKwotaOkresInformacjiDodatkowej _dataSource;
+
+    private bool _kwotaRBBCanHaveValue;
+    private bool _kwotaRBCCanHaveValue;
+    private bool _kwotaRPACanHaveValue;
+    private bool _kwotaRPBCanHaveValue;
+    private bool _kwotaRPCCanHaveValue;
+    private bool _canHaveDetails;
+
+    // Wspólne
+    private string _name;
+    private string _description;
+    private int _level;
+    private RowType _rowType;
+    private IInformacjaDodatkowaRow _parentRow;
+
+    #endregion
+    #region Constructors
+
+    public InformacjaDodatkowaPozostalaRow (TKwotaOkresInformacjiDodatkowej data)
+      : this (data, string.Empty, string.Empty)
+    {
+    }
+    public InformacjaDodatkowaPozostalaRow (TKwotaOkresInformacjiDodatkowej data, string name)
+      : this (data, name, null)
+    {
+    }
+    public InformacjaDodatkowaPozostalaRow (TKwotaOkresInformacjiDodatkowej data, string name, string description)
+    {
+      _dataSource = data;
+      Name = name;
+      Description = description;
+      _setRowType (RowType.Details);
+
+
+      // All five optional columns are enabled, but detail lines are not, so the add methods return
+      // null.
+      _setKwotaRBBCanHaveValue (true);
+      _setKwotaRBCCanHaveValue (true);
+      _setKwotaRPBCanHaveValue (true);
+      _setKwotaRPACanHaveValue (true);
+      _setKwotaRPCCanHaveValue (true);
+      _setCanHaveDetails (false);
+
+      // Creates any missing RB or RP object before the properties are used. Every amount accessor
+      // dereferences these objects without a null check.
+      if (data.RB == null)
+      {
+        data.RB = new TKwotaInformacjiDodatkowej();
+      }
+      if (data.RP == null)
+      {
+        data.RP = new TKwotaInformacjiDodatkowej();
+      }
+    }
+
+    #endregion
+    #region Properties
+
+    public decimal KwotaRBA
+    {
+      get
+      {
+        return _dataSource.RB.KwotaA;
+      }
+      set
+      {
+        _dataSource.RB.KwotaA = value;
+      }
+    }
+    /// <summary>
+    /// B and C columns follow the Specified convention. Clearing one resets only the flag and keeps
+    /// the old number in the data.
+    /// </summary>
+    public decimal? KwotaRBB
+    {
+      get
+      {
+        return _dataSource.RB.KwotaBSpecified ? _dataSource.RB.KwotaB : new Nullable<decimal>();
+      }
+      set
+      {
+        if (value.HasValue == false)
+        {
+          _dataSource.RB.KwotaBSpecified = false;
+        }
+        else
+        {
+          _dataSource.RB.KwotaBSpecified = true;
+          _dataSource.RB.KwotaB = value.Value;
+        }
+      }
+    }
+    public decimal? KwotaRBC
+    {
+      get
+      {
+        return _dataSource.RB.KwotaCSpecified ? _dataSource.RB.KwotaC : new Nullable<decimal>();
+      }
+      set
+      {
+        if (value.HasValue == false)
+        {
+          _dataSource.RB.KwotaCSpecified = false;
+        }
+        else
+        {
+          _dataSource.RB.KwotaCSpecified = true;
+          _dataSource.RB.KwotaC = value.Value;
+        }
+      }
+    }
+    /// <summary>
+    /// RP.KwotaA has no Specified flag, so this getter never returns null. Setting null stores
+    /// zero, and a cleared cell reads back as 0.
+    /// </summary>
+    public decimal? KwotaRPA
+    {
+      get
+      {
+        return _dataSource.RP.KwotaA;
+      }
+      set
+      {
+        if (value.HasValue)
+        {
+          _dataSource.RP.KwotaA = value.Value;
+        }
+        else
+        {
+          _dataSource.RP.KwotaA = decimal.Zero;
+        }
+      }
+    }
+    public decimal? KwotaRPB
+    {
+      get
+      {
+        return _dataSource.RP.KwotaBSpecified ? _dataSource.RP.KwotaB : new Nullable<decimal>();
+      }
+      set
+      {
+        if (value.HasValue == false)
+        {
+          _dataSource.RP.KwotaBSpecified = false;
+        }
+        else
+        {
+          _dataSource.RP.KwotaBSpecified = true;
+          _dataSource.RP.KwotaB = value.Value;
+        }
+      }
+    }
+    public decimal? KwotaRPC
+    {
+      get
+      {
+        return _dataSource.RP.KwotaCSpecified ? _dataSource.RP.KwotaC : new Nullable<decimal>();
+      }
+      set
+      {
+        if (value.HasValue == false)
+        {
+          _dataSource.RP.KwotaCSpecified = false;
+        }
+        else
+        {
+          _dataSource.RP.KwotaCSpecified = true;
+          _dataSource.RP.KwotaC = value.Value;
+        }
+      }
+    }
+
+    public bool KwotaRBBCanHaveValue
+    {
+      get
+      {
+        return _kwotaRBBCanHaveValue;
+      }
+    }
+    private void _setKwotaRBBCanHaveValue (bool value)
+    {
+      _kwotaRBBCanHaveValue = value;
+    }
+    public bool KwotaRBCCanHaveValue
+    {
+      get
+      {
+        return _kwotaRBCCanHaveValue;
+      }
+    }
+    private void _setKwotaRBCCanHaveValue (bool value)
+    {
+      _kwotaRBCCanHaveValue = value;
+    }
+    public bool KwotaRPACanHaveValue
+    {
+      get
+      {
+        return _kwotaRPACanHaveValue;
+      }
+    }
+    private void _setKwotaRPACanHaveValue (bool value)
+    {
+      _kwotaRPACanHaveValue = value;
+    }
+    public bool KwotaRPBCanHaveValue
+    {
+      get
+      {
+        return _kwotaRPBCanHaveValue;
+      }
+    }
+    private void _setKwotaRPBCanHaveValue (bool value)
+    {
+      _kwotaRPBCanHaveValue = value;
+    }
+    public bool KwotaRPCCanHaveValue
+    {
+      get
+      {
+        return _kwotaRPCCanHaveValue;
+      }
+    }
+    private void _setKwotaRPCCanHaveValue (bool value)
+    {
+      _kwotaRPCCanHaveValue = value;
+    }
+
+    public bool CanHaveDetails
+    {
+      get
+      {
+        return _canHaveDetails;
+      }
+    }
+    private void _setCanHaveDetails (bool value)
+    {
+      _canHaveDetails = value;
+    }
+
+    public string Name
+    {
+      get
+      {
+        return _name;
+      }
+      set
+      {
+        _name = value;
+      }
+    }
+
+    public string Description
+    {
+      get
+      {
+        return _description;
+      }
+      set
+      {
+        _description = value;
+      }
+    }
+
+    public string PodstawaPrawna
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public string Art
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public string Ust
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public string Pkt
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+    public string Lit
+    {
+      get
+      {
+        return null;
+      }
+      set
+      {
+      }
+    }
+
+    public int Level
+    {
+      get
+      {
+        return _level;
+      }
+      set
+      {
+        _level = value;
+      }
+    }
+
+    public RowType RowType
+    {
+      get
+      {
+        return _rowType;
+      }
+    }
+    private void _setRowType (RowType rowType)
+    {
+      _rowType = rowType;
+    }
+
+    public List<IInformacjaDodatkowaRow> ChildRows
+    {
+      get
+      {
+        return _childRows;
+      }
+    }
+    public IInformacjaDodatkowaRow ParentRow
+    {
+      get
+      {
+        return _parentRow;
+      }
+      set
+      {
+        _parentRow = value;
+      }
+    }
+    public object DataSource
+    {
+      get
+      {
+        return _dataSource;
+      }
+    }
+
+    public IInformacjaDodatkowaRow AddDetailsUser ()
+    {
+      return null;
+    }
+
+    public IInformacjaDodatkowaRow AddDetailsUser (object data)
+    {
+      return null;
+    }
+
+    public IInformacjaDodatkowaRow AddDetailsOther ()
+    {
+      return null;
+    }
+
+    public IInformacjaDodatkowaRow AddDetailsOther (object data)
+    {
+      return null;
+    }
+
+    /// <summary>
+    /// Does nothing, because this row never holds child rows.
+    /// </summary>
+    public void RemoveDetails (IInformacjaDodatkowaRow wierszUszczegolowienia)
+    {
+
+    }
+
+    #endregion
+    #region Children
+
+    private List<IInformacjaDodatkowaRow> _childRows = new List<IInformacjaDodatkowaRow> ();
+
+    #endregion
+  }
+
+  #endregion
+}

@@ -1,0 +1,297 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_2 {
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaI" +
+        "nnaWZlotych")]
+    public class JednostkaInnaWprowadzenieDoSprawozdaniaFinansowego {
+        
+        private JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1 p_1Field;
+        
+        private TZakresDatOpcjonalnych p_2Field;
+        
+        private TZakresDatSF p_3Field;
+        
+        private bool p_4Field;
+        
+        private JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_5 p_5Field;
+        
+        private JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_6 p_6Field;
+        
+        private JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7 p_7Field;
+        
+        private TPozycjaUzytkownika[] p_8Field;
+        
+        public JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1 P_1 {
+            get {
+                return this.p_1Field;
+            }
+            set {
+                this.p_1Field = value;
+            }
+        }
+
+
+
+        public TZakresDatOpcjonalnych P_2 {
+            get {
+                return this.p_2Field;
+            }
+            set {
+                this.p_2Field = value;
+            }
+        }
+
+        public TZakresDatSF P_3 {
+            get {
+                return this.p_3Field;
+            }
+            set {
+                this.p_3Field = value;
+            }
+        }
+
+        public bool P_4 {
+            get {
+                return this.p_4Field;
+            }
+            set {
+                this.p_4Field = value;
+            }
+        }
+
+        public JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_5 P_5 {
+            get {
+                return this.p_5Field;
+            }
+            set {
+                this.p_5Field = value;
+            }
+        }
+
+        public JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_6 P_6 {
+            get {
+                return this.p_6Field;
+            }
+            set {
+                this.p_6Field = value;
+            }
+        }
+
+        public JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7 P_7 {
+            get {
+                return this.p_7Field;
+            }
+            set {
+                this.p_7Field = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("P_8")]
+        public TPozycjaUzytkownika[] P_8 {
+            get {
+                return this.p_8Field;
+            }
+            set {
+                this.p_8Field = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaI" +
+        "nnaWZlotych")]
+    public class JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1 {
+        
+        private TNazwaSiedziba p_1AField;
+        
+        private TAdresZOpcZagranicznym p_1BField;
+        
+        private PodklasyPKD_Type[] p_1CField;
+        
+        private string p_1DField;
+        
+        private string p_1EField;
+        
+        public TNazwaSiedziba P_1A {
+            get {
+                return this.p_1AField;
+            }
+            set {
+                this.p_1AField = value;
+            }
+        }
+
+        public TAdresZOpcZagranicznym P_1B {
+            get {
+                return this.p_1BField;
+            }
+            set {
+                this.p_1BField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("KodPKD", Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Definicje" +
+            "TypySprawozdaniaFinansowe/", IsNullable=false)]
+        public PodklasyPKD_Type[] P_1C {
+            get {
+                return this.p_1CField;
+            }
+            set {
+                this.p_1CField = value;
+            }
+        }
+
+
+
+        public string P_1D {
+            get {
+                return this.p_1DField;
+            }
+            set {
+                this.p_1DField = value;
+            }
+        }
+
+        public string P_1E {
+            get {
+                return this.p_1EField;
+            }
+            set {
+                this.p_1EField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaI" +
+        "nnaWZlotych")]
+    public class JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_5 {
+        
+        private bool p_5AField;
+        
+        private bool p_5BField;
+        
+        private string p_5CField;
+        
+        public bool P_5A {
+            get {
+                return this.p_5AField;
+            }
+            set {
+                this.p_5AField = value;
+            }
+        }
+
+        public bool P_5B {
+            get {
+                return this.p_5BField;
+            }
+            set {
+                this.p_5BField = value;
+            }
+        }
+
+        public string P_5C {
+            get {
+                return this.p_5CField;
+            }
+            set {
+                this.p_5CField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaI" +
+        "nnaWZlotych")]
+    public class JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_6 {
+        
+        private bool p_6AField;
+        
+        private string p_6BField;
+        
+        public bool P_6A {
+            get {
+                return this.p_6AField;
+            }
+            set {
+                this.p_6AField = value;
+            }
+        }
+
+        public string P_6B {
+            get {
+                return this.p_6BField;
+            }
+            set {
+                this.p_6BField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaI" +
+        "nnaWZlotych")]
+    public class JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7 {
+        
+        private string[] p_7AField;
+        
+        private string[] p_7BField;
+        
+        private string[] p_7CField;
+        
+        private string[] p_7DField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("P_7A")]
+        public string[] P_7A {
+            get {
+                return this.p_7AField;
+            }
+            set {
+                this.p_7AField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("P_7B")]
+        public string[] P_7B {
+            get {
+                return this.p_7BField;
+            }
+            set {
+                this.p_7BField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("P_7C")]
+        public string[] P_7C {
+            get {
+                return this.p_7CField;
+            }
+            set {
+                this.p_7CField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("P_7D")]
+        public string[] P_7D {
+            get {
+                return this.p_7DField;
+            }
+            set {
+                this.p_7DField = value;
+            }
+        }
+    }
+}

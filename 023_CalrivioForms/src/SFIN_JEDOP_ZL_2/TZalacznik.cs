@@ -1,0 +1,31 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_2 {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class TZalacznik {
+        
+        private string nazwaField;
+        
+        private byte[] zawartoscField;
+        
+        public string Nazwa {
+            get {
+                return this.nazwaField;
+            }
+            set {
+                this.nazwaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] Zawartosc {
+            get {
+                return this.zawartoscField;
+            }
+            set {
+                this.zawartoscField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,70 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaIn" +
+        "naStruktury/")]
+    public partial class BilansJednostkaInnaPasywa : TKwotyPozycji {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+
+        private BilansJednostkaInnaPasywaPasywa_A pasywa_AField;
+
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+
+        private BilansJednostkaInnaPasywaPasywa_B pasywa_BField;
+
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        public BilansJednostkaInnaPasywaPasywa_A Pasywa_A {
+            get {
+                return this.pasywa_AField;
+            }
+            set {
+                this.pasywa_AField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        public BilansJednostkaInnaPasywaPasywa_B Pasywa_B {
+            get {
+                return this.pasywa_BField;
+            }
+            set {
+                this.pasywa_BField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+    }
+}

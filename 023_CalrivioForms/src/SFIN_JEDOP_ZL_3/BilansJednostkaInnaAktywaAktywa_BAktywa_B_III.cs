@@ -1,0 +1,481 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_3 {
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    [System.Diagnostics.DebuggerStepThrough]
+    [XmlType(AnonymousType = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/JednostkaInnaStruktury")]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
+    public class BilansJednostkaInnaAktywaAktywa_BAktywa_B_III : TKwotyPozycji {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1 aktywa_B_III_1Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_2Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_III() {
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1 Aktywa_B_III_1 {
+            get {
+                return this.aktywa_B_III_1Field;
+            }
+            set {
+                this.aktywa_B_III_1Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_2 {
+            get {
+                return this.aktywa_B_III_2Field;
+            }
+            set {
+                this.aktywa_B_III_2Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+    }
+    
+    [System.Serializable]
+    [XmlType(AnonymousType = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/JednostkaInnaStruktury")]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
+    [System.Diagnostics.DebuggerStepThrough]
+    public class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1 : TKwotyPozycji {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_A aktywa_B_III_1_AField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        private BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_B aktywa_B_III_1_BField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+        
+        private BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_C aktywa_B_III_1_CField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1() {
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_A Aktywa_B_III_1_A {
+            get {
+                return this.aktywa_B_III_1_AField;
+            }
+            set {
+                this.aktywa_B_III_1_AField = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_B Aktywa_B_III_1_B {
+            get {
+                return this.aktywa_B_III_1_BField;
+            }
+            set {
+                this.aktywa_B_III_1_BField = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_C Aktywa_B_III_1_C {
+            get {
+                return this.aktywa_B_III_1_CField;
+            }
+            set {
+                this.aktywa_B_III_1_CField = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_4")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+            get {
+                return this.pozycjaUszczegolawiajaca_4Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_4Field = value;
+            }
+        }
+    }
+    
+    [System.Serializable]
+    [System.Diagnostics.DebuggerStepThrough]
+    [XmlType(AnonymousType = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/JednostkaInnaStruktury")]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
+    public class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_A : TKwotyPozycji {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_A_1Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_A_2Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_A_3Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_A_4Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_5Field;
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_A() {
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_A_1 {
+            get {
+                return this.aktywa_B_III_1_A_1Field;
+            }
+            set {
+                this.aktywa_B_III_1_A_1Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_A_2 {
+            get {
+                return this.aktywa_B_III_1_A_2Field;
+            }
+            set {
+                this.aktywa_B_III_1_A_2Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_A_3 {
+            get {
+                return this.aktywa_B_III_1_A_3Field;
+            }
+            set {
+                this.aktywa_B_III_1_A_3Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_4")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+            get {
+                return this.pozycjaUszczegolawiajaca_4Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_4Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_A_4 {
+            get {
+                return this.aktywa_B_III_1_A_4Field;
+            }
+            set {
+                this.aktywa_B_III_1_A_4Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_5")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_5 {
+            get {
+                return this.pozycjaUszczegolawiajaca_5Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_5Field = value;
+            }
+        }
+    }
+    
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/JednostkaInnaStruktury")]
+    [System.Diagnostics.DebuggerStepThrough]
+    public class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_B : TKwotyPozycji {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_B_1Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_B_2Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_B_3Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_B_4Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_5Field;
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_B() {
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_B_1 {
+            get {
+                return this.aktywa_B_III_1_B_1Field;
+            }
+            set {
+                this.aktywa_B_III_1_B_1Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_B_2 {
+            get {
+                return this.aktywa_B_III_1_B_2Field;
+            }
+            set {
+                this.aktywa_B_III_1_B_2Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_B_3 {
+            get {
+                return this.aktywa_B_III_1_B_3Field;
+            }
+            set {
+                this.aktywa_B_III_1_B_3Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_4")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+            get {
+                return this.pozycjaUszczegolawiajaca_4Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_4Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_B_4 {
+            get {
+                return this.aktywa_B_III_1_B_4Field;
+            }
+            set {
+                this.aktywa_B_III_1_B_4Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_5")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_5 {
+            get {
+                return this.pozycjaUszczegolawiajaca_5Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_5Field = value;
+            }
+        }
+    }
+    
+    [System.Serializable]
+    [XmlType(AnonymousType = true, Namespace = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/JednostkaInnaStruktury")]
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.7.3081.0")]
+    public class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_C : TKwotyPozycji {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_C_1Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_C_2Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+        
+        private TPozycjaSprawozdania aktywa_B_III_1_C_3Field;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_4Field;
+        
+        public BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_C() {
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_C_1 {
+            get {
+                return this.aktywa_B_III_1_C_1Field;
+            }
+            set {
+                this.aktywa_B_III_1_C_1Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_C_2 {
+            get {
+                return this.aktywa_B_III_1_C_2Field;
+            }
+            set {
+                this.aktywa_B_III_1_C_2Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania Aktywa_B_III_1_C_3 {
+            get {
+                return this.aktywa_B_III_1_C_3Field;
+            }
+            set {
+                this.aktywa_B_III_1_C_3Field = value;
+            }
+        }
+        
+        [XmlElement("PozycjaUszczegolawiajaca_4")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_4 {
+            get {
+                return this.pozycjaUszczegolawiajaca_4Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_4Field = value;
+            }
+        }
+    }
+}

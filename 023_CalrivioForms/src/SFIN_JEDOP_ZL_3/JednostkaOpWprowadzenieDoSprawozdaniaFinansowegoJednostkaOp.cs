@@ -1,0 +1,87 @@
+    namespace Calrivio.Forms.SFIN_JEDOP_ZL_3 {
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednos" +
+        "tkaOrganizacjiPozarzadowejWZlotych")]
+    public class JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOp {
+        
+        private JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOpP_1 p_1Field;
+        
+        private TZakresDatOpcjonalnych p_2Field;
+        
+        private TZakresDatSF p_3Field;
+        
+        private JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOpP_4 p_4Field;
+        
+        private JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOpP_5 p_5Field;
+        
+        private TPozycjaUzytkownika[] p_6Field;
+        
+        /// <remarks/>
+        public JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOpP_1 P_1 {
+            get {
+                return this.p_1Field;
+            }
+            set {
+                this.p_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TZakresDatOpcjonalnych P_2 {
+            get {
+                return this.p_2Field;
+            }
+            set {
+                this.p_2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TZakresDatSF P_3 {
+            get {
+                return this.p_3Field;
+            }
+            set {
+                this.p_3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOpP_4 P_4 {
+            get {
+                return this.p_4Field;
+            }
+            set {
+                this.p_4Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOpP_5 P_5 {
+            get {
+                return this.p_5Field;
+            }
+            set {
+                this.p_5Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6")]
+        public TPozycjaUzytkownika[] P_6 {
+            get {
+                return this.p_6Field;
+            }
+            set {
+                this.p_6Field = value;
+            }
+        }
+    }
+}

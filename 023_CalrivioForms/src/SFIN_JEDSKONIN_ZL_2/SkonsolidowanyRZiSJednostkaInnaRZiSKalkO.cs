@@ -1,0 +1,70 @@
+namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2 {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Sk" +
+        "onsolidowanaJednostkaInnaStruktury")]
+    public class SkonsolidowanyRZiSJednostkaInnaRZiSKalkO : TKwotyPozycji {
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
+        
+        private TPozycjaSprawozdania o_IField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_2Field;
+        
+        private TPozycjaSprawozdania o_IIField;
+        
+        private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_3Field;
+        
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_1")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_1 {
+            get {
+                return this.pozycjaUszczegolawiajaca_1Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_1Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania O_I {
+            get {
+                return this.o_IField;
+            }
+            set {
+                this.o_IField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_2")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_2 {
+            get {
+                return this.pozycjaUszczegolawiajaca_2Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_2Field = value;
+            }
+        }
+        
+        public TPozycjaSprawozdania O_II {
+            get {
+                return this.o_IIField;
+            }
+            set {
+                this.o_IIField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUszczegolawiajaca_3")]
+        public TKwotyPozycjiSprawozdania[] PozycjaUszczegolawiajaca_3 {
+            get {
+                return this.pozycjaUszczegolawiajaca_3Field;
+            }
+            set {
+                this.pozycjaUszczegolawiajaca_3Field = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2 {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/D" +
+        "efinicjeTypySprawozdaniaFinansowe/")]
+    public class TInformacjaDodatkowa {
+        
+        private string opisField;
+        
+        private TZalacznik plikField;
+        
+        public string Opis {
+            get {
+                return this.opisField;
+            }
+            set {
+                this.opisField = value;
+            }
+        }
+        
+        public TZalacznik Plik {
+            get {
+                return this.plikField;
+            }
+            set {
+                this.plikField = value;
+            }
+        }
+    }
+}

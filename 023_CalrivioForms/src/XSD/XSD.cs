@@ -1,0 +1,11 @@
+namespace Calrivio.Forms.XSD
+{
+    /// <summary>
+    /// An empty class with only a default constructor.
+    /// </summary>
+    public class XSD
+    {
+        public XSD()
+        { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace eDeklaracje.Presentation.HelpPres
+{
+    public interface IHelpPresenter
+    {
+        void ShowView();
+    }
+}
