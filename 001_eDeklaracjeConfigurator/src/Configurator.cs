@@ -44,7 +44,16 @@ namespace eDeklaracje.Configurator {
             // that matches the running process's bitness.
             var dir = Path.Combine(appPath, (IntPtr.Size == 8) ? LangResources.xx("AM_", 1008, 0x97) : LangResources.xx("AM_", 961, 0xb6));
             // A failed call is only traced. Startup goes on with the default DLL search path.
-            if (!SetDllDirectory(dir)) {
+            // Where kernel32 has no SetDllDirectory (Mono on Linux) the call fails the same way.
+            bool set;
+            try {
+                set = SetDllDirectory(dir);
+            } catch (EntryPointNotFoundException) {
+                set = false;
+            } catch (DllNotFoundException) {
+                set = false;
+            }
+            if (!set) {
                 Trace.WriteLine(LangResources.xx("AM_", 1076, 0xe7) + dir + LangResources.xx("AM_", 1062, 0xc8));
             }
         }
@@ -228,7 +237,7 @@ namespace eDeklaracje.Configurator {
                 var configuration = new Configuration();
                 // Registry.GetValue returns null if the key exists but has no such value, and
                 // returns the default only when the value is missing under an existing key.
-                configuration.SetAcrobatPath((string)Registry.GetValue("ACROBAT_PATH_REGISTRY_KEY", null, string.Empty));
+                configuration.SetAcrobatPath((string)Registry.GetValue(AcrobatPathRegistryKey, null, string.Empty));
                 configuration.ConnectionString = connectionString;
                 configuration.DatabaseConnectionType = dbConnectionType;
                 configuration.FirstRun = firstRun;
@@ -414,6 +423,10 @@ namespace eDeklaracje.Configurator {
         /// Raising it without adding an upgrade step makes that method throw.
         /// </summary>
         public const int LatestConfigurationVersion = 2;
+        /// <summary>
+        /// Registry key whose default value is the path of Adobe Reader's executable.
+        /// </summary>
+        private const string AcrobatPathRegistryKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\AcroRd32.exe";
         public const string AppConfigNotShowMessageSigningAuthorizedPersonOption = "nsMsgAuthorizedPerson";
         public const string AppConfigNotShowMessageAdobeReaderIgnoreCannotSave = "nsMsgAdobeReaderIgnoreCannotSave";
     }
