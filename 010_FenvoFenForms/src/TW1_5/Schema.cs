@@ -1,5 +1,6 @@
 namespace FenvoFen.Forms.TW1_5 {
     using System.Xml.Serialization;
+    using FenvoFen.Forms.TW1_7.v1_11E;
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]

@@ -1,5 +1,6 @@
 namespace FenvoFen.Forms.TW1_7.v1_10E {
     using System.Xml.Serialization;
+    using TKodKraju = FenvoFen.Forms.TW1_5.TKodKraju;
 
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TAdmId2))]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
