@@ -26,6 +26,7 @@ namespace FenvoFen.Forms
             p.JavaScript = javaScript;
             p.Close();
             pdfReader.Close();
+            stream.Close();
             return new FileInfo(file);
         }
 
