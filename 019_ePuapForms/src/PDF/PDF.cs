@@ -1,0 +1,9 @@
+namespace ePuap.Forms.PDF
+{
+	/*
+Jest to klasa dymmy służąca jako uchwyt do Assembly zawierającego zasoby (poziom root)
+*/
+	public class PDF
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace ePuap.Forms.XSD
+{
+	/*
+Jest to klasa dymmy służąca jako uchwyt do Assembly zawierającego zasoby (poziom root)
+*/
+	public class XSD
+	{
+	}
+}
