@@ -38,7 +38,7 @@ namespace ePuap.Forms
                 AcroFields fields = stamper.AcroFields;
                 fields.SetField("Dokument", DescribeValues());
                 if (isSigned && signatureInformation != null)
-                    fields.SetField("Podpis", String.Format("{0} {1} {2:yyyy-MM-dd}", signatureInformation.Name, signatureInformation.Surname, signatureInformation.SignatureDate).Trim());
+                    fields.SetField("Podpis", String.Join(" ", new[] { signatureInformation.Name, signatureInformation.Surname, String.Format("{0:yyyy-MM-dd}", signatureInformation.SignatureDate) }.Where(part => !String.IsNullOrEmpty(part))));
                 if (signatureInformation != null)
                 {
                     fields.SetField("NumerReferencyjny", signatureInformation.ReferenceNumber ?? String.Empty);

@@ -982,6 +982,9 @@ namespace ePuap.Forms.Tw1_2
                 if (!value.StartsWith("9"))
                     value = "9" + value;
                 kth.KodUrzedu = (TKodUS) Enum.Parse(typeof(TKodUS), value);
+                // A code that parses as a number but is not listed stays the preset one.
+                if (!Enum.IsDefined(typeof(TKodUS), kth.KodUrzedu))
+                    kth.KodUrzedu = TKodUS.Item;
             }
             catch
             {

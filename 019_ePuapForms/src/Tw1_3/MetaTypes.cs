@@ -1,6 +1,7 @@
 namespace ePuap.Forms.Tw1_3 {
     // The status and the enumerations of the shared document schemas (meta, structure, address,
-    // person) that the document classes use; only the values the code sets are listed.
+    // person) that the document classes use; only the values the code sets are listed, and
+    // one value where the code sets none (the serializer needs one).
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/meta/2009/11/16/")]
@@ -37,21 +38,25 @@ namespace ePuap.Forms.Tw1_3 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/meta/2009/11/16/")]
     public enum RodzajDokumentuTypKategoria {
+        dokument,
     }
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/meta/2009/11/16/")]
     public enum RodzajRelacjiTyp {
+        inna,
     }
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/osoba/2009/11/16/")]
     public enum rodzajCzlonuTyp {
+        pierwszy,
     }
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/adres/2009/11/09/")]
     public enum rodzajUlicyTyp {
+        ulica,
     }
 
     [System.SerializableAttribute()]
