@@ -63,6 +63,14 @@ internal static class IntegrityGuard {
     }
 
     /// <summary>
+    /// The table's data is not part of the program, so a string is named by its key, for example
+    /// ak(648277145) gives "ak_648277145".
+    /// </summary>
+    internal static string ak(int key) {
+        return "ak_" + key.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>
     /// Flag values are powers of two so that several kinds can be combined with OR; 8 is unused.
     /// </summary>
     [System.Flags]

@@ -24,6 +24,7 @@ namespace ePuap.Gateway.WS {
         public string NazwaPliku;
 
         [System.ServiceModel.MessageBodyMember(Namespace = "http://wsdl.epuap.gov.pl/obiekty/ext/", Order = 0)]
+        [System.Xml.Serialization.XmlElement(Namespace = "http://wsdl.epuap.gov.pl/obiekty/ext/")]
         public object Dokument;
 
         public nadajAnyRequest() {
