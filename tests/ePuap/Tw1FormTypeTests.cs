@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Xml;
+using eDeklaracje.TaxDeclarationFormContracts;
+using Xunit;
+
+namespace eDeklaracje.Tests.ePuap
+{
+    public class Tw1FormTypeTests
+    {
+        [Theory]
+        [InlineData(2)]
+        [InlineData(3)]
+        public void DocumentFromFieldsValidatesAndABrokenOneIsRefused(int version)
+        {
+            ITaxDeclarationFormType type = version == 2 ? (ITaxDeclarationFormType)new global::ePuap.Forms.Tw1_2.FormType() : new global::ePuap.Forms.Tw1_3.FormType();
+            var values = new Dictionary<string, string>
+            {
+                { "Data", "2024-05-06" }, { "I_6", "TW/1/2024" }, { "I_22", "Gmina" }, { "I_709", "Warszawa" },
+                { "I_25_31", "7" }, { "I_25_3601_1", "120,50" }, { "I_25_3605_1", "2024-01-01" },
+                { "II_1203", "Jan" }, { "II_1204", "Kowalski" },
+            };
+
+            ITaxDeclarationForm form = type.CreateFromDictionary(values);
+
+            Assert.Empty(form.Validate());
+            Assert.Equal(version, type.SelectVersion(System.Xml.Linq.XDocument.Parse(form.XML.OuterXml)));
+
+            var broken = (XmlDocument)form.XML.Clone();
+            XmlNode amount = broken.SelectSingleNode("//*[local-name()='Pozycja']/*[1]");
+            amount.InnerText = "sto";
+            Assert.NotEmpty(type.CreateFromXML(broken).Validate());
+        }
+    }
+}
