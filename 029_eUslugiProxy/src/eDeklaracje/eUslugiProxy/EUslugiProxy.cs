@@ -87,7 +87,7 @@ namespace eDeklaracje.eUslugiProxy
                 new XElement("TaxPayerName", log.TaxPayerName),
                 new XElement("TaxDeclarationType", log.TaxDeclarationType),
                 new XElement("NumberOfDeclarations", log.NumberOfDeclarations),
-                new XElement("SignerName", log.SignerName == null ? null : log.SignerName.ToString())));
+                new XElement("SignerName", log.SignerName == null ? null : (log.SignerName.Name + " " + log.SignerName.Surname).Trim())));
             return (int)answer.Element("Number");
         }
 
