@@ -93,7 +93,7 @@ namespace eDeklaracje.Tests.Model
             }
             else
             {
-                byte[] length = BitConverter.GetBytes(content.Length).Reverse().SkipWhile(b => b == 0).ToArray();
+                byte[] length = Enumerable.Reverse(BitConverter.GetBytes(content.Length)).SkipWhile(b => b == 0).ToArray();
                 result.Add((byte)(0x80 | length.Length));
                 result.AddRange(length);
             }
