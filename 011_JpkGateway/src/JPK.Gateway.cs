@@ -659,7 +659,7 @@ namespace Jpk.Gateway {
                         int reads = fs.Read(buffer, 0, buffer.Length);
                         while (reads > 0) {
                             stream.Write(buffer, 0, reads);
-                            progressReporter.ReportProgress(reads);
+                            Services.ProgressHelper.ReportProgress(progressReporter, reads);
                             reads = fs.Read(buffer, 0, buffer.Length);
                         }
                     }

@@ -376,6 +376,8 @@ namespace Jpk.Gateway {
     public enum JPKDocumentTypeEnum {
         NormalCyclical,
         Control,
+        Normal = NormalCyclical,
+        Test = Control,
     };
 }
 
