@@ -65,7 +65,9 @@ namespace Jpk.Gateway.Services {
                 result.FileAlgorithm = sha.ComputeHash(fs);
             }
 
-            string fileName = InitUploadCreator.CreateShortName(Path.GetFileName(fileData.FilePath));
+            // Part names go into InitUpload, which cuts names to 55 characters, and the upload
+            // addresses are matched by them, so the base name is kept short enough for the suffix.
+            string fileName = new InitUploadCreator().CreateShortName(InitUploadCreator.CreateShortName(Path.GetFileName(fileData.FilePath)), 40);
             string zipPath = Path.Combine(workFolder, fileName + ".zip");
             using (ZipOutputStream zip = new ZipOutputStream(File.Create(zipPath))) {
                 zip.PutNextEntry(new ZipEntry(Path.GetFileName(fileData.FilePath)));
