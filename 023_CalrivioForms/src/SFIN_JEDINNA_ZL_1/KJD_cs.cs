@@ -5,7 +5,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyBezpBB_II : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -126,7 +126,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyBezpBB_IIB_II_3 : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -197,7 +197,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyBezpBB_IIB_II_3B_II_3_B : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -268,7 +268,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyBezpC : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -364,7 +364,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyBezpCC_I : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -485,7 +485,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyBezpCC_II : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -731,7 +731,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyBezpE : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -777,7 +777,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyBezpG : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -823,7 +823,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSta" +
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaSt" +
         "ruktury")]
     public class RachPrzeplywowJednostkaInnaPrzeplywyPosr {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

@@ -7,7 +7,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_1 {
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_II : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -104,7 +104,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_II : TKwotyPozycj
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_1 : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -176,7 +176,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_1 :
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_1Aktywa_B_II_1_A : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -248,7 +248,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_1Ak
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_2 : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -320,7 +320,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_2 :
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_2Aktywa_B_II_2_A : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -392,7 +392,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_2Ak
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_3 : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -514,7 +514,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_3 :
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_3Aktywa_B_II_3_A : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -586,7 +586,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_3Ak
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_III : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -658,7 +658,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_III : TKwotyPozyc
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1 : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -755,7 +755,7 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/JednostkaInnaStr" +
-    "ktury")]
+    "uktury")]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_1Aktywa_B_III_1_A : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

@@ -9,8 +9,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_AAktywa_A_IVAktywa_A_IV_3Aktywa_A_IV_3_A : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -134,8 +134,8 @@ public partial class BilansJednostkaInnaAktywaAktywa_AAktywa_A_IVAktywa_A_IV_3Ak
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_AAktywa_A_IVAktywa_A_IV_3Aktywa_A_IV_3_B : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -259,8 +259,8 @@ public partial class BilansJednostkaInnaAktywaAktywa_AAktywa_A_IVAktywa_A_IV_3Ak
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_AAktywa_A_IVAktywa_A_IV_3Aktywa_A_IV_3_C : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -384,8 +384,8 @@ public partial class BilansJednostkaInnaAktywaAktywa_AAktywa_A_IVAktywa_A_IV_3Ak
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_AAktywa_A_V : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -446,8 +446,8 @@ public partial class BilansJednostkaInnaAktywaAktywa_AAktywa_A_V : TKwotyPozycji
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_B : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -571,8 +571,8 @@ public partial class BilansJednostkaInnaAktywaAktywa_B : TKwotyPozycji {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_I : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -721,8 +721,8 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_I : TKwotyPozycji
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_II : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -821,8 +821,8 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_II : TKwotyPozycj
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_1 : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -896,8 +896,8 @@ public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_1 :
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedni" +
-    "kaInnaStruktury", AnonymousType=true)]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+    "ostkaInnaStruktury", AnonymousType=true)]
 public partial class BilansJednostkaInnaAktywaAktywa_BAktywa_B_IIAktywa_B_II_1Aktywa_B_II_1_A : TKwotyPozycji {
     
     private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

@@ -4,8 +4,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSKalkG : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -47,8 +47,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSKalkH : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -159,8 +159,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSKalkHH_I : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -202,8 +202,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSKalkHH_II : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -245,8 +245,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSKalkHH_III : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -288,8 +288,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSKalkI : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -377,8 +377,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSKalkII_I : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -420,8 +420,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSKalkII_II : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -463,8 +463,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSPor {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -713,8 +713,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSPorA : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -802,8 +802,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedna" +
-        "nostkaMalaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Jedn" +
+        "ostkaMalaStruktury")]
     public partial class RZiSJednostkaMalaRZiSPorB : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

@@ -5,7 +5,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaInnaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaInnaPasywaPasywa_BPasywa_B_IVPasywa_B_IV_2 : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

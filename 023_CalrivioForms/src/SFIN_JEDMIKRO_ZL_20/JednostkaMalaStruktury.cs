@@ -33,7 +33,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywa : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -145,7 +145,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywaAktywa_A : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -280,7 +280,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywaAktywa_AAktywa_A_II : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -346,7 +346,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywaAktywa_AAktywa_A_IV : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -412,7 +412,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywaAktywa_B : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -524,7 +524,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywaAktywa_BAktywa_B_II : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -567,7 +567,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywaAktywa_BAktywa_B_IIAktywa_B_II_A : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -633,7 +633,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywaAktywa_BAktywa_B_III : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -676,7 +676,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_A : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -719,7 +719,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStr" +
-        "ktury/")]
+        "uktury/")]
     public class BilansJednostkaMalaPasywa : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

@@ -5,7 +5,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednoste" +
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednost" +
         "kaMalaStruktury", AnonymousType=true)]
     public partial class BilansJednostkaMalaAktywaAktywa_B : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -116,7 +116,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednoste" +
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednost" +
         "kaMalaStruktury", AnonymousType=true)]
     public partial class BilansJednostkaMalaAktywaAktywa_BAktywa_B_II : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -158,7 +158,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednoste" +
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednost" +
         "kaMalaStruktury", AnonymousType=true)]
     public partial class BilansJednostkaMalaAktywaAktywa_BAktywa_B_IIAktywa_B_II_A : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -223,7 +223,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednoste" +
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednost" +
         "kaMalaStruktury", AnonymousType=true)]
     public partial class BilansJednostkaMalaAktywaAktywa_BAktywa_B_III : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -265,7 +265,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednoste" +
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/Jednost" +
         "kaMalaStruktury", AnonymousType=true)]
     public partial class BilansJednostkaMalaAktywaAktywa_BAktywa_B_IIIAktywa_B_III_A : TKwotyPozycji {
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

@@ -6,8 +6,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolida" +
-        "wanaJednostkaInnaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolid" +
+        "owanaJednostkaInnaStruktury")]
     public partial class SkonsolidowanyBilansJednostkaInnaAktywaAktywa_AAktywa_A_VAktywa_A_V_3 : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -128,8 +128,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolida" +
-        "wanaJednostkaInnaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolid" +
+        "owanaJednostkaInnaStruktury")]
     public partial class SkonsolidowanyBilansJednostkaInnaAktywaAktywa_AAktywa_A_VAktywa_A_V_3Aktywa_A_V_3_A : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -250,8 +250,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolida" +
-        "wanaJednostkaInnaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolid" +
+        "owanaJednostkaInnaStruktury")]
     public partial class SkonsolidowanyBilansJednostkaInnaAktywaAktywa_AAktywa_A_VAktywa_A_V_3Aktywa_A_V_3_B : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -372,8 +372,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolida" +
-        "wanaJednostkaInnaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolid" +
+        "owanaJednostkaInnaStruktury")]
     public partial class SkonsolidowanyBilansJednostkaInnaAktywaAktywa_AAktywa_A_VAktywa_A_V_3Aktywa_A_V_3_C : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;
@@ -494,8 +494,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolida" +
-        "wanaJednostkaInnaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolid" +
+        "owanaJednostkaInnaStruktury")]
     public partial class SkonsolidowanyBilansJednostkaInnaAktywaAktywa_AAktywa_A_VAktywa_A_V_3Aktywa_A_V_3_D : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

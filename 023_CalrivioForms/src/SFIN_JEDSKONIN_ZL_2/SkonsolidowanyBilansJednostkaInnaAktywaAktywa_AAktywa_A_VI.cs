@@ -6,8 +6,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolida" +
-        "wanaJednostkaInnaStruktury")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/Skonsolid" +
+        "owanaJednostkaInnaStruktury")]
     public partial class SkonsolidowanyBilansJednostkaInnaAktywaAktywa_AAktywa_A_VI : TKwotyPozycji {
         
         private TKwotyPozycjiSprawozdania[] pozycjaUszczegolawiajaca_1Field;

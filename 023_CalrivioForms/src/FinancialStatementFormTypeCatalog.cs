@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+
+namespace Calrivio.Forms
+{
+    /// <summary>
+    /// All financial statement form types the program knows, and the form type of a given
+    /// statement document.
+    /// </summary>
+    public static class FinancialStatementFormTypeCatalog
+    {
+        private static readonly IFinancialStatementFormType[] formTypes = new IFinancialStatementFormType[]
+        {
+            new Calrivio.Forms.SFIN_JEDINNA_ZL_1.FormType(),
+            new Calrivio.Forms.SFIN_JEDINNA_ZL_2.FormType(),
+            new Calrivio.Forms.SFIN_JEDINNA_ZL_3.FormType(),
+            new Calrivio.Forms.SFIN_JEDINNA_ZL_20.FormType(),
+            new Calrivio.Forms.SFIN_JEDMALA_ZL_1.FormType(),
+            new Calrivio.Forms.SFIN_JEDMALA_ZL_2.FormType(),
+            new Calrivio.Forms.SFIN_JEDMALA_ZL_3.FormType(),
+            new Calrivio.Forms.SFIN_JEDMALA_ZL_20.FormType(),
+            new Calrivio.Forms.SFIN_JEDMIKRO_ZL_1.FormType(),
+            new Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.FormType(),
+            new Calrivio.Forms.SFIN_JEDMIKRO_ZL_3.FormType(),
+            new Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.FormType(),
+            new Calrivio.Forms.SFIN_JEDOP_ZL_1.FormType(),
+            new Calrivio.Forms.SFIN_JEDOP_ZL_2.FormType(),
+            new Calrivio.Forms.SFIN_JEDOP_ZL_3.FormType(),
+            new Calrivio.Forms.SFIN_JEDOP_ZL_20.FormType(),
+            new Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormType(),
+            new Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormType(),
+            new Calrivio.Forms.SFIN_JEDBNK_ZL_1.FormType(),
+        };
+
+        public static IEnumerable<IFinancialStatementFormType> GetAllFormTypes()
+        {
+            return formTypes;
+        }
+
+        /// <summary>
+        /// The form type of the system code and schema version; null when there is none.
+        /// </summary>
+        public static IFinancialStatementFormType GetFormType(string formSystemCode, string schemaVersion)
+        {
+            return formTypes.FirstOrDefault(t => t.FormSystemCode == formSystemCode && t.SchemaVersion == schemaVersion);
+        }
+
+        /// <summary>
+        /// Makes the statement of the document. Its form type is the one whose main schema has the
+        /// namespace of the root element; where several versions share that namespace, the one
+        /// named by the system code and schema version of the statement's code element, else the
+        /// latest of them.
+        /// </summary>
+        public static IFinancialStatementForm CreateFinancialStatement(string name, XmlDocument document)
+        {
+            IFinancialStatementFormType formType = GetFormType(document);
+            if (formType == null)
+            {
+                throw new ArgumentException("Nieznany rodzaj sprawozdania finansowego");
+            }
+            return formType.CreateForm(name, document);
+        }
+
+        private static IFinancialStatementFormType GetFormType(XmlDocument document)
+        {
+            XmlElement root = document.DocumentElement;
+            if (root == null)
+            {
+                return null;
+            }
+            IFinancialStatementFormType[] candidates = formTypes
+                .Where(t => t.XmlSchemaDocumentMain == SchemaCatalogue.GetSchemaFileFromNamespace(root.NamespaceURI, t.SchemaVersion))
+                .ToArray();
+            if (candidates.Length <= 1)
+            {
+                return candidates.FirstOrDefault();
+            }
+
+            XmlElement kodSprawozdania = root.SelectSingleNode("//*[local-name() = 'KodSprawozdania']") as XmlElement;
+            if (kodSprawozdania != null)
+            {
+                string kodSystemowy = kodSprawozdania.GetAttribute("kodSystemowy");
+                string wersjaSchemy = kodSprawozdania.GetAttribute("wersjaSchemy");
+                IFinancialStatementFormType named = candidates.FirstOrDefault(t => t.FormSystemCode == kodSystemowy && t.SchemaVersion == wersjaSchemy)
+                    ?? candidates.FirstOrDefault(t => t.SchemaVersion == wersjaSchemy);
+                if (named != null)
+                {
+                    return named;
+                }
+            }
+            return candidates.OrderByDescending(t => t.ValidSince).First();
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [GeneratedCode("xsd", "4.6.1055.0"), Serializable, DebuggerStepThrough, XmlType(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+    public class TNazwaSiedziba
+    {
+        private string nazwaFirmyField;
+        private TSiedziba siedzibaField;
+
+        public string NazwaFirmy
+        {
+            get
+            {
+                return this.nazwaFirmyField;
+            }
+            set
+            {
+                this.nazwaFirmyField = value;
+            }
+        }
+
+        public TSiedziba Siedziba
+        {
+            get
+            {
+                return this.siedzibaField;
+            }
+            set
+            {
+                this.siedzibaField = value;
+            }
+        }
+    }
+}

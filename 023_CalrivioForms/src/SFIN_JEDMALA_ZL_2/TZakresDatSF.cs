@@ -1,0 +1,41 @@
+namespace Calrivio.Forms.SFIN_JEDMALA_ZL_2
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+    public partial class TZakresDatSF {
+        
+        private System.DateTime dataOdField;
+        
+        private System.DateTime dataDoField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime DataOd {
+            get {
+                return this.dataOdField;
+            }
+            set {
+                this.dataOdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime DataDo {
+            get {
+                return this.dataDoField;
+            }
+            set {
+                this.dataDoField = value;
+            }
+        }
+    }
+}

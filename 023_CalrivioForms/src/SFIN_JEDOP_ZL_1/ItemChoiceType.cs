@@ -1,0 +1,20 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_1
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false, Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+    public enum ItemChoiceType {
+        
+        /// <remarks/>
+        CALRIVIO,
+        
+        /// <remarks/>
+        NIP,
+    }
+}

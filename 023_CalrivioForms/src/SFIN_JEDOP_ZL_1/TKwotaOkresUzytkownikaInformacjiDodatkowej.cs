@@ -1,0 +1,53 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_1
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [GeneratedCode("xsd", "4.6.1055.0"), Serializable, DebuggerStepThrough, XmlType(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+    public class TKwotaOkresUzytkownikaInformacjiDodatkowej
+    {
+        private string nazwaPozycjiField;
+        private TKwotaOkresInformacjiDodatkowej kwotyField;
+        private TKwotaOkresUzytkownikaInformacjiDodatkowej[] podpozycjaField;
+
+        public string NazwaPozycji
+        {
+            get
+            {
+                return this.nazwaPozycjiField;
+            }
+            set
+            {
+                this.nazwaPozycjiField = value;
+            }
+        }
+
+        public TKwotaOkresInformacjiDodatkowej Kwoty
+        {
+            get
+            {
+                return this.kwotyField;
+            }
+            set
+            {
+                this.kwotyField = value;
+            }
+        }
+
+        [XmlElement("Podpozycja")]
+        public TKwotaOkresUzytkownikaInformacjiDodatkowej[] Podpozycja
+        {
+            get
+            {
+                return this.podpozycjaField;
+            }
+            set
+            {
+                this.podpozycjaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_2
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+    public class TKwotyPozycjiSprawozdania {
+        
+        private string nazwaPozycjiField;
+        
+        private TKwotyPozycji kwotyPozycjiField;
+        
+        private TKwotyPozycjiSprawozdania[] podpozycjaField;
+        
+        public string NazwaPozycji {
+            get {
+                return this.nazwaPozycjiField;
+            }
+            set {
+                this.nazwaPozycjiField = value;
+            }
+        }
+        
+        public TKwotyPozycji KwotyPozycji {
+            get {
+                return this.kwotyPozycjiField;
+            }
+            set {
+                this.kwotyPozycjiField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("Podpozycja")]
+        public TKwotyPozycjiSprawozdania[] Podpozycja {
+            get {
+                return this.podpozycjaField;
+            }
+            set {
+                this.podpozycjaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class TKwotaOkres {
+        
+        private decimal rbField;
+        
+        private decimal rpField;
+        
+        private bool rpFieldSpecified;
+        public decimal RB {
+            get {
+                return this.rbField;
+            }
+            set {
+                this.rbField = value;
+            }
+        }
+        public decimal RP {
+            get {
+                return this.rpField;
+            }
+            set {
+                this.rpField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool RPSpecified {
+            get {
+                return this.rpFieldSpecified;
+            }
+            set {
+                this.rpFieldSpecified = value;
+            }
+        }
+    }
+}
