@@ -179,13 +179,22 @@ namespace Calrivio.Forms
         /// </summary>
         public List<IBilansRow> GetObjectAsBilansRows(object obj)
         {
+            return this.GetObjectAsBilansRows(obj, null);
+        }
+
+        /// <summary>
+        /// As <see cref="GetObjectAsBilansRows(object)"/>; the names of the rows begin with the
+        /// prefix (which tells apart the rows of the variants of a statement).
+        /// </summary>
+        public List<IBilansRow> GetObjectAsBilansRows(object obj, string namePrefix)
+        {
             List<IBilansRow> rows = new List<IBilansRow>();
             if (obj == null)
             {
                 return rows;
             }
             XmlSchemaDocumentation doc = new XmlSchemaDocumentation(this.GetSchemaDocumentOrNull(obj), this.GetXmlRootElemenentFromObject(obj));
-            this.AddBilansRows(doc, obj, null, 0, rows);
+            this.AddBilansRows(doc, obj, null, 0, namePrefix, rows);
             return rows;
         }
 
@@ -424,7 +433,7 @@ namespace Calrivio.Forms
         /// Adds a row for each position held by obj, then the rows of its details and of the
         /// positions below it.
         /// </summary>
-        private void AddBilansRows(XmlSchemaDocumentation doc, object obj, IBilansRow parent, int level, List<IBilansRow> rows)
+        private void AddBilansRows(XmlSchemaDocumentation doc, object obj, IBilansRow parent, int level, string namePrefix, List<IBilansRow> rows)
         {
             Type kwotyType = this.GetTKwotyPozycjiType();
             Type detailsArrayType = this.GetTKwotyPozycjiSprawozdaniaType().MakeArrayType();
@@ -455,12 +464,12 @@ namespace Calrivio.Forms
                 {
                     // A group of positions without amounts of its own gets no row here: its
                     // positions stand at the level of the group.
-                    this.AddBilansRows(doc, value, parent, level, rows);
+                    this.AddBilansRows(doc, value, parent, level, namePrefix, rows);
                     continue;
                 }
 
                 string name = GetElementName(property, value);
-                IBilansRow row = this.GetBilansRow(value, name);
+                IBilansRow row = this.GetBilansRow(value, namePrefix + name);
                 row.Description = doc.GetElementDescriptionFromXmlSchema(name) ?? name;
                 row.Level = level;
                 row.ParentRow = parent;
@@ -471,7 +480,7 @@ namespace Calrivio.Forms
                 rows.Add(row);
 
                 this.AddDetailRows(value, row, rows);
-                this.AddBilansRows(doc, value, row, level + 1, rows);
+                this.AddBilansRows(doc, value, row, level + 1, namePrefix, rows);
             }
         }
 

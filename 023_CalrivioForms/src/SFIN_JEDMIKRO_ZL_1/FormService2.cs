@@ -6,7 +6,6 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
-using Calrivio.Forms.CommonClasses;
 using Calrivio.Forms.SFIN_JEDMIKRO_ZL_1;
 using Calrivio.Forms.SFIN_JEDMIKRO_ZL_1.FormServiceTypes;
 
@@ -358,17 +357,17 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
                 if(statementObject.Item2 is RZiSJednostkaMala) {
                     contentObject = ((RZiSJednostkaMala)statementObject.Item2).Item;
                     if(contentObject is RZiSJednostkaMalaRZiSKalk)
-                        namePref = RZiSJednostkaMalaRZiSKalk.NamePrefix;
+                        namePref = Linki.RZiSJedMalaKalk;
                     else if(contentObject is RZiSJednostkaMalaRZiSPor)
-                        namePref = RZiSJednostkaMalaRZiSPor.NamePrefix;
+                        namePref = Linki.RZiSJedMalaPor;
                 }
 
                 if(statementObject.Item2 is RZiSJednostkaInna) {
                     contentObject = ((RZiSJednostkaInna)statementObject.Item2).Item;
                     if(contentObject is RZiSJednostkaInnaRZiSKalk)
-                        namePref = RZiSJednostkaInnaRZiSKalk.NamePrefix;
+                        namePref = Linki.RZiSJedMalaKalk;
                     else if(contentObject is RZiSJednostkaInnaRZiSPor)
-                        namePref = RZiSJednostkaInnaRZiSPor.NamePrefix;
+                        namePref = Linki.RZiSJedMalaPor;
                 }
 
                 // The micro RZiS is not unwrapped here. The whole Item2 is passed on with a null
@@ -783,16 +782,16 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
                 if(obiekt.Item2 is RZiSJednostkaMala) {
                     contentObject = ((RZiSJednostkaMala)obiekt.Item2).Item;
                     if(contentObject is RZiSJednostkaMalaRZiSKalk)
-                        namePref = RZiSJednostkaMalaRZiSKalk.NamePrefix;
+                        namePref = Linki.RZiSJedMalaKalk;
                     else if(contentObject is RZiSJednostkaMalaRZiSPor)
-                        namePref = RZiSJednostkaMalaRZiSPor.NamePrefix;
+                        namePref = Linki.RZiSJedMalaPor;
                 }
                 if(obiekt.Item2 is RZiSJednostkaInna) {
                     contentObject = ((RZiSJednostkaInna)obiekt.Item2).Item;
                     if(contentObject is RZiSJednostkaInnaRZiSKalk)
-                        namePref = RZiSJednostkaInnaRZiSKalk.NamePrefix;
+                        namePref = Linki.RZiSJedMalaKalk;
                     else if(contentObject is RZiSJednostkaInnaRZiSPor)
-                        namePref = RZiSJednostkaInnaRZiSPor.NamePrefix;
+                        namePref = Linki.RZiSJedMalaPor;
                 }
 
                 // Same unwrapping as in GetRZiSRows. The micro RZiS is passed as a whole with no

@@ -57,7 +57,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.FormServiceTypes
           fileData.Opis = null;
         }
         else {
-          fileData.Opis = StringTools.BreakStringToLines(value, 3500);
+          fileData.Opis = Tools.StringSplitLength(value, 3500);
         }
       }
     }

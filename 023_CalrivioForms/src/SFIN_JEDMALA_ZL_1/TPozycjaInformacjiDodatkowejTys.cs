@@ -1,0 +1,48 @@
+namespace Calrivio.Forms.SFIN_JEDMALA_ZL_1
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class TPozycjaInformacjiDodatkowejTys {
+        
+        private TKwotaOkresInformacjiDodatkowej kwotaField;
+        
+        private TPozycjaUzytkownikaInformacjiDodatkowej[] pozycjaUzytkownikaField;
+        
+        private TKwotaOkresInformacjiDodatkowej pozostaleField;
+        public TKwotaOkresInformacjiDodatkowej Kwota {
+            get {
+                return this.kwotaField;
+            }
+            set {
+                this.kwotaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("PozycjaUzytkownika")]
+        public TPozycjaUzytkownikaInformacjiDodatkowej[] PozycjaUzytkownika {
+            get {
+                return this.pozycjaUzytkownikaField;
+            }
+            set {
+                this.pozycjaUzytkownikaField = value;
+            }
+        }
+        public TKwotaOkresInformacjiDodatkowej Pozostale {
+            get {
+                return this.pozostaleField;
+            }
+            set {
+                this.pozostaleField = value;
+            }
+        }
+    }
+}
