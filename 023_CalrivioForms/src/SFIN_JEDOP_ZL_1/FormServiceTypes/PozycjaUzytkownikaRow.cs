@@ -67,7 +67,7 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_1.FormServiceTypes
 
 			set
 			{
-				// The text is split into parts of this size by Util.SliceString, and the getter
+				// The text is split into parts of this size by Tools.StringSplitLength, and the getter
 				// joins the parts back together.
 				const int maxLenghtOfPart = 3500;
 
@@ -79,7 +79,7 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_1.FormServiceTypes
 				}
 				else
 				{
-					this._pozycjaUzytkownika.Opis = Util.SliceString(value, maxLenghtOfPart);
+					this._pozycjaUzytkownika.Opis = Tools.StringSplitLength(value, maxLenghtOfPart);
 				}
 			}
 		}
