@@ -46,7 +46,9 @@ namespace Infra.Formy
 
     public enum PrezentowanaWartosc
     {
-        Obliczana, Wlasna
+        Obliczana, Wlasna,
+        // Names other callers give the same values.
+        Obliczona = Obliczana, WartoscObliczona = Obliczana, WartoscWlasna = Wlasna
     }
 
     /// <summary>

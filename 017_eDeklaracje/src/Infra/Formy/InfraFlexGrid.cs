@@ -9,7 +9,6 @@ using System.Collections;
 
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using C1.C1Report;
 using System.Runtime.InteropServices;
 
 namespace Infra.Formy

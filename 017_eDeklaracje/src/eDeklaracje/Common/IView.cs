@@ -7,7 +7,13 @@ namespace eDeklaracje.Common
         Information,
         Warning,
         Error,
-        Question
+        Question,
+        None,
+        // Names other callers give the same kinds of message.
+        Info = Information, Informacyjna = Information, OK = Information,
+        ImportantInformation = Warning, Alert = Warning, Exclamation = Warning,
+        Critical = Error, Krytyczna = Error, Stop = Error,
+        Query = Question, Confirmation = Question, Confirm = Question, YesNo = Question, YesNoQuest = Question, LargeWarning = Question
     }
 
     public interface IView
@@ -28,12 +34,18 @@ namespace eDeklaracje.Common
         ManageTaxPayersMenu = 0,
         ToolsMenu = 1,
         NewDeclarationButton = 100,
-        ImportDeclarationButton = 101
+        ImportDeclarationButton = 101,
+        // Names other callers give the same actions.
+        Taxpayer = ManageTaxPayersMenu,
+        Tools = ToolsMenu,
+        ImportDeclaration = ImportDeclarationButton, ImportFile = ImportDeclarationButton, ImportFromFile = ImportDeclarationButton
     }
 
     public enum PorownywanieDatyNullEnum
     {
         Najwieksza,
-        Najmniejsza
+        Najmniejsza,
+        // Math2's name for Najwieksza: a null date counts as the latest.
+        NullJesliWszystkieRowne = Najwieksza
     }
 }

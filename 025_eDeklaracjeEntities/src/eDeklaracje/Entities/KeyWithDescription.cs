@@ -1,0 +1,7 @@
+namespace eDeklaracje.Entities
+{
+    public class KeyWithDescription
+    {
+        public string Key { get; set; }
+    }
+}

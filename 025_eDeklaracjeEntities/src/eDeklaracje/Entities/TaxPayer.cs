@@ -1,0 +1,6 @@
+namespace eDeklaracje.Entities
+{
+    public class TaxPayer
+    {
+    }
+}
