@@ -191,7 +191,7 @@ namespace C1.Win.C1FlexGrid
                 if (AutoGenerateColumns)
                 {
                     cols.list.RemoveRange(cols.Fixed, cols.Count - cols.Fixed);
-                    foreach (PropertyDescriptor pd in ListBindingHelper.GetListItemProperties(source, member, null))
+                    foreach (PropertyDescriptor pd in ItemProperties())
                     {
                         var col = cols.Add();
                         col.Name = pd.Name;
@@ -212,13 +212,22 @@ namespace C1.Win.C1FlexGrid
                 foreach (Column c in cols) c.Property = null;
                 return;
             }
-            var props = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+            var props = ItemProperties();
             foreach (Column c in cols)
             {
                 c.Property = string.IsNullOrEmpty(c.Name) ? null : props.Find(c.Name, false);
                 if (c.Property != null && c.DataType == null)
                     c.DataType = Nullable.GetUnderlyingType(c.Property.PropertyType) ?? c.Property.PropertyType;
             }
+        }
+
+        /// <summary>The properties of the bound list's items.</summary>
+        private PropertyDescriptorCollection ItemProperties()
+        {
+            if (boundList is ITypedList typed) return typed.GetItemProperties(null);
+            if (boundList != null && boundList.Count > 0 && boundList[0] != null) return TypeDescriptor.GetProperties(boundList[0]);
+            var itemType = boundList == null ? null : ListBindingHelper.GetListItemType(boundList);
+            return itemType == null || itemType == typeof(object) ? new PropertyDescriptorCollection(null) : TypeDescriptor.GetProperties(itemType);
         }
 
         /// <summary>Makes one row per item of the bound list after the fixed rows.</summary>

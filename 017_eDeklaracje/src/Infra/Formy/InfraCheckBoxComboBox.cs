@@ -335,7 +335,8 @@ namespace Infra.Formy
         {
             // The caret is hidden while the control has focus because typing is suppressed; the
             // highlight colour is used to show focus.
-            HideCaret(this.Handle);
+            // user32 exists only on Windows; elsewhere the caret stays as the toolkit draws it.
+            try { HideCaret(this.Handle); } catch (EntryPointNotFoundException) { } catch (DllNotFoundException) { }
             this.BackColor = SystemColors.ActiveCaption;
         }
 
@@ -343,7 +344,7 @@ namespace Infra.Formy
         {
             this.BackColor = SystemColors.Window;
             // The caret is shown again on Leave, to match HideCaret in GotFocus.
-            ShowCaret(this.Handle);
+            try { ShowCaret(this.Handle); } catch (EntryPointNotFoundException) { } catch (DllNotFoundException) { }
             if (walidacjaAutomatyczna)
             {
                 _IsOk();

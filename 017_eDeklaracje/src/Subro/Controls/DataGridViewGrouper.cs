@@ -90,7 +90,14 @@ namespace Subro.Controls
         {
             if (grid == null || grid.DataSource == null)
                 return new PropertyDescriptor[0];
-            return ListBindingHelper.GetListItemProperties(grid.DataSource, grid.DataMember, null).Cast<PropertyDescriptor>();
+            object list = ListBindingHelper.GetList(grid.DataSource, grid.DataMember);
+            var typed = list as ITypedList;
+            if (typed != null)
+                return typed.GetItemProperties(null).Cast<PropertyDescriptor>();
+            var items = list as System.Collections.IList;
+            if (items != null && items.Count > 0 && items[0] != null)
+                return TypeDescriptor.GetProperties(items[0]).Cast<PropertyDescriptor>();
+            return TypeDescriptor.GetProperties(ListBindingHelper.GetListItemType(list)).Cast<PropertyDescriptor>();
         }
 
         /// <summary>

@@ -36,6 +36,22 @@ namespace eDeklaracje.Common.Controls
         [DllImport("user32.dll")]
         public static extern IntPtr SetFocus(IntPtr hWnd);
 
+        [DllImport("user32.dll", SetLastError = true)]
+        public static extern IntPtr SetParent(IntPtr hWndChild, IntPtr hWndNewParent);
+
+        /// <summary>
+        /// Values match the Win32 SW_ constants.
+        /// </summary>
+        public enum ShowWindowCommands
+        {
+            MINIMIZE = 6,
+            RESTORE = 9
+        }
+
+        [DllImport("user32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        public static extern bool ShowWindow(IntPtr hWnd, ShowWindowCommands nCmdShow);
+
         /// <summary>
         /// Returns the thread id. The process id comes back through the out parameter.
         /// </summary>
