@@ -346,6 +346,18 @@ namespace C1.Win.C1FlexGrid
             InvalidateCellAt(row, col);
         }
 
+        /// <summary>Gives the cell the style of that name; null takes its own style away.</summary>
+        public void SetCellStyle(int row, int col, string styleName)
+        {
+            if (styleName == null)
+            {
+                cellStyles.Remove(((long)row << 32) | (uint)col);
+                InvalidateCellAt(row, col);
+            }
+            else
+                SetCellStyle(row, col, styles[styleName]);
+        }
+
         public CellStyle GetCellStyle(int row, int col)
         {
             CellStyle s;
@@ -822,11 +834,16 @@ namespace C1.Win.C1FlexGrid
             base.OnCellPainting(e);
             if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex >= cols.Count) return;
             int row = e.RowIndex, col = e.ColumnIndex;
-            var style = new CellStyle("Cell", GetStyleFor(row, col));
+            var cellStyle = GetStyleFor(row, col);
             bool isFixed = row < rows.Fixed || col < cols.Fixed;
             bool selected = !isFixed && base[col, row].Selected && HighLight != HighLightEnum.Never
                 && (HighLight == HighLightEnum.Always || Focused || ContainsFocus);
             bool cursor = row == Row && col == Col;
+            // The style handed to OwnerDrawCell bears the name of the style that shows (Focus,
+            // Highlight or the cell's own); changes to it last for this painting only.
+            string name = cursor && !isFixed ? styles.Focus.Name
+                : selected && base.SelectionMode != DataGridViewSelectionMode.CellSelect ? styles.Highlight.Name : cellStyle.Name;
+            var style = new CellStyle(name, cellStyle);
             if (selected && !(cursor && base.SelectionMode == DataGridViewSelectionMode.CellSelect))
             {
                 style.BackColor = styles.Highlight.BackColor;
@@ -914,6 +931,12 @@ namespace C1.Win.C1FlexGrid
                 Sort(c.Sort == SortFlags.Ascending ? SortFlags.Descending : SortFlags.Ascending, e.ColumnIndex);
             }
             base.OnCellMouseDown(e);
+        }
+
+        protected override void OnCellMouseEnter(DataGridViewCellEventArgs e)
+        {
+            base.OnCellMouseEnter(e);
+            MouseHoverCell?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnCellClick(DataGridViewCellEventArgs e)
@@ -1037,6 +1060,7 @@ namespace C1.Win.C1FlexGrid
         public event OwnerDrawCellEventHandler OwnerDrawCell;
         public event UnboundValueEventHandler GetUnboundValue;
         public event UnboundValueEventHandler SetUnboundValue;
+        public event EventHandler MouseHoverCell;
 
         protected virtual void OnRowColChange(EventArgs e) => RowColChange?.Invoke(this, e);
         protected virtual void OnSelChange(EventArgs e) => SelChange?.Invoke(this, e);

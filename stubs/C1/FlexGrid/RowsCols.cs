@@ -21,6 +21,9 @@ namespace C1.Win.C1FlexGrid
 
         public object UserData { get; set; }
 
+        /// <summary>Kept for callers; the stand-in does not merge cells.</summary>
+        public bool AllowMerging { get; set; }
+
         public bool Visible
         {
             get { return visible; }
