@@ -23,7 +23,10 @@ namespace C1.C1Preview
 
         internal virtual int PageCount => 0;
 
-        internal virtual void DrawPage(Graphics g, int pageIndex) { }
+        internal virtual void DrawPage(Graphics g, int pageIndex, float unitsPerPoint, float fontScale) { }
+
+        /// <summary>Lays the pages out if that has not been done.</summary>
+        internal virtual void EnsurePages() { }
 
         public class PageCollection
         {
@@ -122,7 +125,7 @@ namespace C1.C1Preview
                     if (f != null && page - 1 < f.Count)
                         ev.Graphics.DrawImage((Image)f[page - 1], ev.MarginBounds);
                     else
-                        source?.DrawPage(ev.Graphics, page - 1);
+                        source?.DrawPage(ev.Graphics, page - 1, 100f / 72f, 1f);
                     j++;
                     e = Range != null && Range.Inverted ? e - 1 : e + 1;
                     ev.HasMorePages = j < i;

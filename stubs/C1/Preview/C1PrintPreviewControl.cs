@@ -18,35 +18,108 @@ namespace C1.Win.C1Preview
         public ExporterOptions[] Content { get; set; } = new ExporterOptions[0];
     }
 
-    public class C1PreviewPane : PrintPreviewControl, ISupportInitialize
+    /// <summary>
+    /// Shows the pages of a C1PrintDocument, drawn by the document itself (no printer needed), one
+    /// under another from StartPage, scaled by Zoom.
+    /// </summary>
+    public class C1PreviewPane : Panel, ISupportInitialize
     {
         private object document;
+        private double zoom = 1.0;
+        private int startPage;
 
         public C1PreviewPane()
         {
             Dock = DockStyle.Fill;
-            UseAntiAlias = true;
+            AutoScroll = true;
+            BackColor = SystemColors.AppWorkspace;
+            DoubleBuffered = true;
         }
+
+        public double Zoom
+        {
+            get { return zoom; }
+            set { zoom = value; UpdateSize(); }
+        }
+
+        public bool AutoZoom { get; set; }
+
+        public int StartPage
+        {
+            get { return startPage; }
+            set { startPage = Math.Max(0, value); UpdateSize(); }
+        }
+
+        public int Columns { get; set; } = 1;
+
+        public new int Rows { get; set; } = 1;
 
         public ExportOptionsCollection ExportOptions { get; } = new ExportOptionsCollection();
         public bool IntegrateExternalTools { get; set; }
         public C1.C1Preview.PrintOptions PrintOptions { get; set; } = new C1.C1Preview.PrintOptions();
 
-        public new object Document
+        public object Document
         {
             get { return document; }
             set
             {
                 document = value;
-                base.Document = value as PrintDocument;
+                (document as C1.C1Preview.C1PrintDocument)?.EnsurePages();
+                UpdateSize();
+            }
+        }
+
+        private Size PageSizePixels
+        {
+            get
+            {
+                // A4 at 96 dpi; pages are laid out in points (1/72 inch).
+                var doc = document as PrintDocument;
+                var ps = doc?.DefaultPageSettings;
+                bool landscape = false;
+                try { landscape = ps != null && ps.Landscape; } catch (InvalidPrinterException) { }
+                var size = landscape ? new SizeF(1123, 794) : new SizeF(794, 1123);
+                return new Size((int)(size.Width * zoom), (int)(size.Height * zoom));
+            }
+        }
+
+        private void UpdateSize()
+        {
+            int pages = Math.Max(0, Pages.Count - startPage);
+            var page = PageSizePixels;
+            AutoScrollMinSize = new Size(page.Width + 20, pages * (page.Height + 10) + 10);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var doc = document as C1.C1Preview.C1PrintDocument;
+            if (doc == null) return;
+            var page = PageSizePixels;
+            for (int i = startPage; i < doc.Pages.Count; i++)
+            {
+                var rect = new Rectangle(10 + AutoScrollPosition.X, 10 + (i - startPage) * (page.Height + 10) + AutoScrollPosition.Y, page.Width, page.Height);
+                if (!rect.IntersectsWith(e.ClipRectangle)) continue;
+                // The page is drawn on an image, then shown.
+                using (var image = new Bitmap(page.Width, page.Height))
+                {
+                    using (var g = Graphics.FromImage(image))
+                    {
+                        g.Clear(Color.White);
+                        doc.DrawPage(g, i, (float)(zoom * g.DpiX / 72), (float)zoom);
+                    }
+                    e.Graphics.DrawImageUnscaled(image, rect.Location);
+                }
+                e.Graphics.DrawRectangle(Pens.Black, rect);
             }
         }
 
         public PrinterSettings PrinterSettings => (document as PrintDocument)?.PrinterSettings;
 
-        public PageSettings PageSettings => (document as PrintDocument)?.DefaultPageSettings ?? new PageSettings();
+        public new PageCollection Pages => new PageCollection(document as C1.C1Preview.C1PrintDocument);
 
-        public PageCollection Pages => new PageCollection(document as C1.C1Preview.C1PrintDocument);
+        public PageSettings PageSettings => (document as PrintDocument)?.DefaultPageSettings ?? new PageSettings();
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -83,20 +156,14 @@ namespace C1.Win.C1Preview
             PreviewPane = new C1PreviewPane();
             ContentPanel.Controls.Add(PreviewPane);
             ToolBars = new ToolBarsSet(this);
+            // One tool bar; the first row of the top panel holds "fileStrip" as C1's does.
             var fileStrip = new ToolStrip { Name = "fileStrip" };
-            fileStrip.Items.AddRange(new ToolStripItem[] { ToolBars.File.Open, ToolBars.File.Save, ToolBars.File.Print, ToolBars.File.PageSetup, ToolBars.File.Reflow });
-            var navStrip = new ToolStrip { Name = "navigationStrip" };
-            navStrip.Items.AddRange(new ToolStripItem[] { ToolBars.Navigation.GoFirst, ToolBars.Navigation.GoPrev, ToolBars.Navigation.GoNext, ToolBars.Navigation.GoLast, ToolBars.Navigation.HistoryPrev, ToolBars.Navigation.HistoryNext });
-            var pageStrip = new ToolStrip { Name = "pageStrip" };
-            pageStrip.Items.AddRange(new ToolStripItem[] { ToolBars.Page.Single, ToolBars.Page.Continuous, ToolBars.Page.Facing, ToolBars.Page.FacingContinuous });
-            var zoomStrip = new ToolStrip { Name = "zoomStrip" };
-            zoomStrip.Items.AddRange(new ToolStripItem[] { ToolBars.Zoom.ZoomOut, ToolBars.Zoom.ZoomIn, ToolBars.Zoom.ZoomTool });
-            var textStrip = new ToolStrip { Name = "textStrip" };
-            textStrip.Items.AddRange(new ToolStripItem[] { ToolBars.Text.Hand, ToolBars.Text.SelectText, ToolBars.Text.Find });
-            TopToolStripPanel.Join(textStrip);
-            TopToolStripPanel.Join(zoomStrip);
-            TopToolStripPanel.Join(pageStrip);
-            TopToolStripPanel.Join(navStrip);
+            fileStrip.Items.AddRange(new ToolStripItem[] { ToolBars.File.Open, ToolBars.File.Save, ToolBars.File.Print, ToolBars.File.PageSetup, ToolBars.File.Reflow,
+                new ToolStripSeparator(), ToolBars.Navigation.GoFirst, ToolBars.Navigation.GoPrev, ToolBars.Navigation.GoNext, ToolBars.Navigation.GoLast,
+                ToolBars.Navigation.HistoryPrev, ToolBars.Navigation.HistoryNext,
+                new ToolStripSeparator(), ToolBars.Page.Single, ToolBars.Page.Continuous, ToolBars.Page.Facing, ToolBars.Page.FacingContinuous,
+                new ToolStripSeparator(), ToolBars.Zoom.ZoomOut, ToolBars.Zoom.ZoomIn, ToolBars.Zoom.ZoomTool,
+                new ToolStripSeparator(), ToolBars.Text.Hand, ToolBars.Text.SelectText, ToolBars.Text.Find });
             TopToolStripPanel.Join(fileStrip);
         }
 
@@ -131,7 +198,6 @@ namespace C1.Win.C1Preview
 
         private void Zoom(double factor)
         {
-            PreviewPane.AutoZoom = false;
             PreviewPane.Zoom = Math.Max(0.1, PreviewPane.Zoom * factor);
         }
 
@@ -206,10 +272,10 @@ namespace C1.Win.C1Preview
         {
             internal PageBar(C1PrintPreviewControl o)
             {
-                Single = Button("1", (s, e) => { o.PreviewPane.Columns = 1; o.PreviewPane.Rows = 1; });
-                Continuous = Button("1..", (s, e) => { o.PreviewPane.Columns = 1; o.PreviewPane.Rows = 2; });
-                Facing = Button("2", (s, e) => { o.PreviewPane.Columns = 2; o.PreviewPane.Rows = 1; });
-                FacingContinuous = Button("2..", (s, e) => { o.PreviewPane.Columns = 2; o.PreviewPane.Rows = 2; });
+                Single = Button("1", null);
+                Continuous = Button("1..", null);
+                Facing = Button("2", null);
+                FacingContinuous = Button("2..", null);
             }
             public ToolStripButton Single { get; }
             public ToolStripButton Continuous { get; }

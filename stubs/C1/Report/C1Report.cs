@@ -326,20 +326,28 @@ namespace C1.Win.C1Report
         /// <summary>The report whose Document this is, or null.</summary>
         internal static C1Report OwnerOf(C1.C1Preview.C1PrintDocument document) => (document as ReportDocument)?.Report;
 
-        /// <summary>Draws one rendered page (counted from 0) in points.</summary>
-        internal void DrawPage(Graphics g, int pageIndex)
+        /// <summary>
+        /// Draws one rendered page (counted from 0) with unitsPerPoint units of the graphics to a point
+        /// and the fonts grown by fontScale (positions are given in units, not through a page unit,
+        /// because libgdiplus loses text drawn into a rectangle in point units).
+        /// </summary>
+        internal void DrawPage(Graphics g, int pageIndex, float unitsPerPoint, float fontScale)
         {
-            g.PageUnit = GraphicsUnit.Point;
             if (pageIndex < 0 || pageIndex >= Pages.Count) return;
             foreach (var item in Pages[pageIndex])
             {
-                float x = (float)(item.X / 20), y = (float)(item.Y / 20);
+                float x = (float)(item.X / 20) * unitsPerPoint, y = (float)(item.Y / 20) * unitsPerPoint;
+                float w = (float)(item.Width / 20) * unitsPerPoint, h = (float)(item.Height / 20) * unitsPerPoint;
                 if (item.Line)
-                    g.DrawLine(Pens.Black, x, y, x + (float)(item.Width / 20), y + (float)(item.Height / 20));
+                    g.DrawLine(Pens.Black, x, y, x + w, y + h);
                 else if (!string.IsNullOrEmpty(item.Text))
-                    using (var font = (Font)(item.Font ?? Font))
+                {
+                    var holder = item.Font ?? Font;
+                    using (var baseFont = (Font)holder)
+                    using (var font = new Font(baseFont.FontFamily, baseFont.SizeInPoints * fontScale, baseFont.Style, GraphicsUnit.Point))
                     using (var brush = new SolidBrush(item.ForeColor))
-                        g.DrawString(item.Text, font, brush, new RectangleF(x, y, (float)Math.Max(item.Width / 20, 1), (float)Math.Max(item.Height / 20, font.GetHeight(g))));
+                        g.DrawString(item.Text, font, brush, new RectangleF(x, y, Math.Max(w, 1), Math.Max(h, font.GetHeight(g))));
+                }
             }
         }
 
@@ -358,7 +366,12 @@ namespace C1.Win.C1Report
 
             internal override int PageCount => report.Pages.Count;
 
-            internal override void DrawPage(Graphics g, int index) => report.DrawPage(g, index);
+            internal override void DrawPage(Graphics g, int index, float unitsPerPoint, float fontScale) => report.DrawPage(g, index, unitsPerPoint, fontScale);
+
+            internal override void EnsurePages()
+            {
+                if (report.Pages.Count == 0) report.Render();
+            }
 
             protected override void OnBeginPrint(PrintEventArgs e)
             {
@@ -370,7 +383,8 @@ namespace C1.Win.C1Report
             protected override void OnPrintPage(PrintPageEventArgs e)
             {
                 base.OnPrintPage(e);
-                report.DrawPage(e.Graphics, pageIndex);
+                // Printer graphics measure in hundredths of an inch.
+                report.DrawPage(e.Graphics, pageIndex, 100f / 72f, 1f);
                 pageIndex++;
                 e.HasMorePages = pageIndex < report.Pages.Count;
             }
