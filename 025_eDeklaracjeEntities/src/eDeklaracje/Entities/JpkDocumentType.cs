@@ -1,0 +1,11 @@
+namespace eDeklaracje.Entities
+{
+    /// <summary>
+    /// Which JPK gateway a JPK file was sent to.
+    /// </summary>
+    public enum JpkDocumentType
+    {
+        Production,
+        Test,
+    }
+}
