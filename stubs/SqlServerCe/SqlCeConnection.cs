@@ -3,6 +3,7 @@
 // recognises this type by its full name and then talks SQL Server Compact's dialect, which
 // SqlCeCommand hands on to SQLite.
 using System.Data.Common;
+using System.IO;
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
@@ -12,6 +13,7 @@ namespace System.Data.SqlServerCe
         private string connectionString = string.Empty;
         private string dataSource = string.Empty;
         private SqliteConnection connection;
+        private System.Transactions.Transaction enlistedIn;
 
         public SqlCeConnection()
         {
@@ -31,6 +33,10 @@ namespace System.Data.SqlServerCe
                     throw new InvalidOperationException("The connection is open.");
                 dataSource = GetDataSource(value ?? string.Empty);
                 connectionString = value ?? string.Empty;
+                // A bare file name (see GetDataSource) is given back in the usual form, which LINQ to
+                // SQL reads.
+                if (connectionString.Trim().Length > 0 && connectionString.IndexOf('=') < 0)
+                    connectionString = GetSqliteConnectionString(dataSource);
             }
         }
 
@@ -91,6 +97,7 @@ namespace System.Data.SqlServerCe
                 connection.Close();
                 connection.Dispose();
                 connection = null;
+                enlistedIn = null;
             }
         }
 
@@ -127,9 +134,15 @@ namespace System.Data.SqlServerCe
             return CreateCommand();
         }
 
+        /// <summary>
+        /// Enlisting again in the transaction the connection is already in changes nothing.
+        /// </summary>
         public override void EnlistTransaction(System.Transactions.Transaction transaction)
         {
+            if (transaction != null && transaction == enlistedIn)
+                return;
             connection.EnlistTransaction(transaction);
+            enlistedIn = transaction;
         }
 
         protected override void Dispose(bool disposing)
@@ -139,17 +152,38 @@ namespace System.Data.SqlServerCe
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// The database file named by "Data Source". A connection string with no key=value pair at all
+        /// (the program's built-in one, whose text is a stable name from a hidden string table) names the
+        /// file itself, in the data directory: AppDomain data "DataDirectory" (SQL Server Compact's
+        /// |DataDirectory|), else the application's folder.
+        /// </summary>
         internal static string GetDataSource(string connectionString)
         {
+            string trimmed = connectionString.Trim();
+            if (trimmed.Length > 0 && trimmed.IndexOf('=') < 0)
+                return Path.Combine(DataDirectory, trimmed);
             var builder = new DbConnectionStringBuilder();
             builder.ConnectionString = connectionString;
-            foreach (string key in new[] { "Data Source", "DataSource", "Initial Catalog" })
+            foreach (string key in new[] { "Data Source", "DataSource" })
             {
                 object value;
                 if (builder.TryGetValue(key, out value))
                     return Convert.ToString(value);
             }
             return string.Empty;
+        }
+
+        private static string DataDirectory
+        {
+            get { return (AppDomain.CurrentDomain.GetData("DataDirectory") as string) ?? AppDomain.CurrentDomain.BaseDirectory; }
+        }
+
+        internal static string GetSqliteConnectionString(string dataSource)
+        {
+            var builder = new DbConnectionStringBuilder();
+            builder["Data Source"] = dataSource;
+            return builder.ConnectionString;
         }
 
         internal static string GetSqliteConnectionString(string dataSource, bool failIfMissing)

@@ -45,7 +45,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "Int")]
         public int? StatusNumber { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string StatusDescription { get; set; }
 
         [Column(DbType = "NVarChar(255)")]
@@ -54,7 +54,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "NVarChar(255)")]
         public string DocumentFileContentType { get; set; }
 
-        [Column(DbType = "Image")]
+        [Column(DbType = "Image", UpdateCheck = UpdateCheck.Never)]
         public Binary DocumentFile { get; set; }
 
         [Column(DbType = "NVarChar(255)")]
@@ -69,7 +69,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "NVarChar(255)")]
         public string ResponseAddress { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string SentDocumentXmlFile { get; set; }
 
         [Column(DbType = "NVarChar(255)")]

@@ -50,7 +50,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "Int")]
         public int? StatusNumber { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string StatusDescription { get; set; }
 
         [Column(DbType = "Bit NOT NULL")]
@@ -59,13 +59,13 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "NVarChar(100)")]
         public string FormCode { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string XmlFile { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string SignedXmlFile { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string DeliveryNote { get; set; }
 
         [Column(DbType = "Bit NOT NULL")]

@@ -51,7 +51,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "Int")]
         public int? StatusNumber { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string StatusDescription { get; set; }
 
         [Column(DbType = "Bit NOT NULL")]
@@ -60,13 +60,13 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "NVarChar(100)")]
         public string FormCode { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string XmlFile { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string SignedXmlFile { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string DeliveryNote { get; set; }
 
         private EntitySet<FinancialStatementSignatureDto> signatures = new EntitySet<FinancialStatementSignatureDto>();

@@ -17,7 +17,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "NVarChar(255)")]
         public string SignatureId { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string SignatureDescription { get; set; }
 
         [Column(DbType = "NVarChar(255)")]

@@ -17,7 +17,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "NVarChar(255) NOT NULL", CanBeNull = false)]
         public string Name { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string Value { get; set; }
     }
 }

@@ -50,7 +50,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "Int")]
         public int? StatusNumber { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string StatusDescription { get; set; }
 
         [Column(DbType = "Bit NOT NULL")]
@@ -62,19 +62,19 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "NVarChar(100)")]
         public string JpkDocumentType { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string JpkFile { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string SignedInitUploadFile { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string EncryptionKeyUsed { get; set; }
 
         [Column(DbType = "Int")]
         public int? FileChunkSizeUsed { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string DeliveryNote { get; set; }
     }
 }

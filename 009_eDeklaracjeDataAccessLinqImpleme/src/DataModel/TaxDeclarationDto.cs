@@ -51,7 +51,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "Int")]
         public int? StatusNumber { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string StatusDescription { get; set; }
 
         [Column(DbType = "Bit NOT NULL")]
@@ -63,16 +63,16 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "Decimal(18,2)")]
         public decimal? Amount { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string XmlTaxDeclaration { get; set; }
 
-        [Column(DbType = "Image")]
+        [Column(DbType = "Image", UpdateCheck = UpdateCheck.Never)]
         public Binary SignTaxDeclarations { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string DeliveryNote { get; set; }
 
-        [Column(DbType = "Image")]
+        [Column(DbType = "Image", UpdateCheck = UpdateCheck.Never)]
         public Binary TaxDeclarationData { get; set; }
     }
 }

@@ -20,7 +20,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation.DataModel
         [Column(DbType = "NVarChar(255) NOT NULL", CanBeNull = false)]
         public string FieldName { get; set; }
 
-        [Column(DbType = "NText")]
+        [Column(DbType = "NText", UpdateCheck = UpdateCheck.Never)]
         public string DefaultValue { get; set; }
     }
 }
