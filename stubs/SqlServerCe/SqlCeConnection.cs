@@ -36,7 +36,7 @@ namespace System.Data.SqlServerCe
                 // A bare file name (see GetDataSource) is given back in the usual form, which LINQ to
                 // SQL reads.
                 if (connectionString.Trim().Length > 0 && connectionString.IndexOf('=') < 0)
-                    connectionString = GetSqliteConnectionString(dataSource);
+                    connectionString = GetConnectionString(dataSource);
             }
         }
 
@@ -179,7 +179,7 @@ namespace System.Data.SqlServerCe
             get { return (AppDomain.CurrentDomain.GetData("DataDirectory") as string) ?? AppDomain.CurrentDomain.BaseDirectory; }
         }
 
-        internal static string GetSqliteConnectionString(string dataSource)
+        private static string GetConnectionString(string dataSource)
         {
             var builder = new DbConnectionStringBuilder();
             builder["Data Source"] = dataSource;
