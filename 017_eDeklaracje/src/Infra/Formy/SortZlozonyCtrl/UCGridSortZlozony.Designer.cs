@@ -76,7 +76,7 @@ namespace Infra.Formy.SortZlozonyCtrl
             // 
             // kolumnaSortowaniaBindingSource
             // 
-            this.kolumnaSortowaniaBindingSource.DataSource = typeof(Infra.Formy.SortZlozonyCtrl.KolumnaSortowania);
+            this.kolumnaSortowaniaBindingSource.DataSource = typeof(Infra.Formy.KolumnaSortowania);
             // 
             // tableLayoutPanel1
             // 
