@@ -1,3 +1,4 @@
+<<<<<<< HEAD
 using eDeklaracje.TaxDeclarationFormContracts;
 
 namespace eDeklaracje.Entities
@@ -18,5 +19,11 @@ namespace eDeklaracje.Entities
         public int NumberOfDeclarations { get; set; }
 
         public SignatureInformation SignerName { get; set; }
+=======
+namespace eDeklaracje.Entities
+{
+    public class UsageLog
+    {
+>>>>>>> main
     }
 }
