@@ -1,6 +1,5 @@
 namespace eDeklaracje.Entities
 {
-<<<<<<< HEAD
     /// <summary>
     /// Licencjobiorca programu i okresy, na które ma licencję w poszczególnych modułach.
     /// </summary>
@@ -15,9 +14,5 @@ namespace eDeklaracje.Entities
         public LicensedPeriod[] LicensedFinancialStatementPeriods { get; set; }
 
         public LicensedPeriod[] LicensedFenvoFenPeriods { get; set; }
-=======
-    public class Licensee
-    {
->>>>>>> main
     }
 }

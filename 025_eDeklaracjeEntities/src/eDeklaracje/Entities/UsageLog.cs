@@ -1,4 +1,3 @@
-<<<<<<< HEAD
 using eDeklaracje.TaxDeclarationFormContracts;
 
 namespace eDeklaracje.Entities
@@ -19,11 +18,5 @@ namespace eDeklaracje.Entities
         public int NumberOfDeclarations { get; set; }
 
         public SignatureInformation SignerName { get; set; }
-=======
-namespace eDeklaracje.Entities
-{
-    public class UsageLog
-    {
->>>>>>> main
     }
 }
