@@ -297,8 +297,8 @@ namespace FenvoFen.Model
         
         public string GetTaxPayerFenvoFenAPIKey(TaxPayer taxPayer)
         {
-           // If the taxpayer has no FenvoFenAPIKey property, the result is null.
-           return  _propertiesRepository.GetGlobalPropertyPropertyByName(taxPayer.Id, "FenvoFenAPIKey")?.Value;
+           // If the taxpayer has no FenvoFen.ApiKey property (written by the taxpayer's properties dialog), the result is null.
+           return  _propertiesRepository.GetGlobalPropertyPropertyByName(taxPayer.Id, "FenvoFen.ApiKey")?.Value;
         }
 
         public bool CanSaveFenvoFenDocument(FenvoFenDocument document, out string comment)
@@ -355,7 +355,7 @@ namespace FenvoFen.Model
         }
         
         /// <summary>
-        /// Only Signature elements directly under the root Deklaracja are read. local-name()
+        /// Only Signature elements directly under the root Dokument are read. local-name()
         /// matches them in any namespace. A null document gives an empty array.
         /// </summary>
         public XadesSignatureInfo[] GetSignaturesInXML(XmlDocument xmlDocument)
@@ -365,7 +365,7 @@ namespace FenvoFen.Model
 
             List<XadesSignatureInfo> xadesSignaturesInfo = new List<XadesSignatureInfo>();
 
-            XmlElement[] elements = xmlDocument.SelectNodes("/*[local-name()='Deklaracja']/*[local-name()='Signature']").OfType<XmlElement>().ToArray();
+            XmlElement[] elements = xmlDocument.SelectNodes("/*[local-name()='Dokument']/*[local-name()='Signature']").OfType<XmlElement>().ToArray();
             foreach (XmlElement eSignature in elements)
             {
                 XadesSignatureInfo xadesSignatures = new XadesSignatureInfo();
@@ -467,7 +467,7 @@ namespace FenvoFen.Model
             // The same XPath as GetSignaturesInXML is used, so exactly the signatures that were
             // reported get removed. The nodes are copied into an array first because they are
             // removed during the loop.
-            XmlElement[] elements = xmlDocument.SelectNodes("/*[local-name()='Deklaracja']/*[local-name()='Signature']").OfType<XmlElement>().ToArray();
+            XmlElement[] elements = xmlDocument.SelectNodes("/*[local-name()='Dokument']/*[local-name()='Signature']").OfType<XmlElement>().ToArray();
             foreach (XmlElement element in elements)
             {
                     element.ParentNode.RemoveChild(element);
