@@ -8,6 +8,7 @@ using System.Security.Cryptography;
 
 namespace FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_v1_10E
 {
+    [FenvoFen.Presentation.Module.PreviewPres.Common.FenvoFenDocumentFormView("TW-1 (7)", "1-10E")]
     public partial class TW1Preview : UserControl, FenvoFen.Presentation.Module.XmlPreviewPres.IETwDocumentEditor
     {
         private eDeklaracje.Entities.FenvoFenDocument document;

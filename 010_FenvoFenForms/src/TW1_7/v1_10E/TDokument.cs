@@ -255,7 +255,32 @@ namespace FenvoFen.Forms.TW1_7.v1_10E {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/wzor/2024/12/03/13598/")]
     public class TTW1 {
         
+        private TDaneReferencyjneTW1 daneReferencyjneField;
+        
         private TTW1Zobowiazany zobowiazanyField;
+        
+        private TTW1Wierzyciel wierzycielField;
+        
+        private TTW1Naleznosc[] naleznoscField;
+        
+        private TTW1OrganEgzekucyjny organEgzekucyjnyField;
+        
+        private string informacjeDodatkoweField;
+        
+        private TTW1Podpis podpisField;
+        
+        private TTW1DaneKontaktowe daneKontaktoweField;
+        
+        private ZalacznikTyp[] zalacznikiField;
+        
+        public TDaneReferencyjneTW1 DaneReferencyjne {
+            get {
+                return this.daneReferencyjneField;
+            }
+            set {
+                this.daneReferencyjneField = value;
+            }
+        }
         
         public TTW1Zobowiazany Zobowiazany {
             get {
@@ -263,6 +288,72 @@ namespace FenvoFen.Forms.TW1_7.v1_10E {
             }
             set {
                 this.zobowiazanyField = value;
+            }
+        }
+        
+        public TTW1Wierzyciel Wierzyciel {
+            get {
+                return this.wierzycielField;
+            }
+            set {
+                this.wierzycielField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("Naleznosc")]
+        public TTW1Naleznosc[] Naleznosc {
+            get {
+                return this.naleznoscField;
+            }
+            set {
+                this.naleznoscField = value;
+            }
+        }
+        
+        public TTW1OrganEgzekucyjny OrganEgzekucyjny {
+            get {
+                return this.organEgzekucyjnyField;
+            }
+            set {
+                this.organEgzekucyjnyField = value;
+            }
+        }
+        
+        public string InformacjeDodatkowe {
+            get {
+                return this.informacjeDodatkoweField;
+            }
+            set {
+                this.informacjeDodatkoweField = value;
+            }
+        }
+        
+        public TTW1Podpis Podpis {
+            get {
+                return this.podpisField;
+            }
+            set {
+                this.podpisField = value;
+            }
+        }
+        
+        public TTW1DaneKontaktowe DaneKontaktowe {
+            get {
+                return this.daneKontaktoweField;
+            }
+            set {
+                this.daneKontaktoweField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayAttribute("Zalaczniki")]
+        [System.Xml.Serialization.XmlArrayItemAttribute("Zalacznik", Namespace="http://crd.gov.pl/xml/schematy/struktura/2009/11/16/")]
+        public ZalacznikTyp[] Zalaczniki {
+            get {
+                return this.zalacznikiField;
+            }
+            set {
+                this.zalacznikiField = value;
             }
         }
     }
@@ -294,6 +385,52 @@ namespace FenvoFen.Forms.TW1_7.v1_10E {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/wzor/2024/12/03/13598/")]
     public class TOsobaFizycznaTW {
+        
+        private string imieField;
+        
+        private string nazwiskoField;
+        
+        private string pESELField;
+        
+        private TAdres adresField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Imie {
+            get {
+                return this.imieField;
+            }
+            set {
+                this.imieField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Nazwisko {
+            get {
+                return this.nazwiskoField;
+            }
+            set {
+                this.nazwiskoField = value;
+            }
+        }
+        
+        public string PESEL {
+            get {
+                return this.pESELField;
+            }
+            set {
+                this.pESELField = value;
+            }
+        }
+        
+        public TAdres Adres {
+            get {
+                return this.adresField;
+            }
+            set {
+                this.adresField = value;
+            }
+        }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]

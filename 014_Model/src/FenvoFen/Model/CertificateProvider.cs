@@ -59,8 +59,7 @@ namespace FenvoFen.Model
         public X509Certificate2 GetDefaultCertificate()
         {
             Configuration config = Configurator.GetCurrentConfiguration();
-            // Uses the FenvoFen thumbprint setting, which is separate from the CALRIVIO setting read
-            // elsewhere.
+            // Uses the FenvoFen thumbprint setting, which is separate from the CALRIVIO setting.
             return GetCertificate(config.FenvoFenDefaultCertificateThumbprint);
         }
 

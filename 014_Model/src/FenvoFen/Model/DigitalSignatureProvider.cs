@@ -239,10 +239,10 @@ namespace FenvoFen.Model
                 eDeklaracje.Configurator.Configuration config = eDeklaracje.Configurator.Configurator.GetCurrentConfiguration();
 
                 X509Certificate2Collection col = null;
-                if (!string.IsNullOrEmpty(config.CalrivioDefaultCertificateThumbprint))
+                if (!string.IsNullOrEmpty(config.FenvoFenDefaultCertificateThumbprint))
                 {
                     col = store.Certificates.Find(
-                        X509FindType.FindByThumbprint, config.CalrivioDefaultCertificateThumbprint, false);
+                        X509FindType.FindByThumbprint, config.FenvoFenDefaultCertificateThumbprint, false);
 
                     // An unmatched thumbprint falls back to the whole store, so this can return a
                     // certificate other than the configured one.

@@ -1,6 +1,5 @@
-using FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_v1_11E.TablesHelper;
 
-namespace FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_v1_11E.TW1_7_Data_Helpers
+namespace FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_Data_Helpers
 {
     /// <summary>
     /// Static helper that holds a fixed list of municipality codes and names and loads it into the

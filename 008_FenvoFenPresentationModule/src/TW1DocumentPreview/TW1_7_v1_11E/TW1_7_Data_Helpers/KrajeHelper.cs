@@ -1,4 +1,4 @@
-namespace FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_v1_11E.TW1_7_Data_Helpers
+namespace FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_Data_Helpers
 {
     /// <summary>
     /// Holds only a static fill routine, so there is nothing to construct; the rows come from the
