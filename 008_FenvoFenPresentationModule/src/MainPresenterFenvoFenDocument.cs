@@ -444,7 +444,7 @@ namespace FenvoFen.Presentation.Module
 		{
 			try
 			{
-				m_applicationController.GetPresenter<IHelpPresenter>().ShowView();
+				new HelpPresenter().ShowView();
 			}
 			catch (Exception ex)
 			{
