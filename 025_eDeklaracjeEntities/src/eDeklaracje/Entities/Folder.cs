@@ -12,14 +12,41 @@ namespace eDeklaracje.Entities
         Previous = Current,
         Deleted = Current,
         ImportedOrUpoReceived = Current,
+        FolderCurrent = Current,
 
         Drafts,
+        Robocze = Drafts,
+        FolderDrafts = Drafts,
         Imported,
+        /// <summary>
+        /// FenvoFen: a new unsigned document (Draft) is kept here, where it is signed.
+        /// </summary>
+        Wygenerowane = Imported,
+        Draft = Imported,
+        FolderImported = Imported,
         Signed,
+        Podpisane = Signed,
+        FolderSigned = Signed,
         Sent,
+        Wyslane = Sent,
+        FolderSent = Sent,
         Confirmed,
+        Potwierdzone = Confirmed,
+        FolderConfirmed = Confirmed,
         Error,
+        Przetworzone = Error,
+        FolderError = Error,
         Bin,
+        Kosz = Bin,
+        FolderBin = Bin,
         Archive,
+        Archiwum = Archive,
+        FolderArchive = Archive,
+
+        /// <summary>
+        /// FenvoFen: a folder of its own that the module's views name (FolderPartial).
+        /// </summary>
+        Partial,
+        FolderPartial = Partial,
     }
 }
