@@ -1387,7 +1387,7 @@ namespace eDeklaracje.Presentation
             Presentation.TaxPayerPres.ITaxPayerManagementPresenter taxPayerManagementPres = GetPresenter<Presentation.TaxPayerPres.ITaxPayerManagementPresenter>();
             // The splash is tied to the dialog so it closes once the dialog is shown.
             if (splashPres != null) splashPres.AttachToView(taxPayerManagementPres);
-            taxPayerManagementPres.ShowView(true);
+            taxPayerManagementPres.ShowView(true, null);
 
 
             // This can be null, for example when the dialog is closed without a choice. Start then

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using System.Xml.Linq;
 
 using eDeklaracje.Common;
 using eDeklaracje.Configurator;
@@ -166,7 +167,7 @@ namespace eDeklaracje.Presentation
 							{
 								// The declaration is bound to the current taxpayer and placed in
 								// Imported before it is added, so it shows up in that folder.
-								item.TaxDeclaration.TaxPayerID = m_applicationController.CurrentTaxPayer.ID;
+								item.TaxDeclaration.TaxPayerID = m_applicationController.CurrentTaxPayer.Id;
 								item.TaxDeclaration.Folder = Folder.Imported;
 
 								// Declarations whose type is not in the form catalog are only
@@ -271,7 +272,7 @@ namespace eDeklaracje.Presentation
 				{
 					if (IsDeclarationBeforeActionInvalid(selectedIds))
 					{
-						if (m_view.ShowMessage(MainViewMessages.ACTION_INVALID_DECLARATION_VALIDATION_MESSAGE, Resources.SIGN_FORM_TITLE, MessageType.Question) == DialogResult.No)
+						if (m_view.ShowMessage(MainViewMessages.DOCUMENTS_INCLUDE_INVALID_QUESTION, Resources.SIGN_FORM_TITLE, MessageType.Question) == DialogResult.No)
 						{
 							return;
 						}
@@ -415,7 +416,7 @@ namespace eDeklaracje.Presentation
 
 					if (IsDeclarationBeforeActionInvalid(selectedIds))
 					{
-						if (m_view.ShowMessage(MainViewMessages.ACTION_INVALID_DECLARATION_VALIDATION_MESSAGE, Resources.SEND_TITLE, MessageType.Question) == DialogResult.No)
+						if (m_view.ShowMessage(MainViewMessages.DOCUMENTS_INCLUDE_INVALID_QUESTION, Resources.SEND_TITLE, MessageType.Question) == DialogResult.No)
 						{
 							return;
 						}
@@ -566,7 +567,7 @@ namespace eDeklaracje.Presentation
 
 					IProgressReportPresenter progress = m_applicationController.GetPresenter<IProgressReportPresenter>();
 					progress.AllowCancel = true;
-					progress.InformationOnStart = MainViewMessages.SAVE_XML_PROGRESS_ON_START;
+					progress.InformationOnStart = MainViewMessages.SAVE_XML_START;
 					progress.InformationFormat = Resources.PROGRESS_FORMAT;
 					progress.Text = Resources.SAVE_XML_FORM_TITLE;
 					progress.Logic = (worker) =>
@@ -673,7 +674,7 @@ namespace eDeklaracje.Presentation
 								// The document id is read from taxDeclaration/documentId/encoded
 								// and decoded from Base64. A missing element or invalid Base64
 								// throws and is counted as an error.
-								taxDeclaration.DeliveryNote = m_controller.GetDeliveryNote(Convert.FromBase64String(taxDeclaration.XmlTaxDeclaration.Element("taxDeclaration").Element("documentId").Element("encoded").Value));
+								taxDeclaration.DeliveryNote = m_controller.GetDeliveryNote(Convert.FromBase64String(XDocument.Parse(taxDeclaration.XmlTaxDeclaration.OuterXml).Element("taxDeclaration").Element("documentId").Element("encoded").Value));
 
 								m_controller.Update(taxDeclaration);
 
@@ -1023,7 +1024,7 @@ namespace eDeklaracje.Presentation
 					// A null or empty error list shows nothing.
 					if (errors != null && errors.Length > 0)
 					{
-						string message = MainViewMessages.VALIDATION_MESSAGE_INFORMATION + Environment.NewLine + string.Join(Environment.NewLine, errors);
+						string message = MainViewMessages.DECLARATION_VALIDATION_ERRORS + Environment.NewLine + string.Join(Environment.NewLine, errors);
 						m_view.ShowMessage(message, Resources.MAIN_VIEW_TITLE, MessageType.Warning);
 					}
 				}
@@ -1067,7 +1068,7 @@ namespace eDeklaracje.Presentation
 					// jeżeli deklaracja starego typu, to konwertuj na nowy typ
 					if (ApplicationController.TaxDeclarationFormTypeCatalog.GetFormTypeVersionCount(formType.Type) > 1 )
 					{
-						int versionNumber = formType.SelectVersion(taxDeclaration.XmlTaxDeclaration);
+						int versionNumber = formType.SelectVersion(XDocument.Parse(taxDeclaration.XmlTaxDeclaration.OuterXml));
 						formType = ApplicationController.TaxDeclarationFormTypeCatalog.GetFormType(formType.Type, versionNumber);
 					}
 

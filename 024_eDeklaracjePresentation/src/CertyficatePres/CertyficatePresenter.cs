@@ -62,6 +62,11 @@ namespace eDeklaracje.Presentation.CertyficatePres
 			get  {return this.pinCode;}
 		}
 
+		public bool IsTestSign
+		{
+			get { return this.view.IsTestSign; }
+		}
+
 		private void SetPINCode(string value)
 		{
 			pinCode = value;

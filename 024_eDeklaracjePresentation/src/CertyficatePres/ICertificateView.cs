@@ -14,6 +14,7 @@ namespace eDeklaracje.Presentation.CertyficatePres
         /// Read-only; the user types the PIN in the view.
         /// </summary>
         string PINCode { get; }
+        bool IsTestSign { get; }
 
         void AttachPresenter(ICertyficatePrsenter certificatePresenter);
         DialogResult ShowMessage(string message, string title, MessageType type);

@@ -9,6 +9,10 @@ namespace eDeklaracje.Presentation.CertyficatePres
     {
         X509Certificate2 Certificate { get; }
         string PINCode { get; }
+        /// <summary>
+        /// Signed for the test gateway, as chosen in the dialog.
+        /// </summary>
+        bool IsTestSign { get; }
 
         /// <summary>
         /// The returned bool reports the result of the dialog to the caller.

@@ -12,6 +12,7 @@ using Jpk.Model;
 
 using ePuap.Model;
 using FenvoFen.Model;
+using IDigitalSignatureProvider = eDeklaracje.Model.IDigitalSignatureProvider;
 
 namespace eDeklaracje.Presentation.Controls
 {
