@@ -4,13 +4,12 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Xunit;
 
 namespace eDeklaracje.Tests.FenvoFen
 {
     /// <summary>
     /// Starts the stand-in server (stubs/StandInServer, built with the solution) on a free loopback
-    /// port with one FenvoFen API key issued (ApiKey), for the tests of one collection.
+    /// port with one FenvoFen API key issued (ApiKey), for the tests of one class.
     /// </summary>
     public sealed class FenvoFenApiFixture : IDisposable
     {
@@ -61,10 +60,5 @@ namespace eDeklaracje.Tests.FenvoFen
             process.WaitForExit(5000);
             process.Dispose();
         }
-    }
-
-    [CollectionDefinition("FenvoFenApi")]
-    public class FenvoFenApiCollection : ICollectionFixture<FenvoFenApiFixture>
-    {
     }
 }

@@ -8,8 +8,7 @@ using Xunit;
 
 namespace eDeklaracje.Tests.FenvoFen
 {
-    [Collection("FenvoFenApi")]
-    public class FenvoFenGatewayTests
+    public class FenvoFenGatewayTests : IClassFixture<FenvoFenApiFixture>
     {
         private readonly FenvoFenApiFixture server;
 
@@ -36,7 +35,7 @@ namespace eDeklaracje.Tests.FenvoFen
                 };
                 var gateway = new FenvoFenGateway { ApiAddress = server.TestApiAddress, ApiKey = server.ApiKey };
 
-                FenvoFenSendFileReceipt receipt = gateway.SendFile(fileData, null, new Reporter());
+                FenvoFenSendFileReceipt receipt = gateway.SendFile(fileData, null, new NoReporter());
                 Assert.False(string.IsNullOrEmpty(receipt.ReferenceNumber));
                 Assert.Equal("201", receipt.Status.Code);
 
@@ -50,7 +49,7 @@ namespace eDeklaracje.Tests.FenvoFen
                         upo.SelectSingleNode("//SkrotDokumentu").InnerText);
 
                 gateway.ApiKey = "klucz-niewydany";
-                ApplicationException refused = Assert.Throws<ApplicationException>(() => gateway.SendFile(fileData, null, new Reporter()));
+                ApplicationException refused = Assert.Throws<ApplicationException>(() => gateway.SendFile(fileData, null, new NoReporter()));
                 Assert.Contains("Unauthorized", refused.Message);
                 Assert.Throws<ApplicationException>(() => gateway.CheckStatus(receipt.ReferenceNumber));
             }
@@ -58,15 +57,6 @@ namespace eDeklaracje.Tests.FenvoFen
             {
                 File.Delete(path);
             }
-        }
-
-        private sealed class Reporter : IProgressReporter
-        {
-            public void ReportStartWork(int liczbaKrokow) { }
-            public void ReportProgress(int kroki) { }
-            public void ReportMessage(string wiadomosc) { }
-            public void ReportEndWork() { }
-            public bool IsCancellationPending() { return false; }
         }
     }
 }

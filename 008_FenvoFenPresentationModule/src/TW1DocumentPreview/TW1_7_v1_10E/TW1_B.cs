@@ -29,7 +29,7 @@ namespace FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_v1_10E
             wierzyciele.Rows.Add(string.Empty, "(inny wierzyciel)");
             WierzycieleHelper.WypelnijWierzyciele(wierzyciele);
             cmbWierzyciel.DataSource = wierzyciele;
-            cmbWierzyciel.SelectionChangeCommitted += (s, e) => WybierzWierzyciela();
+            cmbWierzyciel.SelectedIndexChanged += (s, e) => WybierzWierzyciela();
         }
 
         public TDokument GetData(TDokument dokument)
