@@ -145,6 +145,8 @@ namespace FenvoFen.Presentation.Module
             this.pnlMain.Name = "pnlMain";
             this.splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer.Name = "splitContainer";
+            this.splitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer.Size = new System.Drawing.Size(1000, 575);
             this.splitContainer.SplitterDistance = 200;
             this.splitContainer.Panel1.Controls.Add(this.tvFolders);
             this.splitContainer.Panel2.Controls.Add(this.dgvDocumentList);
@@ -182,6 +184,7 @@ namespace FenvoFen.Presentation.Module
             this.dgvDocumentList.RowHeadersVisible = false;
             this.dgvDocumentList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvDocumentList.SelectionChanged += new System.EventHandler(this.dgvDocumentList_SelectionChanged);
+            this.dgvDocumentList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvDocumentList_CellFormatting);
             this.dgvDocumentList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDocumentList_CellDoubleClick);
             this.dgvDocumentList.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCustomName", DataPropertyName = "CustomName", HeaderText = "Nazwa", Width = 180 });
             this.dgvDocumentList.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colFormCode", DataPropertyName = "FormCode", HeaderText = "Formularz", Width = 80 });
@@ -194,6 +197,10 @@ namespace FenvoFen.Presentation.Module
             this.dgvDocumentList.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colStatusDescription", DataPropertyName = "StatusDescription", HeaderText = "Opis statusu", Width = 200 });
             this.dgvDocumentList.Columns.Add(new System.Windows.Forms.DataGridViewCheckBoxColumn { Name = "colIsXmlValid", DataPropertyName = "IsXmlValid", HeaderText = "Poprawny", Width = 60 });
             this.pnlDetails.ColumnCount = 4;
+            this.pnlDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.pnlDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.pnlDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.pnlDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.pnlDetails.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlDetails.Height = 140;
             this.pnlDetails.Name = "pnlDetails";

@@ -17,7 +17,6 @@ namespace FenvoFen.Presentation.Module
     public partial class MainViewFenvoFenDocument : Form, IMainViewFenvoFenDocument
     {
         private IMainPresenterFenvoFenDocument mainPresenter;
-        private readonly BindingSource summariesBindingSource = new BindingSource();
         private ToolStripItem[] menuToolStripItems;
         private bool selectionChanging;
 
@@ -25,7 +24,6 @@ namespace FenvoFen.Presentation.Module
         {
             InitializeComponent();
             menuToolStripItems = tsMenuToolStrip.Items.Cast<ToolStripItem>().ToArray();
-            dgvDocumentList.DataSource = summariesBindingSource;
         }
 
         #region IMainViewFenvoFenDocument members
@@ -76,7 +74,7 @@ namespace FenvoFen.Presentation.Module
                 selectionChanging = true;
                 try
                 {
-                    summariesBindingSource.DataSource = value;
+                    dgvDocumentList.DataSource = new System.ComponentModel.BindingList<FenvoFenDocumentSummary>(value);
                     dgvDocumentList.ClearSelection();
                 }
                 finally
@@ -229,6 +227,18 @@ namespace FenvoFen.Presentation.Module
                 return;
             List<int> ids = SelectedFenvoFenDocumentSummaryIds;
             mainPresenter.SetFenvoFenDocumentSummary(ids.Count > 0 ? (int?)ids[ids.Count - 1] : null);
+        }
+
+        /// <summary>
+        /// The folder column shows the folder's display name.
+        /// </summary>
+        private void dgvDocumentList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value is Folder)
+            {
+                e.Value = global::FenvoFen.Presentation.Module.CurrentFolderName.dictionary[(Folder)e.Value];
+                e.FormattingApplied = true;
+            }
         }
 
         private void dgvDocumentList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -14,7 +14,7 @@ namespace FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_v1_10E
         {
             parent.Controls.Add(new Label { Text = label, Location = new Point(3, y + 3), Size = new Size(LabelWidth - 6, 17) });
             field.Location = new Point(LabelWidth, y);
-            if (field.Width < 100)
+            if (field.Width <= 100)
                 field.Width = 300;
             parent.Controls.Add(field);
             y += field.Height + 6;
