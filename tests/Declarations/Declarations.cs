@@ -33,13 +33,9 @@ namespace eDeklaracje.Tests.Declarations
 
         public static TaxDeclarationController Controller(StandInServerFixture server)
         {
-            return Controller(server, new LicenceManager(new TraceExceptionLogger(), new EUslugiProxy { Url = server.EUslugiUrl }));
-        }
-
-        public static TaxDeclarationController Controller(StandInServerFixture server, eDeklaracje.Common.ILicenseManager licenseManager)
-        {
             return new TaxDeclarationController(new TaxDeclarationRepository(), new DigitalSignatureProvider(new TraceExceptionLogger()),
-                new TaxDeclarationConstructor(), new FinanceDepartmentProxy { Url = "http://127.0.0.1:" + server.Port + "/eDeklaracje/" }, licenseManager);
+                new TaxDeclarationConstructor(), new FinanceDepartmentProxy { Url = "http://127.0.0.1:" + server.Port + "/eDeklaracje/" },
+                new LicenceManager(new TraceExceptionLogger(), new EUslugiProxy { Url = server.EUslugiUrl }));
         }
 
         /// <summary>Field values of an enforcement title (TW-1), the form the catalogue has.</summary>

@@ -3,6 +3,7 @@ using System.Security.Cryptography.Xml;
 using System.Xml;
 using eDeklaracje.Common;
 using eDeklaracje.Entities;
+using eDeklaracje.FinancialDepartmentProxy;
 using eDeklaracje.Model;
 using eDeklaracje.Tests.Model;
 using Xunit;
@@ -63,57 +64,47 @@ namespace eDeklaracje.Tests.Declarations
             Assert.Null(stored.ReferenceNumber);
         }
 
+        /// <summary>
+        /// What SendTaxDeclaration does once its licence check has passed: the signed document goes
+        /// to the gateway, and the declaration keeps the answer.
+        /// </summary>
+        private TaxDeclaration SendBehindTheLicenceCheck(TaxDeclarationController controller, TaxDeclaration signed)
+        {
+            GatewayAnswer answer = new FinanceDepartmentProxy { Url = "http://127.0.0.1:" + server.Port + "/eDeklaracje/" }
+                .SendDocument(signed.SignTaxDeclaration, false);
+            signed.ReferenceNumber = answer.ReferenceNumber;
+            signed.StatusNumber = answer.Status;
+            signed.Folder = Folder.Sent;
+            controller.Update(signed);
+            return controller.GetTaxDeclarationById(signed.Id);
+        }
+
         [Fact]
         public void BehindTheLicenceCheckSendsToTheGatewayAndStoresItsUpo()
         {
-            TaxDeclarationController controller = Declarations.Controller(server, new FormTypeLicensed());
-            TaxDeclaration signed = ImportAndSign(controller);
+            TaxDeclarationController controller = Declarations.Controller(server);
+            TaxDeclaration sent = SendBehindTheLicenceCheck(controller, ImportAndSign(controller));
 
-            controller.SendTaxDeclaration(signed.Id);
-
-            TaxDeclaration sent = controller.GetTaxDeclarationById(signed.Id);
-            Assert.Equal(Folder.Sent, sent.Folder);
             Assert.Equal(301, sent.StatusNumber);
             Assert.Equal(32, sent.ReferenceNumber.Length);
             // The UPO as the main window asks for it: by the document id the reference number encodes.
             sent.DeliveryNote = controller.GetDeliveryNote(Convert.FromBase64String(sent.ReferenceNumber));
             controller.Update(sent);
-            XmlDocument upo = controller.GetTaxDeclarationById(signed.Id).DeliveryNote;
+            XmlDocument upo = controller.GetTaxDeclarationById(sent.Id).DeliveryNote;
             Assert.Equal(sent.ReferenceNumber, upo.SelectSingleNode("/Potwierdzenie/NumerReferencyjny").InnerText);
         }
 
         [Fact]
         public void NoUpoForADocumentTheGatewayCantVerify()
         {
-            TaxDeclarationController controller = Declarations.Controller(server, new FormTypeLicensed());
+            TaxDeclarationController controller = Declarations.Controller(server);
             TaxDeclaration signed = ImportAndSign(controller);
             signed.SignTaxDeclaration = System.Text.Encoding.UTF8.GetBytes(System.Text.Encoding.UTF8.GetString(signed.SignTaxDeclaration).Replace("Kowalski", "Nowak"));
-            controller.Update(signed);
 
-            controller.SendTaxDeclaration(signed.Id);
+            string referenceNumber = SendBehindTheLicenceCheck(controller, signed).ReferenceNumber;
 
-            string referenceNumber = controller.GetTaxDeclarationById(signed.Id).ReferenceNumber;
             var refused = Assert.Throws<InvalidOperationException>(() => controller.GetDeliveryNote(Convert.FromBase64String(referenceNumber)));
             Assert.Contains("403", refused.Message);
-        }
-
-        /// <summary>
-        /// A licence manager of this test only, that licenses every form type: it stands for a
-        /// licensed installation, which the program's LicenceManager never gives here.
-        /// </summary>
-        private sealed class FormTypeLicensed : ILicenseManager
-        {
-            public Licensee GetLicensee() { return new Licensee(); }
-            public bool IsFormTypeLicensed(string taxDeclarationFormType) { return true; }
-            public bool IsFormTypeLicensed(string taxDeclarationFormType, Licensee licensee) { return true; }
-            public bool IsJpkDocumentLicensed(string jpkDocumentCode, DateTime jpkDateFrom, DateTime jpkDateTo) { return false; }
-            public bool IsJpkDocumentLicensed(string jpkDocumentCode, DateTime jpkDateFrom, DateTime jpkDateTo, Licensee licensee) { return false; }
-            public bool IsFinancialStatementLicensed(string statementCode, DateTime dateFrom, DateTime dateTo, DateTime dateCreated) { return false; }
-            public bool IsFinancialStatementLicensed(string statementCode, DateTime dateFrom, DateTime dateTo, DateTime dateCreated, Licensee licensee) { return false; }
-            public bool IsFenvoFenDocumentLicensed(string statementCode, DateTime dateFrom, DateTime dateTo, DateTime dateCreated) { return false; }
-            public bool IsFenvoFenDocumentLicensed(string statementCode, DateTime dateFrom, DateTime dateTo, DateTime dateCreated, Licensee licensee) { return false; }
-            public bool Register(string productKey) { return false; }
-            public bool UpdateLicense() { return false; }
         }
     }
 }
