@@ -18,14 +18,10 @@ namespace eDeklaracje.eUslugiProxy
         /// <summary>Klucz ustawienia z adresem usługi.</summary>
         public const string UrlSettingKey = "EUslugiProxyUrl";
 
-        /// <summary>Adres używany, gdy ustawienia go nie podają.</summary>
-        public const string DefaultUrl = "http://127.0.0.1:8990/eUslugi/";
 
         public EUslugiProxy()
         {
             Url = ConfigurationManager.AppSettings[UrlSettingKey];
-            if (string.IsNullOrEmpty(Url))
-                Url = DefaultUrl;
             Timeout = 15000;
         }
 

@@ -18,14 +18,10 @@ namespace eDeklaracje.FinancialDepartmentProxy
         /// <summary>Klucz ustawienia z adresem bramki.</summary>
         public const string UrlSettingKey = "FinanceDepartmentProxyUrl";
 
-        /// <summary>Adres używany, gdy ustawienia go nie podają.</summary>
-        public const string DefaultUrl = "http://127.0.0.1:8990/eDeklaracje/";
 
         public FinanceDepartmentProxy()
         {
             Url = ConfigurationManager.AppSettings[UrlSettingKey];
-            if (string.IsNullOrEmpty(Url))
-                Url = DefaultUrl;
             Timeout = 30000;
         }
 
