@@ -53,7 +53,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation
 
 			TaxDeclarationDto taxDeclarationDto =  TaxDeclarationCompiledQuerries.GetTaxDeclarationById(this.connectionType, dataContext, id);
 			
-			return GetTaxDeclaration(taxDeclarationDto);
+			return taxDeclarationDto != null ? GetTaxDeclaration(taxDeclarationDto) : null;
 		}
 
 		public void UpdateTaxDeclaration(TaxDeclaration taxDeclaration)
@@ -199,7 +199,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation
 					// The column value is copied into a plain array for the entity.
 					taxDeclaration.SignTaxDeclaration = taxDeclarationDto.SignTaxDeclarations.ToArray();
 				}
-				taxDeclaration.TaxDeclarationData = new TaxDeclarationData();
+				taxDeclaration.TaxDeclarationData = (taxDeclarationDto.TaxDeclarationData != null ? (TaxDeclarationData)Deserialize(taxDeclarationDto.TaxDeclarationData.ToArray()) : null) ?? new TaxDeclarationData();
 				taxDeclaration.XmlTaxDeclaration = new XmlDocument();
 				taxDeclaration.XmlTaxDeclaration.XmlResolver = null;
 

@@ -118,6 +118,14 @@ namespace ePuap.Forms
             return 3;
         }
 
+        public int SelectVersion(XmlDocument xml)
+        {
+            using (XmlReader reader = new XmlNodeReader(xml))
+            {
+                return SelectVersion(XDocument.Load(reader));
+            }
+        }
+
         public int SelectVersion(XDocument xml)
         {
             string documentNamespace = xml.Root == null ? null : xml.Root.Name.NamespaceName;

@@ -53,6 +53,11 @@ namespace eDeklaracje.TaxDeclarationFormContracts
         int SelectVersion(XDocument xml);
 
         /// <summary>
+        /// The version of this form type that the given stored document was written in.
+        /// </summary>
+        int SelectVersion(XmlDocument xml);
+
+        /// <summary>
         /// A setting of the form type by name, or null when it has none.
         /// </summary>
         object GetProperty(string name);

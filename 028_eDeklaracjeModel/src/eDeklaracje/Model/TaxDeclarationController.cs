@@ -54,6 +54,8 @@ namespace eDeklaracje.Model
         public TaxDeclarationSummary GetTaxDeclarationSummaryById(int id)
         {
             TaxDeclaration taxDeclaration = repository.GetTaxDeclarationById(id);
+            if (taxDeclaration == null)
+                return null;
             return new TaxDeclarationSummary()
             {
                 Id = taxDeclaration.Id,

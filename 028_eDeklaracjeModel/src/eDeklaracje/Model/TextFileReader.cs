@@ -18,7 +18,7 @@ namespace eDeklaracje.Model
         }
 
         /// <summary>
-        /// Win852 to strona Windows dla języka polskiego (1250), DOS_852... to strona 852.
+        /// Win852 to strona Windows dla języka polskiego (1250), DOS_852... i MIK, którą konfiguracja zastępuje DOS_852TME, to strona 852.
         /// </summary>
         private static Encoding GetEncoding(CodePage codePage)
         {
@@ -30,6 +30,7 @@ namespace eDeklaracje.Model
                 case CodePage.DOS_852GKS:
                 case CodePage.DOS_852GUS:
                 case CodePage.DOS_852TME:
+                case CodePage.MIK:
                     return Encoding.GetEncoding(852);
                 default:
                     throw new NotSupportedException("Strona kodowa " + codePage + " nie jest obsługiwana.");
