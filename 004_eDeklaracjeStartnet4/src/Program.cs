@@ -50,10 +50,13 @@ namespace eDeklaracje.Start.net_4
                 AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException; 
                 Trace.WriteLine("Rozpoczęcie pracy programu");
                 
-                // Any argument at all selects the headless import path. No visual styles,
-                // configuration or window are set up for it.
+                // Any argument at all selects the headless import path. It is configured as the
+                // windowed start is; no visual styles or window are set up for it.
                 if(args != null && args.Length > 0)
+                {
+                    Configurator.Configurator.Configure(Application.ExecutablePath, Assembly.GetAssembly(typeof(ApplicationController)).Location, true);
                     new CommandLineImporter(new TaxPayerRepository()).Import(args);
+                }
                 else
                 {
                     // Both calls must come before the first window is created, or they have no

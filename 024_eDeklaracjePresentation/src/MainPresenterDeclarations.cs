@@ -1068,7 +1068,7 @@ namespace eDeklaracje.Presentation
 					// jeżeli deklaracja starego typu, to konwertuj na nowy typ
 					if (ApplicationController.TaxDeclarationFormTypeCatalog.GetFormTypeVersionCount(formType.Type) > 1 )
 					{
-						int versionNumber = formType.SelectVersion(XDocument.Parse(taxDeclaration.XmlTaxDeclaration.OuterXml));
+						int versionNumber = formType.SelectVersion(taxDeclaration.XmlTaxDeclaration);
 						formType = ApplicationController.TaxDeclarationFormTypeCatalog.GetFormType(formType.Type, versionNumber);
 					}
 
