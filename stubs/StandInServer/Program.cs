@@ -4,6 +4,7 @@
 // keeps its data in memory for as long as it runs.
 //
 // Start: dotnet StandInServer.dll <http-port> [<https-port> <certificate.pfx> [<pfx-password>]]
+// A missing certificate.pfx is made at start (see HttpsCertificate).
 using System;
 using System.Linq;
 using System.Net;
@@ -28,10 +29,14 @@ namespace StandInServer
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             builder.WebHost.ConfigureKestrel(kestrel =>
             {
+                // Clients that send the full address as request target with a Host header
+                // without the port (Infra.Net.BCHttps) are served as real servers serve them.
+                kestrel.AllowHostHeaderOverride = true;
                 kestrel.Listen(IPAddress.Loopback, httpPort);
                 if (args.Length >= 3)
                 {
                     string password = args.Length == 4 ? args[3] : null;
+                    HttpsCertificate.Ensure(args[2], password);
                     kestrel.Listen(IPAddress.Loopback, int.Parse(args[1]), listen => listen.UseHttps(args[2], password));
                 }
             });

@@ -12,7 +12,7 @@ namespace eDeklaracje.Tests.Jpk
     /// </summary>
     public class JpkFormsTests
     {
-        private static XmlDocument WriteJpkV7M()
+        internal static XmlDocument WriteJpkV7M()
         {
             var jpk = new JPK
             {
