@@ -90,7 +90,7 @@ namespace Jpk.Model
         public void SignAndSend(int jpkDocumentId, System.Security.Cryptography.X509Certificates.X509Certificate2 certyficate, 
                                 System.Security.Cryptography.X509Certificates.X509Certificate2 certyficateKeyEncryption, 
                                 JpkDocumentType documentType, 
-                                string pinCode, IProgressReporter reporter)
+                                string pinCode, eDeklaracje.Common.IProgressReporter reporter)
         {
             JpkDocument jpkDocument = repository.GetJpkDocumentById(jpkDocumentId);
 

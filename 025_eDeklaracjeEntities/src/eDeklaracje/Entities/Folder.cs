@@ -15,11 +15,15 @@ namespace eDeklaracje.Entities
 
         Drafts,
         Imported,
+        Import = Imported,
         Signed,
         Sent,
         Confirmed,
+        Delivered = Confirmed,
         Error,
+        Rejected = Error,
         Bin,
         Archive,
+        Archived = Archive,
     }
 }
