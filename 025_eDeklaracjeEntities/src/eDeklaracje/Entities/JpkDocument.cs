@@ -6,13 +6,8 @@ namespace eDeklaracje.Entities
     /// <summary>
     /// A JPK file as stored, with what its sending used and its state at the gateway.
     /// </summary>
-    public class JpkDocument
+    public class JpkDocument : JpkDocumentSummary
     {
-        public int Id { get; set; }
-        public int TaxPayerID { get; set; }
-        public string NIP { get; set; }
-        public string CustomName { get; set; }
-        public string JpkFormCode { get; set; }
         public JpkDocumentType? JpkDocumentType { get; set; }
         /// <summary>
         /// The document type by name; null for none.
@@ -22,18 +17,8 @@ namespace eDeklaracje.Entities
             get { return JpkDocumentType.HasValue ? JpkDocumentType.Value.ToString() : null; }
             set { JpkDocumentType = value == null ? (JpkDocumentType?)null : (JpkDocumentType)Enum.Parse(typeof(JpkDocumentType), value); }
         }
-        public Folder Folder { get; set; }
         public Folder? PreviousFolder { get; set; }
-        public DateTime ImportDate { get; set; }
-        public DateTime? SignDate { get; set; }
-        public DateTime? SendDate { get; set; }
-        public DateTime? ConfirmDate { get; set; }
-        public string CertyficateSerialNumber { get; set; }
-        public string SignerFullName { get; set; }
-        public string ReferenceNumber { get; set; }
-        public int? StatusNumber { get; set; }
-        public string StatusDescription { get; set; }
-        public bool IsXmlValid { get; set; }
+        public new int? StatusNumber { get; set; }
         public XmlDocument JpkFile { get; set; }
         /// <summary>
         /// Length in characters of the stored JPK file text.
