@@ -3,7 +3,6 @@ using Jpk.Forms;
 using Jpk.Forms.Common;
 using Jpk.Forms.JPK_V7K_2;
 using Jpk.Model;
-using Jpk.Model.JpkMetadata;
 using Jpk.Presentation.Module.JpkDocumentPreview.Common;
 using Jpk.Presentation.Module.XmlPreviewPres;
 using System;

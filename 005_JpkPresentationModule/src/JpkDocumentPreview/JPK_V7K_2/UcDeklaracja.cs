@@ -1,0 +1,15 @@
+using Jpk.Presentation.Module.JpkDocumentPreview.Common;
+
+namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7K_2
+{
+    /// <summary>
+    /// Declaration tab of the JPK_V7K_2 preview, calculated by that version's calculation.
+    /// </summary>
+    public class UcDeklaracja : UcDeklaracjaJpk
+    {
+        public UcDeklaracja()
+            : base(new Jpk.Forms.JPK_V7K_2.ObliczJPK())
+        {
+        }
+    }
+}
