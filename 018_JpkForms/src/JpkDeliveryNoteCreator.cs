@@ -34,6 +34,7 @@ namespace Jpk.Forms
 			// The stamper has to be closed before the reader, because closing it writes the output
 			// from the reader's pages.
 			pdfStamper.Close();
+			newPdfFile.Close();
 
 			pdfReader.Close();
 

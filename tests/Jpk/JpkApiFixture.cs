@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
-using Xunit;
 
 namespace eDeklaracje.Tests.Jpk
 {
@@ -26,7 +25,7 @@ namespace eDeklaracje.Tests.Jpk
             int httpsPort = new Uri(ConfigurationManager.AppSettings["JpkInitUploadUrl"]).Port;
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             folder = Path.Combine(Path.GetTempPath(), "jpkapi-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -37,7 +36,7 @@ namespace eDeklaracje.Tests.Jpk
             RepositoryFolder = repository.FullName;
             string dll = Path.Combine(RepositoryFolder, "stubs", "StandInServer", "bin", "Debug", "StandInServer.dll");
             process = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + dll + "\" " + port + " " + httpsPort + " \"" + Path.Combine(folder, "https.pfx") + "\"")
+                "\"" + dll + "\" " + Port + " " + httpsPort + " \"" + Path.Combine(folder, "https.pfx") + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -61,6 +60,9 @@ namespace eDeklaracje.Tests.Jpk
             store.Close();
         }
 
+        /// <summary>The server's HTTP port (the maker's e-services).</summary>
+        public int Port { get; private set; }
+
         public string RepositoryFolder { get; private set; }
 
         public void Dispose()
@@ -75,10 +77,5 @@ namespace eDeklaracje.Tests.Jpk
             process.Dispose();
             Directory.Delete(folder, true);
         }
-    }
-
-    [CollectionDefinition("JpkApi")]
-    public class JpkApiCollection : ICollectionFixture<JpkApiFixture>
-    {
     }
 }

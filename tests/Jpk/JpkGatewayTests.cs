@@ -6,6 +6,7 @@ using System.Xml;
 using eDeklaracje.Tests.Model;
 using Jpk.Forms;
 using Jpk.Gateway;
+using Jpk.Model;
 using Xunit;
 
 namespace eDeklaracje.Tests.Jpk
@@ -15,8 +16,8 @@ namespace eDeklaracje.Tests.Jpk
     /// with a certificate made here), upload of the encrypted parts, finish, then the status and UPO
     /// that the stand-in computed from what it decrypted.
     /// </summary>
-    [Collection("JpkApi")]
-    public class JpkGatewayTests
+    [Collection("Configurator")]
+    public class JpkGatewayTests : IClassFixture<JpkApiFixture>
     {
         private readonly JpkApiFixture server;
 
@@ -34,7 +35,8 @@ namespace eDeklaracje.Tests.Jpk
             try
             {
                 var fileData = new JPKFileData { FilePath = path, FormCode = form.FormCode, FormSystemCode = form.FormSystemCode, SchemaVersion = form.SchemaVersion };
-                var encryption = new X509Certificate2(Path.Combine(server.RepositoryFolder, "007_Model", "src", "Jpk", "Model", "res", "MF_ROSA.cer"));
+                // The encryption certificate as the send dialog offers it by default (007's MF_ROSA.cer).
+                X509Certificate2 encryption = new CertificateProvider().GetDefaultCertificateKeyEncryption();
                 // Small parts, so the file goes in several.
                 var gateway = new JPKGateway { UseTestGateway = false, MaxFileChunkSize = 256 };
 
