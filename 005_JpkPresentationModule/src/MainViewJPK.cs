@@ -115,13 +115,16 @@ namespace Jpk.Presentation.Module
 
             lbDetails = new Label { Dock = DockStyle.Bottom, Height = 60, BorderStyle = BorderStyle.FixedSingle, Padding = new Padding(4) };
 
-            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 200 };
-            split.Panel1.Controls.Add(treeFolders);
-            split.Panel2.Controls.Add(dgvDocumentList);
-            split.Panel2.Controls.Add(lbDetails);
-            split.Panel2.Controls.Add(lbHeader);
+            treeFolders.Dock = DockStyle.Left;
+            treeFolders.Width = 220;
+            Panel pnlList = new Panel { Dock = DockStyle.Fill };
+            pnlList.Controls.Add(dgvDocumentList);
+            pnlList.Controls.Add(lbDetails);
+            pnlList.Controls.Add(lbHeader);
             pnlMain = new Panel { Dock = DockStyle.Fill };
-            pnlMain.Controls.Add(split);
+            pnlMain.Controls.Add(pnlList);
+            pnlMain.Controls.Add(new Splitter { Dock = DockStyle.Left });
+            pnlMain.Controls.Add(treeFolders);
 
             Controls.Add(pnlMain);
             Controls.Add(tsMenu);
