@@ -54,7 +54,7 @@ namespace ePuap.Presentation.Module.TaxDeclarationPreviewPres
             IntPtr acrobatWindow = _pdfViewer.Handle;
             IntPtr ourForm = this.Handle; 
 
-            ProgressPres.ProgressReportPresDelegate d = new ProgressPres.ProgressReportPresDelegate(delegate
+            PracaZRaportem d = new PracaZRaportem(delegate
             {
                     IntPtr hWnd = FindWindow(acrobatWindow);
 
@@ -64,12 +64,13 @@ namespace ePuap.Presentation.Module.TaxDeclarationPreviewPres
                     WinAPI.ShowWindow(hWnd, WinAPI.ShowWindowCommands.MINIMIZE);
                     WinAPI.ShowWindow(hWnd, WinAPI.ShowWindowCommands.RESTORE);
                     System.Windows.Forms.Application.DoEvents();
+                    return null;
             });
             #endregion
 
             // The progress window blocks the parent and cannot be cancelled, as set in the
             // constructor, while the delegate runs.
-            _progressPres.Logic = new PracaZRaportem(d);
+            _progressPres.Logic = d;
             _progressPres.ShowView();
         }
 

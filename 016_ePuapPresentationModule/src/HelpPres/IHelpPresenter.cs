@@ -1,0 +1,7 @@
+namespace ePuap.Presentation.Module.HelpPres
+{
+    public interface IHelpPresenter
+    {
+        void ShowView();
+    }
+}
