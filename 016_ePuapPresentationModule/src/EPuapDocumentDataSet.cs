@@ -24,7 +24,7 @@ namespace ePuap.Presentation.Module
             get { return tableEPuapDocument; }
         }
 
-        public class EPuapDocumentDataTable : TypedTableBase<EPuapDocumentRow>
+        public class EPuapDocumentDataTable : DataTable
         {
             public EPuapDocumentDataTable()
             {
