@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Reflection;
 using Infra.Formy;
+using SortZlozonyCtrl = Infra.Formy.SortZlozonyCtrl;
 
 using eDeklaracje.Common;
 using eDeklaracje.Configurator;

@@ -2,6 +2,7 @@ namespace ePuap.Presentation.Module.EPuapMailboxPres
 {
     using System;
 	using System.Windows.Forms;
+    using eDeklaracje.Common;
     using eDeklaracje.Entities;
 
     public class EPuapMailboxAddEditPresenter : IEPuapMailboxAddEditPresenter

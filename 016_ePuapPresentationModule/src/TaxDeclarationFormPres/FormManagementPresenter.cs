@@ -234,7 +234,7 @@ namespace ePuap.Presentation.Module.TaxDeclarationFormPres
             get => 
                 this._TaxDeclarationForms;
             set => 
-                (this._TaxDeclarationForms = value);
+                this._TaxDeclarationForms = value;
         }
     }
 }
