@@ -204,7 +204,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation
                 // the whole read fail.
                 ePuapDocument.SentDocumentXmlFile.LoadXml(ePuapDocumentDto.SentDocumentXmlFile);
             }
-            ePuapDocument.StatusNumber = ePuapDocumentDto.StatusNumber;
+            ePuapDocument.StatusNumber = ePuapDocumentDto.StatusNumber ?? 0;
             ePuapDocument.StatusDescription = ePuapDocumentDto.StatusDescription;
             ePuapDocument.UppReferenceNumber = ePuapDocumentDto.UppReferenceNumber;
             ePuapDocument.PreviousFolder = ePuapDocumentDto.PreviousFolder == null ? (Folder?)null : (Folder?)Enum.Parse(typeof(Folder), ePuapDocumentDto.PreviousFolder);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Xml;
 
 namespace eDeklaracje.Entities
@@ -6,29 +7,26 @@ namespace eDeklaracje.Entities
     /// <summary>
     /// A document for ePUAP as stored: its file, where it goes and its state.
     /// </summary>
-    public class EPuapDocument
+    public class EPuapDocument : EPuapDocumentSummary
     {
-        public int Id { get; set; }
-        public int TaxPayerID { get; set; }
-        public string CustomName { get; set; }
-        public string DocumentType { get; set; }
-        public string DocumentFileContentType { get; set; }
         public byte[] DocumentFile { get; set; }
-        public Folder Folder { get; set; }
         public Folder? PreviousFolder { get; set; }
-        public DateTime ImportDate { get; set; }
-        public DateTime? SendDate { get; set; }
-        public DateTime? ConfirmDate { get; set; }
-        public string CertyficateSerialNumber { get; set; }
-        public string SignerFullName { get; set; }
-        public string SenderId { get; set; }
-        public string DestinationAddress { get; set; }
-        public string DestinationName { get; set; }
-        public string ResponseAddress { get; set; }
         public XmlDocument SentDocumentXmlFile { get; set; }
-        public string ReferenceNumber { get; set; }
-        public string UppReferenceNumber { get; set; }
-        public int? StatusNumber { get; set; }
-        public string StatusDescription { get; set; }
+
+        /// <summary>
+        /// The document file read as XML (null when there is no file).
+        /// </summary>
+        public XmlDocument DocumentFile_AsXML
+        {
+            get
+            {
+                if (DocumentFile == null)
+                    return null;
+                XmlDocument document = new XmlDocument();
+                using (MemoryStream stream = new MemoryStream(DocumentFile))
+                    document.Load(stream);
+                return document;
+            }
+        }
     }
 }

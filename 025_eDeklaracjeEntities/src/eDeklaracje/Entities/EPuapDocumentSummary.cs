@@ -18,8 +18,10 @@ namespace eDeklaracje.Entities
         public DateTime? ConfirmDate { get; set; }
         public string CertyficateSerialNumber { get; set; }
         public string SignerFullName { get; set; }
+        public string SenderId { get; set; }
         public string DestinationAddress { get; set; }
         public string DestinationName { get; set; }
+        public string ResponseAddress { get; set; }
         public string ReferenceNumber { get; set; }
         public string UppReferenceNumber { get; set; }
         public int StatusNumber { get; set; }
