@@ -192,7 +192,7 @@ namespace ePuap.Presentation.Module
             this.btnHelp.Click += (sender, e) => presenter.ShowHelp();
             this.AcceptButton = this.btnOk;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(720, 300);
+            this.ClientSize = new Size(900, 300);
             this.Controls.Add(this.layout);
             this.Controls.Add(this.buttons);
             this.MaximizeBox = false;
