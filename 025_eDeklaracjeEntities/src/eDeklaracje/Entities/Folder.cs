@@ -12,6 +12,7 @@ namespace eDeklaracje.Entities
         Previous = Current,
         Deleted = Current,
         ImportedOrUpoReceived = Current,
+        FolderCurrent = Current,
         // The ePUAP module's names of this view.
         WszystkieDeklaracje = Current,
         WszystkieDokumenty = Current,
@@ -19,29 +20,52 @@ namespace eDeklaracje.Entities
         DoWyslania = Current,
 
         Drafts,
+        Robocze = Drafts,
+        FolderDrafts = Drafts,
         Konstrukcja = Drafts,
         AttachmentTemplates = Drafts,
         DRF = Drafts,
         Imported,
+        /// <summary>
+        /// FenvoFen: a new unsigned document (Draft) is kept here, where it is signed.
+        /// </summary>
+        Wygenerowane = Imported,
+        Draft = Imported,
+        FolderImported = Imported,
         Importowane = Imported,
         Sending = Imported,
         IMP = Imported,
         Signed,
+        Podpisane = Signed,
+        FolderSigned = Signed,
         OczekujePotwierdzenia = Signed,
         Sent,
         Wyslane = Sent,
+        FolderSent = Sent,
         Confirmed,
         Potwierdzone = Confirmed,
+        FolderConfirmed = Confirmed,
         UPO = Confirmed,
         Error,
+        Przetworzone = Error,
+        FolderError = Error,
         Rejected = Error,
         Niepoprawne = Error,
         Bin,
+        Kosz = Bin,
+        FolderBin = Bin,
         Usuniete = Bin,
         DEL = Bin,
         Archive,
-        Archived = Archive,
         Archiwum = Archive,
+        FolderArchive = Archive,
+        Archived = Archive,
+
+        /// <summary>
+        /// FenvoFen: a folder of its own that the module's views name (FolderPartial).
+        /// </summary>
+        Partial,
+        FolderPartial = Partial,
 
         // Folders that the ePUAP module's tables name and no document is kept in.
         Temp,
