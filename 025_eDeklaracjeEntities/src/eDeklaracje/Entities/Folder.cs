@@ -13,10 +13,18 @@ namespace eDeklaracje.Entities
         Deleted = Current,
         ImportedOrUpoReceived = Current,
         FolderCurrent = Current,
+        // The ePUAP module's names of this view.
+        WszystkieDeklaracje = Current,
+        WszystkieDokumenty = Current,
+        Wysylane = Current,
+        DoWyslania = Current,
 
         Drafts,
         Robocze = Drafts,
         FolderDrafts = Drafts,
+        Konstrukcja = Drafts,
+        AttachmentTemplates = Drafts,
+        DRF = Drafts,
         Imported,
         Import = Imported,
         /// <summary>
@@ -25,9 +33,13 @@ namespace eDeklaracje.Entities
         Wygenerowane = Imported,
         Draft = Imported,
         FolderImported = Imported,
+        Importowane = Imported,
+        Sending = Imported,
+        IMP = Imported,
         Signed,
         Podpisane = Signed,
         FolderSigned = Signed,
+        OczekujePotwierdzenia = Signed,
         Sent,
         Wyslane = Sent,
         FolderSent = Sent,
@@ -35,22 +47,38 @@ namespace eDeklaracje.Entities
         Delivered = Confirmed,
         Potwierdzone = Confirmed,
         FolderConfirmed = Confirmed,
+        UPO = Confirmed,
         Error,
         Rejected = Error,
         Przetworzone = Error,
         FolderError = Error,
+        Rejected = Error,
+        Niepoprawne = Error,
         Bin,
         Kosz = Bin,
         FolderBin = Bin,
+        Usuniete = Bin,
+        DEL = Bin,
         Archive,
         Archived = Archive,
         Archiwum = Archive,
         FolderArchive = Archive,
+        Archived = Archive,
 
         /// <summary>
         /// FenvoFen: a folder of its own that the module's views name (FolderPartial).
         /// </summary>
         Partial,
         FolderPartial = Partial,
+
+        // Folders that the ePUAP module's tables name and no document is kept in.
+        Temp,
+        FPR,
+        FRG,
+        INF,
+        KRJ,
+        POB,
+        POK,
+        TPG,
     }
 }
