@@ -1,4 +1,3 @@
-using Calrivio.Common.TypesDataConvert;
 using Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes;
 using System;
 using System.Collections.Generic;

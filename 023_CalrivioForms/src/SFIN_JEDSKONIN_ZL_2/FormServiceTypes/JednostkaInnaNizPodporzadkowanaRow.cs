@@ -10,7 +10,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes
 
 
 
-        public JednostkaInnaNizPodporzadkowanaRow(Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes.SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_4 data)
+        public JednostkaInnaNizPodporzadkowanaRow(Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_4 data)
 
 		{
 

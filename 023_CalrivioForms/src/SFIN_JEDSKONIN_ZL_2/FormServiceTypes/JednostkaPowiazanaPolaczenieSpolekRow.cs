@@ -10,7 +10,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes
 
 
 
-        public JednostkaPowiazanaPolaczenieSpolekRow(Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes.SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_10 data)
+        public JednostkaPowiazanaPolaczenieSpolekRow(Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_10 data)
 
 		{
 

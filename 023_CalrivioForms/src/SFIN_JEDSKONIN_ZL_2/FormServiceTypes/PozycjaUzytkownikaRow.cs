@@ -1,6 +1,5 @@
 namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes
 {
-    using Commons;
     /// <summary>
     /// Reprezentuje pozycję sprawozdania nieprzewidzianą przez żadną z kategorii
     /// standardowych pozycji.
@@ -61,7 +60,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes
                     // Long text is stored in pieces of up to 3500 characters each, so 8000
                     // characters become three pieces. The getter joins them with no separator to
                     // rebuild the original text.
-                    this.Data.Opis = Tools.SplitText(value, 3500);
+                    this.Data.Opis = Tools.StringSplitLength(value, 3500);
                 }
             }
         }
