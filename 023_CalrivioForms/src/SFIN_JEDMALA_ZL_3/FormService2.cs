@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Calrivio.Forms.SFIN_JEDMALA_ZL_3.FormServiceTypes;
-using Calrivio.Forms.SFIN_JEDMALA_ZL_3.FormServiceTypes.Helpers;
 using System.Xml.Serialization;
 
 namespace Calrivio.Forms.SFIN_JEDMALA_ZL_3
@@ -516,9 +515,9 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_3
 
 			if (jednostka.Item2 != null)
 			{
-				// The rows come from the Pozycje property, read by name. If no rows are found the
+				// The rows come from the Item property, read by name. If no rows are found the
 				// result is null and the method returns null.
-				var rziS = this.GetObjectPropertyAsBilansRows(jednostka.Item2, "Pozycje");
+				var rziS = this.GetObjectPropertyAsBilansRows(jednostka.Item2, "Item");
 				if (rziS != null)
 					return rziS.ToArray();
 			}
@@ -558,7 +557,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_3
 			// RachPrzeplywowJednostkaInna gives no rows.
 			if (jednostka.RachPrzeplywowJednostkaInna != null && jednostka.RachPrzeplywowJednostkaInna.Item != null)
 			{
-				return this.GetObjectPropertyAsBilansRows(jednostka.RachPrzeplywowJednostkaInna, "Pozycje").ToArray();
+				return this.GetObjectPropertyAsBilansRows(jednostka.RachPrzeplywowJednostkaInna, "Item").ToArray();
 			}
 			return null;
 		}
@@ -875,7 +874,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_3
 			}
 			if (obiekt.Item2 != null)
 			{
-				var rziS = this.GetObjectPropertyAsBilansRows(obiekt.Item2, "Pozycje");
+				var rziS = this.GetObjectPropertyAsBilansRows(obiekt.Item2, "Item");
 				// Unlike the balance sheet, the profit and loss account is marked present only
 				// when it yields at least one row.
 				if (rziS != null && rziS.Count > 0)
@@ -928,7 +927,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_3
 				{
 					inst.RachPrzepNazwa = "Rachunek przepływu środków pieniężnych";
 				}
-				inst.RachPrzepDane = this.GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywowJednostkaInna, "Pozycje").ToArray();
+				inst.RachPrzepDane = this.GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywowJednostkaInna, "Item").ToArray();
 				inst.RachPrzepKolumnaA = bal3;
 				inst.RachPrzepKolumnaB = bal4;
 				inst.RachPrzepKolumnaB1 = zobiektubal4;
