@@ -15,7 +15,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
         
         private string nazwaFirmyField;
         
-        private TSiedziba siedzibaField;
+        private TAdres1 siedzibaField;
         public string NazwaFirmy {
             get {
                 return this.nazwaFirmyField;
@@ -24,7 +24,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
                 this.nazwaFirmyField = value;
             }
         }
-        public TSiedziba Siedziba {
+        public TAdres1 Siedziba {
             get {
                 return this.siedzibaField;
             }

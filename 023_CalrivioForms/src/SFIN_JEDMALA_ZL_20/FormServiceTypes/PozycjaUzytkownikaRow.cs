@@ -40,7 +40,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20.FormServiceTypes {
             get { string result = null;  if (_dataSource.Opis != null && _dataSource.Opis.Length > 0) { result = string.Join(string.Empty, _dataSource.Opis); } return result; }
             // Empty input clears the field. Longer text is stored in chunks of at most 3500
             // characters, so 8000 characters become chunks of 3500, 3500 and 1000.
-            set { if (string.IsNullOrEmpty(value)) { _dataSource.Opis = null; } else { _dataSource.Opis = value.SplitByMaxLength(3500); } }
+            set { if (string.IsNullOrEmpty(value)) { _dataSource.Opis = null; } else { _dataSource.Opis = Tools.StringSplitLength(value, 3500); } }
         }
     }
 }

@@ -1,0 +1,17 @@
+namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Encoding of an attachment; no value is set by these forms.
+    /// </summary>
+    [Serializable]
+    [XmlType(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/struktura/2009/11/16/")]
+    public enum ZalacznikKodowanieTyp
+    {
+    }
+}
