@@ -502,7 +502,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20
 				}
 
 				// P_8 is read without a null check, unlike the other P_ fields.
-				sb.Append("Okres sprawozdawczy roku: ").Append(ws.P_8.ToString("D")).AppendLine();
+				sb.Append("Okres sprawozdawczy roku: ").Append(ws.P_8.ToString("0")).AppendLine();
 
 				if (ws.P_9 == 1)
 				{

@@ -65,7 +65,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20.FormServiceTypes
                 if (String.IsNullOrEmpty(value))
                     _data.Opis = null;
                 else
-                    _data.Opis = Calrivio.Utils.StringUtils.SplitToArray(value, 3500);
+                    _data.Opis = Tools.StringSplitLength(value, 3500);
             }
         }
     }
