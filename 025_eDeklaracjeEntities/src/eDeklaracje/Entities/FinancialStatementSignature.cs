@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Xml;
 
 namespace eDeklaracje.Entities
 {
@@ -15,5 +17,33 @@ namespace eDeklaracje.Entities
         public string CertificateSerialNumber { get; set; }
         public DateTime? SignDate { get; set; }
         public DateTime SignatureImportDate { get; set; }
+
+        /// <summary>
+        /// The signature's element as read from the statement's XML (not stored).
+        /// </summary>
+        public XmlElement SignatureXMLElement { get; set; }
+
+        /// <summary>
+        /// Compares signatures by the Id attribute of their XML signature element.
+        /// </summary>
+        public static IEqualityComparer<FinancialStatementSignature> GetComparerByXmlSignatureId()
+        {
+            return new XmlSignatureIdComparer();
+        }
+
+        private class XmlSignatureIdComparer : IEqualityComparer<FinancialStatementSignature>
+        {
+            public bool Equals(FinancialStatementSignature x, FinancialStatementSignature y)
+            {
+                if (x == null || y == null)
+                    return x == y;
+                return string.Equals(x.SignatureId, y.SignatureId);
+            }
+
+            public int GetHashCode(FinancialStatementSignature obj)
+            {
+                return obj == null || obj.SignatureId == null ? 0 : obj.SignatureId.GetHashCode();
+            }
+        }
     }
 }

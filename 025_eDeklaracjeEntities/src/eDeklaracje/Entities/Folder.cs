@@ -15,11 +15,18 @@ namespace eDeklaracje.Entities
 
         Drafts,
         Imported,
+        NewFinancialStatements = Imported,
+        SignedInput = Imported,
         Signed,
+        SignedFinancialStatements = Signed,
         Sent,
+        SentFinancialStatements = Sent,
         Confirmed,
         Error,
+        RejectedFinancialStatements = Error,
         Bin,
+        BinFinancialStatements = Bin,
         Archive,
+        ArchiveFinancialStatements = Archive,
     }
 }
