@@ -8,5 +8,8 @@ namespace Calrivio.Forms
 		Main = 0,
 		Details = 1,
 		DetailsPodstawaPrawna = 2,
+		// Names the statement view's grids give the same kinds.
+		Uszczegolowienie = Details,
+		General = Details,
 	}
 }

@@ -40,6 +40,7 @@ namespace C1.Win.C1Report
         public event ReportEventHandler EndSection;
 
         public SectionCollection Sections { get; private set; }
+        public object Tag { get; set; }
         public FieldCollection Fields { get; private set; }
         public Layout Layout { get; private set; } = new Layout();
         public DataSource DataSource { get; } = new DataSource();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using eDeklaracje.Common;
-using eDeklaracje.Common.Enums;
 using C1.Win.C1FlexGrid;
 using Calrivio.Model;
 using Calrivio.Presentation.Module.PreviewPres.Common;
@@ -139,7 +138,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
         /// Replaces every item, including the designer's placeholder strings. The first selection
         /// after this is applied without confirmation only while previousMode is still null.
         /// </summary>
-        public void SetModes(DataMode[] modes)
+        public void SetModes(params DataMode[] modes)
         {
             cmbWariant.Items.Clear();
             foreach (var mode in modes)

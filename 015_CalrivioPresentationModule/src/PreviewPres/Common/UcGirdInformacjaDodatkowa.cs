@@ -282,7 +282,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
                 {
                     // Only Details rows carry a legal basis. Art is required, while Ust, Pkt and
                     // Lit may be null.
-                    if (row.RowType == RowType.Details && string.IsNullOrEmpty(row.Art))
+                    if (row.RowType == RowType.DetailsPodstawaPrawna && string.IsNullOrEmpty(row.Art))
                         errors.Add("Informacja o podatku dochodowym zawiera błędy: brak artykułu podstawy prawnej dla wiersza: " + row.Description);
                 }
             }
@@ -377,7 +377,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
                     else if (col == kwotaRPCColIndex) 
                         editable = data.KwotaRPCCanHaveValue;
                     else if (col == descriptionColIndex)
-                        editable = data.RowType == RowType.Details || data.RowType == RowType.Other;
+                        editable = data.RowType == RowType.DetailsPodstawaPrawna || data.RowType == RowType.Details;
                 }
             }
             return editable;
@@ -521,7 +521,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
                 // Details rows edit their legal basis in the podstawa prawna editor. Other rows
                 // use the plain text box. Main rows never reach here, because IsCellEditable
                 // blocks the description for them.
-                if (data.RowType == RowType.Details)
+                if (data.RowType == RowType.DetailsPodstawaPrawna)
                 {
                     ucPodstawaPrawna1.PodstawaPrawna = data.PodstawaPrawna;
                     ucPodstawaPrawna1.Art = data.Art;
@@ -547,7 +547,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
             var data = grid.Rows[e.Row].DataSource as IInformacjaDodatkowaRow;
             if (e.Col == descriptionColIndex)
             {
-                if (data.RowType == RowType.Details)
+                if (data.RowType == RowType.DetailsPodstawaPrawna)
                 {
                     data.PodstawaPrawna = ucPodstawaPrawna1.PodstawaPrawna;
                     data.Art = ucPodstawaPrawna1.Art;
@@ -558,7 +558,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
                     data.Pkt = NullIfEmpty(ucPodstawaPrawna1.Pkt);
                     data.Lit = NullIfEmpty(ucPodstawaPrawna1.Lit);
                 }
-                else if (data.RowType == RowType.Other)
+                else if (data.RowType == RowType.Details)
                 {
                     data.Description = txtNazwa.Text;
                 }
@@ -584,7 +584,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
                     {
                         showAdd = true;
                     }
-                    if (data.RowType == RowType.Details || data.RowType == RowType.Other)
+                    if (data.RowType == RowType.DetailsPodstawaPrawna || data.RowType == RowType.Details)
                     {
                         showRemove = true;
                     }
@@ -610,7 +610,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
 
                     // Only one Other row is kept per parent. Details rows go before it, because
                     // each is inserted after the last row of its own type.
-                    if (!data.ChildRows.Any(r => r.RowType == RowType.Other))
+                    if (!data.ChildRows.Any(r => r.RowType == RowType.Details))
                     {
                         var detailsRow2 = data.AddDetailsOther();  // Dodaje wiersz Inne
                         AddDetailsRowToGrid(data, detailsRow2);

@@ -620,7 +620,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_20
                 // unsaved edits. Nothing is serialized or saved here.
                 ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
                 var dataToPrint = formService.GetStatementData(data);
-                presenter.PrintFinancialStatement(dataToPrint, ((eDeklaracje.Entities.FinancialStatementSummary)presenter.FinancialStatement).Signatures, this);
+                presenter.PrintFinancialStatement(dataToPrint, presenter.FinancialStatement.Signatures, this);
             }
             catch (Exception err)
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using eDeklaracje.Common;
-using eDeklaracje.Common.Filters;
 using eDeklaracje.Common.SplashPres;
 using eDeklaracje.DataAccess.Contracts;
 using eDeklaracje.Entities;

@@ -800,7 +800,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_1
 
                 FinancialStatementData statementData = formService.GetStatementData(data);
 
-                presenter.PrintFinancialStatement(statementData, ((FinancialStatementSummary)presenter.FinancialStatement).Signatures, this);
+                presenter.PrintFinancialStatement(statementData, presenter.FinancialStatement.Signatures, this);
             }
             catch(Exception ex)
             {

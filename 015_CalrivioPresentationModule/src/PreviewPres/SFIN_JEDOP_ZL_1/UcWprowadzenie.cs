@@ -128,7 +128,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_1
           if (wprowadzenie.P_1.P_1C != null)
           {
             // Any choice other than NIP is shown as CALRIVIO.
-            if (wprowadzenie.P_1.P_1C.ItemElementName == ItemChoiceType.P_1cNIP)
+            if (wprowadzenie.P_1.P_1C.ItemElementName == ItemChoiceType.NIP)
             {
               rbNIP.Checked = true;
               txtNIP.Text = wprowadzenie.P_1.P_1C.Item;
@@ -261,12 +261,12 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_1
       if (rbNIP.Checked)
       {
         wprowadzenie.P_1.P_1C.Item = txtNIP.Text;
-        wprowadzenie.P_1.P_1C.ItemElementName = ItemChoiceType.P_1cNIP;
+        wprowadzenie.P_1.P_1C.ItemElementName = ItemChoiceType.NIP;
       }
       else
       {
         wprowadzenie.P_1.P_1C.Item = txtCALRIVIO.Text;
-        wprowadzenie.P_1.P_1C.ItemElementName = ItemChoiceType.P_1cCALRIVIO;
+        wprowadzenie.P_1.P_1C.ItemElementName = ItemChoiceType.CALRIVIO;
       }
 
       if (rbOgraniczonyCzasTrwania.Checked)

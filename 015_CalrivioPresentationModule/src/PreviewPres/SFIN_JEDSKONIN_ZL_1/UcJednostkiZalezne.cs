@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using eDeklaracje.Common.Extensions;
 using Infra.Formy;
 using eDeklaracje.Common;
 using Calrivio.Forms;

@@ -4,9 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using eDeklaracje.Common;
-using eDeklaracje.Common.GUI.Controls;
 using Infra.Formy;
-using Infra.Common;
 using Calrivio.Forms;
 
 using Calrivio.Forms.SFIN_JEDSKONIN_ZL_2;

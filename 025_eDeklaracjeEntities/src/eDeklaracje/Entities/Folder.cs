@@ -12,21 +12,35 @@ namespace eDeklaracje.Entities
         Previous = Current,
         Deleted = Current,
         ImportedOrUpoReceived = Current,
+        FSCurrent = Current,
 
         Drafts,
+        FSDraft = Drafts,
         Imported,
         NewFinancialStatements = Imported,
         SignedInput = Imported,
+        FSInProgress = Imported,
         Signed,
         SignedFinancialStatements = Signed,
+        FSSigned = Signed,
         Sent,
         SentFinancialStatements = Sent,
+        FSSend = Sent,
         Confirmed,
+        FSConfirmedByBuisness = Confirmed,
         Error,
         RejectedFinancialStatements = Error,
+        FSError = Error,
         Bin,
         BinFinancialStatements = Bin,
+        FSDeleted = Bin,
         Archive,
         ArchiveFinancialStatements = Archive,
+        FSArchived = Archive,
+
+        /// <summary>
+        /// The root of the financial statements' folder tree (a view, not a stored folder).
+        /// </summary>
+        FSDeclarations,
     }
 }

@@ -3,5 +3,6 @@ namespace eDeklaracje.Entities
     public class KeyWithDescription
     {
         public string Key { get; set; }
+        public string Description { get; set; }
     }
 }

@@ -1,0 +1,7 @@
+namespace Calrivio.Presentation.Module.HelpPres
+{
+    public interface IHelpPresenter
+    {
+        void ShowView();
+    }
+}
