@@ -34,14 +34,14 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3.FormServiceTypes
             set
             {
                 // An empty string is stored as null so no empty element is written; otherwise
-                // FixNbsp processes the text with a limit of 3500 passed in.
+                // the text is split into parts of at most 3500 characters.
                 if (String.IsNullOrEmpty(value))
                 {
                     data.Opis = null;
                 }
                 else
                 {
-                    data.Opis = value.FixNbsp(3500);
+                    data.Opis = Tools.StringSplitLength(value, 3500);
                 }
             }
         }
