@@ -1,4 +1,3 @@
-using Calrivio.Forms.Common;
 
 namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3.FormServiceTypes
 {

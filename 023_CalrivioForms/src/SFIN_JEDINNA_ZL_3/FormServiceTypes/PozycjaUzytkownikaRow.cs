@@ -1,5 +1,4 @@
 using System.Linq;
-using Calrivio.Forms.Common;
 
 namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3.FormServiceTypes
 {
@@ -51,7 +50,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3.FormServiceTypes
         }
         else
         {
-          _data.Opis = value.SplitChunks(3500);
+          _data.Opis = Tools.StringSplitLength(value, 3500);
         }
       }
     }

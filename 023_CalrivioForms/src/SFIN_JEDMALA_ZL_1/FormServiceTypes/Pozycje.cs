@@ -610,7 +610,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_1.FormServiceTypes
         }
 
         /// <summary>
-        /// The text is stored in pieces of at most 3500 characters via SplitConcat and joined back
+        /// The text is stored in pieces of at most 3500 characters via Tools.StringSplitLength and joined back
         /// with no separator on read. An empty string is stored as null, so reading gives null, not
         /// "".
         /// </summary>
@@ -629,7 +629,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_1.FormServiceTypes
                 if (string.IsNullOrEmpty(value))
                     data.Opis = null;
                 else
-                    data.Opis = value.SplitConcat(3500);
+                    data.Opis = Tools.StringSplitLength(value, 3500);
             }
         }
     }
