@@ -590,8 +590,8 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1.FormServiceTypes
                 }
 
                 // The text is stored in pieces of at most 3500 characters each, as split by
-                // Konwerter.Split.
-                this.data.Opis = Konwerter.Split(value, 3500);
+                // Tools.StringSplitLength.
+                this.data.Opis = Tools.StringSplitLength(value, 3500);
             }
         }
     }
