@@ -941,9 +941,9 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_2.FormServiceTypes {
                     this.data.Opis = null;
                 }
                 else {
-                    // FormUtil.Create receives the text with 3500 and returns the array stored in
+                    // Tools.StringSplitLength splits the text into parts of at most 3500 characters, stored in
                     // Opis.
-                    this.data.Opis = FormUtil.Create(value, 3500);
+                    this.data.Opis = Tools.StringSplitLength(value, 3500);
                 }
             }
         }
