@@ -43,8 +43,8 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_2.FormServiceTypes
                     data.Opis = null;
                     return;
                 }
-                // Splits the text using the limit 3500 defined by TekstHelper.UstawOpis.
-                data.Opis = TekstHelper.UstawOpis(value, 3500);
+                // Splits the text into parts of at most 3500 characters.
+                data.Opis = Tools.StringSplitLength(value, 3500);
             }
         }
     }
