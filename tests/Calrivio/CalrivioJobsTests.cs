@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.Xml;
+using System.Windows.Forms;
+using System.Xml;
+using Calrivio.Forms;
+using Calrivio.Model;
+using Calrivio.Presentation.Module.ImportDataPres;
+using Calrivio.Presentation.Module.ImportPres;
+using Calrivio.Presentation.Module.PreviewPres;
+using Calrivio.Presentation.Module.PreviewPres.Common;
+using Calrivio.Presentation.Module.SignaturePres;
+using eDeklaracje.Common;
+using eDeklaracje.DataAccess.LinqImplementation;
+using eDeklaracje.Entities;
+using eDeklaracje.Tests.Common;
+using eDeklaracje.Tests.DataAccess;
+using eDeklaracje.Tests.Model;
+using Xunit;
+
+namespace eDeklaracje.Tests.Calrivio
+{
+    /// <summary>
+    /// The jobs of the financial statements module through its controller (as the program builds it)
+    /// and its presenters, on a fresh built-in database, with the stand-in server's licence part,
+    /// which grants no licence.
+    /// </summary>
+    [Collection("Configurator")]
+    public class CalrivioJobsTests : IClassFixture<StandInServerFixture>
+    {
+        private const string JedOpCode = "SFJOPZ (1)", JedOpVersion = "1-0E";
+        private readonly CalrivioChain chain;
+        private readonly FinancialStatementController controller;
+        private readonly TaxPayer taxPayer;
+
+        public CalrivioJobsTests(StandInServerFixture server)
+        {
+            TestDatabase.Create();
+            taxPayer = CalrivioChain.AddTaxPayer();
+            chain = new CalrivioChain(server, taxPayer);
+            controller = chain.Controller();
+        }
+
+        [Fact]
+        public void NewStatementOfEachKindTheCatalogueOffersIsStored()
+        {
+            IFinancialStatementFormType[] formTypes = FinancialStatementFormTypeCatalog.GetAllFormTypes().ToArray();
+            foreach (IFinancialStatementFormType formType in formTypes)
+            {
+                FinancialStatement statement = controller.CreateFinancialStatement(formType.CreateEmptyForm(formType.FormSystemCode), taxPayer);
+                IFinancialStatementForm stored = new FinancialStatementDataProvider().GetFinancialStatementData(statement.CustomName, controller.GetFinancialStatementById(statement.Id).XmlFile);
+                Assert.Equal(formType.FormSystemCode, stored.FormSystemCode);
+                Assert.Equal(formType.SchemaVersion, stored.SchemaVersion);
+            }
+            Assert.Equal(formTypes.Length, controller.GetFinancialStatementCountInFolders(taxPayer)[Folder.NewFinancialStatements]);
+        }
+
+        [Fact]
+        public void StatementIsEditedInTheGridsSumsRecalculateAWrongTotalIsMarkedAndItIsPrinted()
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, JedOpVersion).CreateEmptyForm("Fundacja 2024");
+            FinancialStatement statement = new FinancialStatementConstructor().ConstructFinancialStatement(form);
+            statement.TaxPayerID = taxPayer.Id;
+            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+            preview.FinancialStatement = statement;
+            preview.FinancialStatementForm = form;
+
+            IBilansRow sumRow;
+            decimal wrongTotal;
+            using (Form view = Show(preview))
+            {
+                UcGridBilans bilans = Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans;
+                C1.Win.C1FlexGrid.C1FlexGrid grid = Find<C1.Win.C1FlexGrid.C1FlexGrid>(bilans, "grid");
+                sumRow = Rows(grid).First(r => r.HasSumFormula);
+                string part = FormulaCalculations.GetFieldsFromFormula(FormulaCalculations.ParseFormula(sumRow.SumFormula))[0];
+                int partRow = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(i => ((IBilansRow)grid.Rows[i].DataSource).Name == part);
+
+                // An amount typed into a part of a sum changes the sum.
+                Assert.True(grid.StartEditing(partRow, grid.Cols["KwotaA"].Index));
+                grid.Editor.Text = "1250";
+                Assert.True(grid.FinishEditing());
+                Assert.Equal(1250m, Math.Abs(sumRow.KwotaA));
+
+                // A total that does not match its parts is saved as it stands...
+                wrongTotal = sumRow.KwotaA + 1;
+                sumRow.KwotaA = wrongTotal;
+                using (new MessageBoxAnswer(DialogResult.Yes))
+                    Find<Button>(view, "btnSave").PerformClick();
+            }
+            Assert.True(preview.FinancialStatement.Id > 0);
+
+            // ...and marked when the statement is opened again.
+            FinancialStatement saved = controller.GetFinancialStatementById(preview.FinancialStatement.Id);
+            preview = chain.PreviewPresenter();
+            preview.FinancialStatement = saved;
+            preview.FinancialStatementForm = new FinancialStatementDataProvider().GetFinancialStatementData(saved.CustomName, saved.XmlFile);
+            using (Form view = Show(preview))
+            {
+                UcGridBilans bilans = Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans;
+                Assert.Equal(SumBehaviourEnum.HintSumValue, bilans.SumBehaviour);
+                Assert.Contains(Rows(Find<C1.Win.C1FlexGrid.C1FlexGrid>(bilans, "grid")), r => r.Name == sumRow.Name && r.KwotaA == wrongTotal);
+            }
+
+            // Printed through the report: the pages carry the statement's rows.
+            string text = Print(preview);
+            Assert.Contains("BILANS", text.ToUpperInvariant());
+            Assert.Contains(wrongTotal.ToString("N2"), text);
+        }
+
+        [Fact]
+        public void StatementXmlIsImportedAndRowDataIsImportedIntoAnother()
+        {
+            FinancialStatement source = controller.CreateFinancialStatement(NewFormWithAmount(4321m), taxPayer);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                source.XmlFile.Save(path);
+                var openFile = new OpenFilePresenter(new FinancialStatementDataProvider(), new OpenFileAnswer(path));
+                openFile.ShowView();
+                FinancialStatement imported = controller.CreateFinancialStatement(openFile.FinancialStatementForms.Single(), taxPayer);
+                Assert.Equal(JedOpCode, imported.FormCode);
+                Assert.Contains("4321", imported.XmlFile.OuterXml);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+
+            // The rows of the first statement imported into a new one.
+            IFinancialStatementForm target = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, JedOpVersion).CreateEmptyForm("Fundacja 2025");
+            var importData = (ImportDataPresenter)chain.GetPresenter<IImportDataPresenter>();
+            importData.TaxPayer = taxPayer;
+            importData.FinancialStatementForm = target;
+            importData.ImportFromStatement(source.Id);
+            Assert.Contains(BilansRows(target), r => r.KwotaA == 4321m);
+        }
+
+        [Fact]
+        public void StatementIsSignedASignatureIsImportedFromAFileAndOneIsRevoked()
+        {
+            FinancialStatement first = controller.CreateFinancialStatement(NewFormWithAmount(10m), taxPayer);
+            FinancialStatement second = controller.CreateFinancialStatement(NewFormWithAmount(10m), taxPayer);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                using (var certificate = new TestCertificate("Anna Nowak"))
+                    controller.Sign(new List<int> { first.Id }, certificate.FromStore(), null, null);
+                FinancialStatement signed = controller.GetFinancialStatementById(first.Id);
+                Assert.Equal(Folder.SignedFinancialStatements, signed.Folder);
+                Assert.Contains("Anna Nowak", signed.SignerFullName);
+                Assert.True(CheckSignature(signed.SignedXmlFile));
+
+                // The signed file's signature imported into the other statement of the same content.
+                signed.SignedXmlFile.Save(path);
+                var view = new SignaturesAnswer();
+                var signatures = new SignaturePresenter(view, chain, controller) { FinancialStatement = second };
+                signatures.ImportSignature(path);
+                Assert.Equal(Folder.SignedFinancialStatements, signatures.FinancialStatement.Folder);
+                Assert.Single(signatures.FinancialStatement.Signatures);
+
+                // Revoking the only signature takes the statement back to the new ones.
+                view.Selected = signatures.FinancialStatement.Signatures[0];
+                signatures.RevokeSignature();
+                Assert.True(signatures.WasChange);
+                FinancialStatement revoked = controller.GetFinancialStatementById(second.Id);
+                Assert.Equal(Folder.NewFinancialStatements, revoked.Folder);
+                Assert.Null(revoked.SignedXmlFile);
+                Assert.Empty(revoked.Signatures);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void UnlicensedSaveOfTheXmlFileIsRefused()
+        {
+            FinancialStatement statement = controller.CreateFinancialStatement(NewFormWithAmount(1m), taxPayer);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            string comment;
+            Assert.False(controller.CanSaveFinancialStatement(statement, out comment));
+            Assert.Throws<InvalidOperationException>(() => controller.SaveFinancialStatement(statement, path));
+            Assert.False(File.Exists(path));
+        }
+
+        /// <summary>A new statement whose first balance sheet row with amounts holds the amount.</summary>
+        private static IFinancialStatementForm NewFormWithAmount(decimal amount)
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, JedOpVersion).CreateEmptyForm("Fundacja");
+            FormServiceBase service = form.CreateFormService();
+            object data = form.DeserializeDocumentToObject();
+            service.SetBilansModeInObject(data, service.GetBilansDataModes().First(m => !m.IsEmpty));
+            service.GetBilansRows(data).First(r => r.HasKwoty && !r.HasSumFormula).KwotaA = amount;
+            form.SerializeObjectToDocument(data);
+            return form;
+        }
+
+        private static IBilansRow[] BilansRows(IFinancialStatementForm form)
+        {
+            return form.CreateFormService().GetBilansRows(form.DeserializeDocumentToObject()) ?? new IBilansRow[0];
+        }
+
+        private static IEnumerable<IBilansRow> Rows(C1.Win.C1FlexGrid.C1FlexGrid grid)
+        {
+            for (int i = grid.Rows.Fixed; i < grid.Rows.Count; i++)
+                yield return (IBilansRow)grid.Rows[i].DataSource;
+        }
+
+        /// <summary>Opens the statement's view as the module does (not modal) and returns it.</summary>
+        private static Form Show(FinancialStatementPreviewPres preview)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            preview.ShowView(false, null);
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Except(before).Single();
+        }
+
+        /// <summary>
+        /// Prints as the view's print button does; the report's preview window is read as text and closed.
+        /// </summary>
+        private static string Print(FinancialStatementPreviewPres preview)
+        {
+            string text = null;
+            string path = Path.GetTempFileName();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var window = Application.OpenForms.OfType<Infra.Formy.C1PrintPreviewForm>().FirstOrDefault(f => f.Visible);
+                if (window == null)
+                    return;
+                timer.Stop();
+                window.Raport.RenderToFile(path, C1.Win.C1Report.FileFormatEnum.Text);
+                text = File.ReadAllText(path);
+                window.Close();
+            };
+            timer.Start();
+            preview.PrintFinancialStatement(preview.FinancialStatementForm.GetFinancialStatementData(), preview.FinancialStatement.Signatures, null);
+            timer.Dispose();
+            File.Delete(path);
+            return text;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        private static bool CheckSignature(XmlDocument signed)
+        {
+            var document = new XmlDocument { PreserveWhitespace = true };
+            document.LoadXml(signed.OuterXml);
+            var signedXml = new SignedXml(document);
+            signedXml.LoadXml((XmlElement)document.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0]);
+            return signedXml.CheckSignature();
+        }
+
+        /// <summary>The file dialog, answered with one file.</summary>
+        private class OpenFileAnswer : IOpenFileView
+        {
+            private readonly string path;
+            private IOpenFilePresenter presenter;
+
+            public OpenFileAnswer(string path)
+            {
+                this.path = path;
+            }
+
+            public string[] FilePaths { get { return new[] { path }; } }
+            public void AttachPresenter(IOpenFilePresenter presenter) { this.presenter = presenter; }
+            public void ShowDialog() { presenter.ImportFinancialStatementData(); }
+            public void ShowMessage(string message, string title) { throw new Exception(message); }
+        }
+
+        /// <summary>The signatures dialog: a chosen signature, every question answered yes.</summary>
+        private class SignaturesAnswer : ISignaturesView
+        {
+            public FinancialStatementSignature Selected { get; set; }
+            public FinancialStatementSignature SelectedSignature { get { return Selected; } }
+            public void AttachPresenter(ISignaturePresenter pres) { }
+            public DialogResult ShowMessage(string message, string title, MessageType type) { return DialogResult.Yes; }
+            public void RefreshData() { }
+            public string ShowSignatureDescriptionDialog() { return null; }
+            public void Show() { }
+            public void Show(IWin32Window parent) { }
+            public void ShowDialog() { }
+            public void ShowDialog(IWin32Window parent) { }
+            public void Close() { }
+        }
+    }
+}
