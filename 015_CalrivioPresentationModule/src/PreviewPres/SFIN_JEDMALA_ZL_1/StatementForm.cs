@@ -635,7 +635,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_1
 				//zapisuje objekt calrivio wprowadzenia
 				this.ucWprowadzenie1.SaveData(this.ucNaglowek1.DataOd, this.ucNaglowek1.DataDo, this.ucNaglowek1.DataSporzadzenia);
 				FinancialStatementData data = this.formService.GetStatementData(this.data);
-				this.presenter.PrintFinancialStatement(data, ((FinancialStatementSummary)this.presenter.FinancialStatement).Signatures, this);
+				this.presenter.PrintFinancialStatement(data, this.presenter.FinancialStatement.Signatures, this);
 			}
 			catch (Exception ex)
 			{

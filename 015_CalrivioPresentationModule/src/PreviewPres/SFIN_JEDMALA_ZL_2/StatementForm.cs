@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Calrivio.Presentation.Module.PreviewPres.Common;
 using Calrivio.Forms.SFIN_JEDMALA_ZL_2;
-using Calrivio.Presentation.Module.CustomValidation;
 using Calrivio.Forms;
 using eDeklaracje.Common;
 using eDeklaracje.Common.SplashPres;

@@ -779,7 +779,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_3
                 // from it.
                 ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
                 FinancialStatementData dataa = formService.GetStatementData(data);
-                presenter.PrintFinancialStatement(dataa, ((eDeklaracje.Entities.FinancialStatementSummary)presenter.FinancialStatement).Signatures, this);
+                presenter.PrintFinancialStatement(dataa, presenter.FinancialStatement.Signatures, this);
             }
             catch (Exception ex)
             {

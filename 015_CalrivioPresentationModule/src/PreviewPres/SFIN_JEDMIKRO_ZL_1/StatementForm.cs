@@ -414,7 +414,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_1
                     {
                         // If the final save fails, the close is cancelled so nothing entered is
                         // lost.
-                        if (!presenter.Save(finalize: true))
+                        if (!presenter.Save(true))
                         {
                             e.Cancel = true;
                             return;
@@ -445,7 +445,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_1
                 // printout matches the header.
                 ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
                 var report = formService.GetStatementData(data);
-                presenter.PrintFinancialStatement(report, ((FinancialStatementSummary)presenter.FinancialStatement).Signatures, this);
+                presenter.PrintFinancialStatement(report, presenter.FinancialStatement.Signatures, this);
             }
             catch (Exception ex)
             {
@@ -518,7 +518,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_1
                 // presenter's form document and not on "data".
                 presenter.FinancialStatementForm.SerializeObjectToDocument(data);
 
-                if (presenter.Save(finalize: true))
+                if (presenter.Save(true))
                 {
                     // windowClosing is set before Close so FormClosing does not ask again and save
                     // a second time. On a failed save the window stays open.
@@ -542,9 +542,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_1
                 presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
                 presenter.FinancialStatementForm.SerializeObjectToDocument(data);
 
-                // finalize: false keeps the statement open for editing. Only OK and the close
-                // prompt save with finalize: true.
-                if (!presenter.Save(finalize: false))
+                // Save(false) keeps the statement open for editing. Only OK and the close
+                // prompt save with Save(true).
+                if (!presenter.Save(false))
                 {
                     MessageBox.Show("Nie udało się zapisać danych", "Błąd zapisu", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }

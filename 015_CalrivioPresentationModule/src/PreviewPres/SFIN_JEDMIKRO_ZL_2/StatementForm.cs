@@ -8,7 +8,6 @@ using eDeklaracje.DataAccess.Contracts;
 using eDeklaracje.Entities;
 using Calrivio.Forms;
 using Calrivio.Forms.SFIN_JEDMIKRO_ZL_2;
-using Calrivio.Presentation.Module.Presenter.SFIN_JEDMIKRO_ZL_2;
 using Calrivio.Presentation.Module.PreviewPres.Common;
 
 namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
@@ -505,7 +504,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
                 FinancialStatementData fsd = formService.GetStatementData(data);
                 // Assumes presenter.FinancialStatement is a FinancialStatementSummary; any other
                 // type throws and is reported below.
-                presenter.PrintFinancialStatement(fsd, ((FinancialStatementSummary)presenter.FinancialStatement).Signatures, this);
+                presenter.PrintFinancialStatement(fsd, presenter.FinancialStatement.Signatures, this);
             }
             catch (Exception exc)
             {

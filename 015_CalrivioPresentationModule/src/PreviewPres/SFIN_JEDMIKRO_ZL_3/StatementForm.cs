@@ -495,7 +495,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_3
                                 
                 // This local shadows the field; this.data is the model being edited.
                 var data = formService.GetStatementData(this.data);
-                presenter.PrintFinancialStatement(data, ((eDeklaracje.Entities.FinancialStatementSummary)presenter.FinancialStatement).Signatures, this);
+                presenter.PrintFinancialStatement(data, presenter.FinancialStatement.Signatures, this);
             }
             catch (Exception ex)
             {
