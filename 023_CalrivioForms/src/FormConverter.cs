@@ -184,8 +184,8 @@ namespace Calrivio.Forms {
 			//----------------------------------
 			//WprowadzenieDoSprawozdaniaFinansowego.P_10
 			if (sourceForm.P_8 != null &&  sourceForm.P_8.Length > 0) {
-				// The older form's P_8 activity codes go to P_10 in the newer form.
-				destTrescWprowadzenie.P_10 = MapPKD(sourceForm.P_8);
+				// The older form's P_8 user positions go to P_10 in the newer form.
+				destTrescWprowadzenie.P_10 = Array.ConvertAll(sourceForm.P_8, p => new TPozycjaUzytkownika { NazwaPozycji = p.NazwaPozycji, Opis = p.Opis });
 			}
 			//----------------------------------
 		}

@@ -6,37 +6,36 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
     using System.Diagnostics;
     using System.Xml.Serialization;
 
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
+public partial class TAdresZOpcZagranicznym {
     
+    private TAdresPolski2 adresField;
+    
+    private TAdresZagraniczny2 adresPrzedsiebiorcyZagranicznegoField;
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/DefinicjeTypySprawozdaniaFinansowe/")]
-    public class TAdresZOpcZagranicznym {
-        
-        private TAdresPolski adresField;
-        
-        private TAdresZagraniczny adresPrzedsiebiorcyZagranicznegoField;
-        
-        /// <remarks/>
-        public TAdresPolski Adres {
-            get {
-                return this.adresField;
-            }
-            set {
-                this.adresField = value;
-            }
+    public TAdresPolski2 Adres {
+        get {
+            return this.adresField;
         }
-        
-        /// <remarks/>
-        public TAdresZagraniczny AdresPrzedsiebiorcyZagranicznego {
-            get {
-                return this.adresPrzedsiebiorcyZagranicznegoField;
-            }
-            set {
-                this.adresPrzedsiebiorcyZagranicznegoField = value;
-            }
+        set {
+            this.adresField = value;
         }
     }
+    
+    /// <remarks/>
+    public TAdresZagraniczny2 AdresPrzedsiebiorcyZagranicznego {
+        get {
+            return this.adresPrzedsiebiorcyZagranicznegoField;
+        }
+        set {
+            this.adresPrzedsiebiorcyZagranicznegoField = value;
+        }
+    }
+}
 }
