@@ -214,9 +214,9 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
 			if (JednostkaOp.Item2 != null)
 			{
 				// The JednostkaOp profit-and-loss object is read directly. The other variant keeps
-				// its rows under the wrapper's "P_A" property. An empty list is returned as null,
+				// its rows under the wrapper's "Item" property. An empty list is returned as null,
 				// just like a missing section.
-				var lst = JednostkaOp.Item2 is RZiSJednostkaOp ? GetObjectAsBilansRows(JednostkaOp.Item2) : GetObjectPropertyAsBilansRows(JednostkaOp.Item2, "P_A");
+				var lst = JednostkaOp.Item2 is RZiSJednostkaOp ? GetObjectAsBilansRows(JednostkaOp.Item2) : GetObjectPropertyAsBilansRows(JednostkaOp.Item2, "Item");
 				if (lst != null && lst.Count > 0) return lst.ToArray();
 			}
 			return null;
@@ -232,8 +232,8 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
 		{
 			var JednostkaOp = ((TDokument)dataObject).TrescDokumentu.JednostkaOp;
 			// Returns null both when the section is absent and when its inner Item is not set. The
-			// rows are read from the wrapper's "P_A" property.
-			return JednostkaOp.RachPrzeplywow == null || JednostkaOp.RachPrzeplywow.Item == null ? null : GetObjectPropertyAsBilansRows(JednostkaOp.RachPrzeplywow, "P_A").ToArray();
+			// rows are read from the wrapper's "Item" property.
+			return JednostkaOp.RachPrzeplywow == null || JednostkaOp.RachPrzeplywow.Item == null ? null : GetObjectPropertyAsBilansRows(JednostkaOp.RachPrzeplywow, "Item").ToArray();
 		}
 
 		public override IInformacjaDodatkowaRow[] GetInformacjaOPodatkuRows(object dataObject)
@@ -542,9 +542,9 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
 						}
 						if (jOP_TYP2.P_1.P_1C != null)
 						{
-							// Enum names starting with "P_A" lose their first four characters; all
+							// Enum names starting with "Item" lose their first four characters; all
 							// other names are kept whole.
-							var kodyPKD = jOP_TYP2.P_1.P_1C.Select(r => r.ToString()).Select(r => r.StartsWith("P_A") ? r.Substring(4) : r);
+							var kodyPKD = jOP_TYP2.P_1.P_1C.Select(r => r.ToString()).Select(r => r.StartsWith("Item") ? r.Substring(4) : r);
 							ret.JestKodyPKD = true;
 							ret.WprKodyPKD = kodyPKD.ToArray();
 						}
@@ -680,7 +680,7 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
 			{
 				// The rows are chosen the same way as in GetRZiSRows. The section is marked
 				// present only when at least one row results.
-				var lst = jOP.Item2 is RZiSJednostkaOp ? GetObjectAsBilansRows(jOP.Item2) : GetObjectPropertyAsBilansRows(jOP.Item2, "P_A");
+				var lst = jOP.Item2 is RZiSJednostkaOp ? GetObjectAsBilansRows(jOP.Item2) : GetObjectPropertyAsBilansRows(jOP.Item2, "Item");
 				if (lst != null && lst.Count > 0)
 				{
 					ret.JestRZiS = true;
@@ -722,7 +722,7 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
 				else
 					ret.RachPrzepNazwa = "Rachunek przepływów pieniężnych";
 
-				var r1 = GetObjectPropertyAsBilansRows(jOP.RachPrzeplywow, "P_A");
+				var r1 = GetObjectPropertyAsBilansRows(jOP.RachPrzeplywow, "Item");
 				ret.RachPrzepDane = r1.ToArray();
 				ret.RachPrzepKolumnaA = cA;
 				ret.RachPrzepKolumnaB = cB;

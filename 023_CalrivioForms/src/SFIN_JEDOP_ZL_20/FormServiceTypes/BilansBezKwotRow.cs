@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using Calrivio.Forms.SFIN_JEDN_NZ_20.Data;
 
 namespace Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Calrivio.Forms.SFIN_JEDN_NZ_20.Data;
 using System.Reflection;
 using System.Linq;
 

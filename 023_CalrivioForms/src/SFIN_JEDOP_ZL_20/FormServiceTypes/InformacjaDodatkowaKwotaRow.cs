@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Calrivio.Forms.SFIN_JEDN_NZ_20.Data;
 
 namespace Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Calrivio.Forms.SFIN_JEDN_NZ_20.Data;
 
 namespace Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes
 {
@@ -47,8 +46,8 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes
             SetKwotaRPCCanHaveValue(true);
             // Creating the amount objects here writes them into the shared data, so merely opening
             // the row adds empty RB and RP entries to the report.
-            if (data.RB == null) data.RB = new Calrivio.Forms.SFIN_JEDN_NZ_20.Data.TKwotaInformacjiDodatkowej();
-            if (data.RP == null) data.RP = new Calrivio.Forms.SFIN_JEDN_NZ_20.Data.TKwotaInformacjiDodatkowej();
+            if (data.RB == null) data.RB = new TKwotaInformacjiDodatkowej();
+            if (data.RP == null) data.RP = new TKwotaInformacjiDodatkowej();
         }
 
         public decimal KwotaRBA

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Calrivio.Common;
-using Calrivio.Common.BaseClasses;
-using Calrivio.Common.Forms.InformacjeDodatkowe;
 using Calrivio.Forms.SFIN_JEDOP_ZL_20;
 
 namespace Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes

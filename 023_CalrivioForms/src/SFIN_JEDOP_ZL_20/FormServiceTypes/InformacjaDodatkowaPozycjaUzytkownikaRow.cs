@@ -1,4 +1,3 @@
-using Calrivio.Forms.SFIN_JEDOP_ZL_20.JednostkaType;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;

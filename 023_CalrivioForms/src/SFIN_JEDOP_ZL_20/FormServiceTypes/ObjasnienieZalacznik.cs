@@ -1,5 +1,4 @@
 using Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes;
-using Calrivio.Forms.SFIN_JEDOP_ZL_20.JednostkaType;
 
 namespace Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes
 {

@@ -1,4 +1,3 @@
-using Calrivio.Forms.SFIN_JEDOP_ZL_20.JednostkaType;
 using System;
 using System.Linq;
 
@@ -76,7 +75,7 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes
                 {
                     // Long text is stored as a sequence of pieces limited to 3500 characters each;
                     // for example 8000 characters becomes three pieces.
-                    this.data.Opis = StringHelper.Split(value, 3500);
+                    this.data.Opis = Tools.StringSplitLength(value, 3500);
                 }
             }
         }

@@ -1,0 +1,93 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/StrukturyDanychSprFin/")]
+    public class TAdresZagraniczny {
+        
+        private TAdresZagranicznyKodKraju kodKrajuField;
+        
+        private string kodPocztowyField;
+        
+        private string miejscowoscField;
+        
+        private string ulicaField;
+        
+        private string nrDomuField;
+        
+        private string nrLokaluField;
+        
+        /// <remarks/>
+        public TAdresZagranicznyKodKraju KodKraju {
+            get {
+                return this.kodKrajuField;
+            }
+            set {
+                this.kodKrajuField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string KodPocztowy {
+            get {
+                return this.kodPocztowyField;
+            }
+            set {
+                this.kodPocztowyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Miejscowosc {
+            get {
+                return this.miejscowoscField;
+            }
+            set {
+                this.miejscowoscField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Ulica {
+            get {
+                return this.ulicaField;
+            }
+            set {
+                this.ulicaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string NrDomu {
+            get {
+                return this.nrDomuField;
+            }
+            set {
+                this.nrDomuField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string NrLokalu {
+            get {
+                return this.nrLokaluField;
+            }
+            set {
+                this.nrLokaluField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/StrukturyDanychSprFin/")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class TKwotaInformacjiDodatkowejZPodstawaPrawna {
+        
+        private TKwotaInformacjiDodatkowej kwotaField;
+        
+        private TPodstawaPrawna podstawaPrawnaField;
+        public TKwotaInformacjiDodatkowej Kwota {
+            get {
+                return this.kwotaField;
+            }
+            set {
+                this.kwotaField = value;
+            }
+        }
+        public TPodstawaPrawna PodstawaPrawna {
+            get {
+                return this.podstawaPrawnaField;
+            }
+            set {
+                this.podstawaPrawnaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaOpStruktury/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class TNaglowekSprawozdaniaFinansowegoOpWZlotych : TNaglowekSprawozdaniaFinansowego {
+        
+        private TNaglowekSprawozdaniaFinansowegoOpWZlotychKodSprawozdania kodSprawozdaniaField;
+        
+        private TNaglowekSprawozdaniaFinansowegoOpWZlotychWariantSprawozdania wariantSprawozdaniaField;
+        
+        public TNaglowekSprawozdaniaFinansowegoOpWZlotychKodSprawozdania KodSprawozdania {
+            get {
+                return this.kodSprawozdaniaField;
+            }
+            set {
+                this.kodSprawozdaniaField = value;
+            }
+        }
+        
+        public TNaglowekSprawozdaniaFinansowegoOpWZlotychWariantSprawozdania WariantSprawozdania {
+            get {
+                return this.wariantSprawozdaniaField;
+            }
+            set {
+                this.wariantSprawozdaniaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/wzor/2025/08/07/13819/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    public class TTrescDokumentuJednostkaOpDodatkoweInformacjeIObjasnieniaJednostkaInna {
+        
+        private TInformacjaDodatkowa[] dodatkoweInformacjeIObjasnieniaField;
+
+        private TInformacjaDodatkowaDotyczacaPodatkuDochodowego informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("DodatkoweInformacjeIObjasnienia")]
+        public TInformacjaDodatkowa[] DodatkoweInformacjeIObjasnienia {
+            get {
+                return this.dodatkoweInformacjeIObjasnieniaField;
+            }
+            set {
+                this.dodatkoweInformacjeIObjasnieniaField = value;
+            }
+        }
+        
+        public TInformacjaDodatkowaDotyczacaPodatkuDochodowego InformacjaDodatkowaDotyczacaPodatkuDochodowego {
+            get {
+                return this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField;
+            }
+            set {
+                this.informacjaDodatkowaDotyczacaPodatkuDochodowegoField = value;
+            }
+        }
+    }
+}
