@@ -1,4 +1,4 @@
-namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
 {
     using System;
     using System.CodeDom.Compiler;
@@ -6,16 +6,14 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
     using System.Diagnostics;
     using System.Xml.Serialization;
 
-    
-    
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/DefinicjeTypy")]
-    public class TAdresPolski {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/StrukturyDanychSprFin/")]
+    public class TAdresPolski1 {
         
-        private TKodKraju kodKrajuField;
+        private TAdresPolski1KodKraju kodKrajuField;
         
         private string wojewodztwoField;
         
@@ -33,14 +31,8 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
         
         private string kodPocztowyField;
         
-        private string pocztaField;
-        
-        public TAdresPolski() {
-            this.kodKrajuField = TKodKraju.PL;
-        }
-        
         /// <remarks/>
-        public TKodKraju KodKraju {
+        public TAdresPolski1KodKraju KodKraju {
             get {
                 return this.kodKrajuField;
             }
@@ -134,17 +126,6 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
             }
             set {
                 this.kodPocztowyField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
-        public string Poczta {
-            get {
-                return this.pocztaField;
-            }
-            set {
-                this.pocztaField = value;
             }
         }
     }

@@ -1,4 +1,4 @@
-namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
+namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
 {
     using System;
     using System.CodeDom.Compiler;
@@ -6,16 +6,14 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
     using System.Diagnostics;
     using System.Xml.Serialization;
 
-    
-    
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2025/01/01/DefinicjeTypy")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/StrukturyDanychSprFin/")]
     public class TAdresZagraniczny {
         
-        private TKodKraju kodKrajuField;
+        private TAdresZagranicznyKodKraju kodKrajuField;
         
         private string kodPocztowyField;
         
@@ -28,7 +26,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3
         private string nrLokaluField;
         
         /// <remarks/>
-        public TKodKraju KodKraju {
+        public TAdresZagranicznyKodKraju KodKraju {
             get {
                 return this.kodKrajuField;
             }
