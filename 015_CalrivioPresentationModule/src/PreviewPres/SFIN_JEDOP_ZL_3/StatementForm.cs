@@ -805,7 +805,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_3
 
                 FinancialStatementData sd = formService.GetStatementData(data);
 
-                presenter.PrintFinancialStatement(sd,(((FinancialStatementSummary)presenter.FinancialStatement).Signatures), this);
+                presenter.PrintFinancialStatement(sd,(presenter.FinancialStatement.Signatures), this);
             }
             catch (Exception ex)
             {

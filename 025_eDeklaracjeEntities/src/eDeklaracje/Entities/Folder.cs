@@ -23,6 +23,9 @@ namespace eDeklaracje.Entities
         NewFinancialStatements = Imported,
         SignedInput = Imported,
         FSInProgress = Imported,
+        // Financial statements converted to a newer form version are saved here, to be completed.
+        Working = Imported,
+        Kopie = Imported,
         /// <summary>
         /// FenvoFen: a new unsigned document (Draft) is kept here, where it is signed.
         /// </summary>
