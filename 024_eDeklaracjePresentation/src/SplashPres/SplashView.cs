@@ -80,7 +80,8 @@ namespace eDeklaracje.Presentation.SplashPres
 		private void _bgWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			// RunWorkerCompleted runs on the thread that started the worker, so Close is called on
-			// the UI thread.
+			// the UI thread. It is hidden first: Mono closes no form while a modal dialog is open.
+			Hide();
 			Close();
 		}
 
