@@ -92,7 +92,9 @@ namespace eDeklaracje.Presentation
             };
 
             pnlMain = new Panel { Name = "pnlMain", Dock = DockStyle.Fill };
-            SplitContainer split = new SplitContainer { Name = "splitContainer", Dock = DockStyle.Fill, SplitterDistance = 220 };
+            SplitContainer split = new SplitContainer { Name = "splitContainer", Size = ClientSize, FixedPanel = FixedPanel.Panel1 };
+            split.SplitterDistance = 220;
+            split.Dock = DockStyle.Fill;
             tvFolders = new TreeView { Name = "tvFolders", Dock = DockStyle.Fill, HideSelection = false };
             tvFolders.AfterSelect += tvFolders_AfterSelect;
             TreeNode top = FolderNode(Folder.Top, "Bieżące");
