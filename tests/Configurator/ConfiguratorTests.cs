@@ -19,10 +19,12 @@ namespace eDeklaracje.Tests.Configurator
             Directory.CreateDirectory(folder);
             string exe = Path.Combine(folder, "eDeklaracje.exe");
             File.WriteAllBytes(exe, new byte[0]);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "eDeklaracje.exe.config"), exe + ".config");
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "eDeklaracje.exe.config");
+            File.Copy(shipped, exe + ".config");
             Cfg.Configure(exe, typeof(Cfg).Assembly.Location, false);
-            // A fresh file: drop what an earlier test cached.
+            // Saving drops what an earlier test cached; the shipped settings then replace what was saved.
             Cfg.SaveConfiguration(Cfg.GetCurrentConfiguration());
+            File.Copy(shipped, exe + ".config", true);
             return exe;
         }
 
