@@ -11,6 +11,10 @@ namespace eDeklaracje.API.Contracts
         NoUpdates,
         UpdateOnLine,
         UpdateDownloading,
-        UpdateReady
+        UpdateReady,
+        NoDownloadNoUpdate = NoUpdates,
+        AvailableOnLine = UpdateOnLine,
+        Downloading = UpdateDownloading,
+        DownloadedInstallOnRestart = UpdateReady
     }
 }

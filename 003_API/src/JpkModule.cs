@@ -101,10 +101,10 @@ internal sealed class JpkModule : MarshalByRefObject, IJPKModule
         var xmlDocument = new XmlDocument();
         // With no resolver, external DTDs and entities in the init upload XML are not fetched.
         xmlDocument.XmlResolver = null;
-        xmlDocument.LoadXml(initUploadDocumentXml);
+        xmlDocument.LoadXml(fileXmlContent);
         Jpk.Gateway.JPKSendFileReceipt jpkReceipt = m_jpkDocumentGateway.SignAndSend(
-            fileXmlContent, // xmlText, 
-            xmlDocument, // xmlContent, 
+            initUploadDocumentXml, // jpkDocumentName, 
+            xmlDocument, // jpkDocument, 
             jpkDocType, // jpkDocumentType, 
             publicKeyCertificate, // publicKeyCertificate, 
             certificate, // certificate, 

@@ -9,6 +9,8 @@ namespace eDeklaracje.API.Contracts.JPKModule
     public enum JPKDocumentTypeEnum
     {
         NormalCyclical = 0,
-        Control = 1
+        Control = 1,
+        Invoice = NormalCyclical,
+        Addressed = Control
     }
 }

@@ -7,5 +7,7 @@ namespace eDeklaracje.Entities
     {
         Production,
         Test,
+        Invoice = Production,
+        Addressed = Test,
     }
 }
