@@ -13,6 +13,7 @@ using System.Reflection;
 
 namespace eDeklaracje.API
 {
+    using TaxDeclarationType = eDeklaracje.API.Contracts.DeclarationsModule.TaxDeclarationType;
 
     /// <summary>
     /// Remoting facade over the declaration catalog and controller; instances live in one domain
@@ -117,7 +118,7 @@ namespace eDeklaracje.API
             {
                 // For multi-version types the version is read back from the stored declaration
                 // XML, so the preview matches the version the declaration was saved with.
-                int version = declarationType.SelectVersion(taxDeclaration.XmlTaxDeclaration);
+                int version = declarationType.SelectVersion(System.Xml.Linq.XDocument.Parse(taxDeclaration.XmlTaxDeclaration.OuterXml));
                 declarationType = ApplicationController.TaxDeclarationFormTypeCatalog.GetFormType(declarationType.Type, version);
             }
 
