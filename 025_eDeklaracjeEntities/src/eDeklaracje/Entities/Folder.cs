@@ -13,10 +13,18 @@ namespace eDeklaracje.Entities
         Deleted = Current,
         ImportedOrUpoReceived = Current,
         FolderCurrent = Current,
+        // The ePUAP module's names of this view.
+        WszystkieDeklaracje = Current,
+        WszystkieDokumenty = Current,
+        Wysylane = Current,
+        DoWyslania = Current,
 
         Drafts,
         Robocze = Drafts,
         FolderDrafts = Drafts,
+        Konstrukcja = Drafts,
+        AttachmentTemplates = Drafts,
+        DRF = Drafts,
         Imported,
         /// <summary>
         /// FenvoFen: a new unsigned document (Draft) is kept here, where it is signed.
@@ -24,29 +32,49 @@ namespace eDeklaracje.Entities
         Wygenerowane = Imported,
         Draft = Imported,
         FolderImported = Imported,
+        Importowane = Imported,
+        Sending = Imported,
+        IMP = Imported,
         Signed,
         Podpisane = Signed,
         FolderSigned = Signed,
+        OczekujePotwierdzenia = Signed,
         Sent,
         Wyslane = Sent,
         FolderSent = Sent,
         Confirmed,
         Potwierdzone = Confirmed,
         FolderConfirmed = Confirmed,
+        UPO = Confirmed,
         Error,
         Przetworzone = Error,
         FolderError = Error,
+        Rejected = Error,
+        Niepoprawne = Error,
         Bin,
         Kosz = Bin,
         FolderBin = Bin,
+        Usuniete = Bin,
+        DEL = Bin,
         Archive,
         Archiwum = Archive,
         FolderArchive = Archive,
+        Archived = Archive,
 
         /// <summary>
         /// FenvoFen: a folder of its own that the module's views name (FolderPartial).
         /// </summary>
         Partial,
         FolderPartial = Partial,
+
+        // Folders that the ePUAP module's tables name and no document is kept in.
+        Temp,
+        FPR,
+        FRG,
+        INF,
+        KRJ,
+        POB,
+        POK,
+        TPG,
     }
 }
