@@ -26,6 +26,7 @@ namespace eDeklaracje.Entities
         AttachmentTemplates = Drafts,
         DRF = Drafts,
         Imported,
+        Import = Imported,
         /// <summary>
         /// FenvoFen: a new unsigned document (Draft) is kept here, where it is signed.
         /// </summary>
@@ -43,6 +44,7 @@ namespace eDeklaracje.Entities
         Wyslane = Sent,
         FolderSent = Sent,
         Confirmed,
+        Delivered = Confirmed,
         Potwierdzone = Confirmed,
         FolderConfirmed = Confirmed,
         UPO = Confirmed,
