@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using eDeklaracje.Common;
-using eDeklaracje.Common.Filters;
 using eDeklaracje.Common.SplashPres;
 using eDeklaracje.DataAccess.Contracts;
 using eDeklaracje.Entities;
 using Calrivio.Forms;
 using Calrivio.Forms.SFIN_JEDMIKRO_ZL_2;
-using Calrivio.Presentation.Module.Presenter.SFIN_JEDMIKRO_ZL_2;
 using Calrivio.Presentation.Module.PreviewPres.Common;
 
 namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
@@ -506,7 +504,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
                 FinancialStatementData fsd = formService.GetStatementData(data);
                 // Assumes presenter.FinancialStatement is a FinancialStatementSummary; any other
                 // type throws and is reported below.
-                presenter.PrintFinancialStatement(fsd, ((FinancialStatementSummary)presenter.FinancialStatement).Signatures, this);
+                presenter.PrintFinancialStatement(fsd, presenter.FinancialStatement.Signatures, this);
             }
             catch (Exception exc)
             {

@@ -13,6 +13,12 @@ namespace eDeklaracje.Entities
         Deleted = Current,
         ImportedOrUpoReceived = Current,
         FolderCurrent = Current,
+        // Names the declarations module gives it: no folder chosen yet, the top of the folder tree.
+        None = Current,
+        Top = Current,
+        Unified = Current,
+        // The financial statements module's name of it.
+        FSCurrent = Current,
         // The ePUAP module's names of this view.
         WszystkieDeklaracje = Current,
         WszystkieDokumenty = Current,
@@ -22,45 +28,74 @@ namespace eDeklaracje.Entities
         Drafts,
         Robocze = Drafts,
         FolderDrafts = Drafts,
+        Formal = Drafts,
+        NotAssigned = Drafts,
+        FSDraft = Drafts,
         Konstrukcja = Drafts,
         AttachmentTemplates = Drafts,
         DRF = Drafts,
         Imported,
-        Import = Imported,
         /// <summary>
         /// FenvoFen: a new unsigned document (Draft) is kept here, where it is signed.
         /// </summary>
         Wygenerowane = Imported,
         Draft = Imported,
         FolderImported = Imported,
+        NotSent = Imported,
+        Import = Imported,
+        // The financial statements module's names of it; converted statements are completed here.
+        NewFinancialStatements = Imported,
+        SignedInput = Imported,
+        FSInProgress = Imported,
+        Working = Imported,
+        Kopie = Imported,
         Importowane = Imported,
         Sending = Imported,
         IMP = Imported,
         Signed,
         Podpisane = Signed,
         FolderSigned = Signed,
+        ToSend = Signed,
+        SignedFinancialStatements = Signed,
+        FSSigned = Signed,
         OczekujePotwierdzenia = Signed,
         Sent,
         Wyslane = Sent,
         FolderSent = Sent,
+        AcceptedSent = Sent,
+        SentFinancialStatements = Sent,
+        FSSend = Sent,
         Confirmed,
-        Delivered = Confirmed,
         Potwierdzone = Confirmed,
         FolderConfirmed = Confirmed,
+        AcceptedAll = Confirmed,
+        Delivered = Confirmed,
+        ConfirmedUPO = Confirmed,
+        FSConfirmedByBuisness = Confirmed,
         UPO = Confirmed,
         Error,
         Przetworzone = Error,
         FolderError = Error,
+        Removed = Error,
+        Unknown = Error,
+        RejectedFinancialStatements = Error,
+        FSError = Error,
         Rejected = Error,
         Niepoprawne = Error,
         Bin,
         Kosz = Bin,
         FolderBin = Bin,
+        TrashCan = Bin,
+        BinFinancialStatements = Bin,
+        FSDeleted = Bin,
         Usuniete = Bin,
         DEL = Bin,
         Archive,
         Archiwum = Archive,
         FolderArchive = Archive,
+        Logs = Archive,
+        ArchiveFinancialStatements = Archive,
+        FSArchived = Archive,
         Archived = Archive,
 
         /// <summary>
@@ -68,6 +103,10 @@ namespace eDeklaracje.Entities
         /// </summary>
         Partial,
         FolderPartial = Partial,
+        // The declarations module's names of the two folders its folder lists keep beside the others.
+        AcceptedSigned = Partial,
+        fenvoFen_TaxpayerJournalByTaxpayerID = Partial,
+        fenvoFen_TaxpayerJournalByTaxIdNumber,
 
         // Folders that the ePUAP module's tables name and no document is kept in.
         Temp,
@@ -78,5 +117,10 @@ namespace eDeklaracje.Entities
         POB,
         POK,
         TPG,
+
+        /// <summary>
+        /// The root of the financial statements' folder tree (a view, not a stored folder).
+        /// </summary>
+        FSDeclarations,
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace eDeklaracje.Entities
 {
     /// <summary>
-    /// One form type (one version) as the form lists show it.
+    /// A tax declaration form type version as the form managers list it.
     /// </summary>
     public class TaxDeclarationForm
     {
@@ -15,5 +15,14 @@ namespace eDeklaracje.Entities
         public int VersionNumber { get; set; }
         public string VersionDescription { get; set; }
         public bool IsLicensed { get; set; }
+
+        /// <summary>The form code column of the form lists.</summary>
+        public string TypeCode { get { return Type; } }
+
+        /// <summary>The form name column of the form lists.</summary>
+        public string FormName { get { return Name; } }
+
+        /// <summary>The purchase column of the form lists.</summary>
+        public bool IsPaid { get { return IsLicensed; } }
     }
 }

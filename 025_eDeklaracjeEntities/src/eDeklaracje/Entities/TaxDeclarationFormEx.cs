@@ -1,7 +1,7 @@
 namespace eDeklaracje.Entities
 {
     /// <summary>
-    /// A form type as the copy-to-another-form lists show it.
+    /// A form type version as the default values copy dialog lists it.
     /// </summary>
     public class TaxDeclarationFormEx : TaxDeclarationForm
     {
