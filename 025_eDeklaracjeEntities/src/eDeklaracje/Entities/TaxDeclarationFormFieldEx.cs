@@ -1,7 +1,7 @@
 namespace eDeklaracje.Entities
 {
     /// <summary>
-    /// A field of a form with what the default values editor shows of it.
+    /// A form field with its default value, as the default values dialog edits it.
     /// </summary>
     public class TaxDeclarationFormFieldEx : TaxDeclarationFormField
     {
