@@ -45,7 +45,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.FormServiceTypes
                 }
                 else
                 {
-                    _data.Opis = value.Split(3500);
+                    _data.Opis = Tools.StringSplitLength(value, 3500);
                 }
             }
         }

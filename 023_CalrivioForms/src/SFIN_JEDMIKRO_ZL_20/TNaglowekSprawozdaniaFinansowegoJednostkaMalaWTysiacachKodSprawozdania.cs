@@ -1,0 +1,66 @@
+namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2025/07/31/eD/JednostkaMalaStruktury/")]
+    public partial class TNaglowekSprawozdaniaFinansowegoJednostkaMalaWTysiacachKodSprawozdania
+    {
+        private string kodSystemowyField;
+
+        private string wersjaSchemyField;
+
+        private string valueField;
+
+        public TNaglowekSprawozdaniaFinansowegoJednostkaMalaWTysiacachKodSprawozdania()
+        {
+            this.kodSystemowyField = av.mt(2056966403);
+            this.wersjaSchemyField = av.mt(2056959962);
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string kodSystemowy
+        {
+            get
+            {
+                return this.kodSystemowyField;
+            }
+            set
+            {
+                this.kodSystemowyField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string wersjaSchemy
+        {
+            get
+            {
+                return this.wersjaSchemyField;
+            }
+            set
+            {
+                this.wersjaSchemyField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value
+        {
+            get
+            {
+                return this.valueField;
+            }
+            set
+            {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,69 @@
+namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/wzor/2025/08/07/13820/")]
+    public class TTrescDokumentuJednostkaMikroWprowadzenieDoSprawozdaniaFinansowegoJednostkaMalaP_6 {
+        
+        private string[] p_6AField;
+        
+        private string[] p_6BField;
+        
+        private string[] p_6CField;
+        
+        private string[] p_6DField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6A")]
+        public string[] P_6A {
+            get {
+                return this.p_6AField;
+            }
+            set {
+                this.p_6AField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6B")]
+        public string[] P_6B {
+            get {
+                return this.p_6BField;
+            }
+            set {
+                this.p_6BField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6C")]
+        public string[] P_6C {
+            get {
+                return this.p_6CField;
+            }
+            set {
+                this.p_6CField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("P_6D")]
+        public string[] P_6D {
+            get {
+                return this.p_6DField;
+            }
+            set {
+                this.p_6DField = value;
+            }
+        }
+    }
+}
