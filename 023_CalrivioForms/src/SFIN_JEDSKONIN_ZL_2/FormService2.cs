@@ -332,7 +332,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
             {
                 // A null result from the row builder is passed on as null instead of an empty
                 // array.
-                var dane = GetObjectPropertyAsBilansRows(obiekt.RZiS, sprawozdanieFinansoweFormCatalog.RootElementNamespace);
+                var dane = GetObjectPropertyAsBilansRows(obiekt.RZiS, "Item");
 
                 if (dane != null)
                     return dane.ToArray();
@@ -357,7 +357,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
             // A cash flow object with no Item produces no rows, just as if the section were
             // absent.
             if (obiekt.RachPrzeplywow != null && obiekt.RachPrzeplywow.Item != null)
-                return GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywow, sprawozdanieFinansoweFormCatalog.RootElementNamespace).ToArray();
+                return GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywow, "Item").ToArray();
 
             return null;
         }
@@ -1108,7 +1108,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
 
             if (obiekt.RZiS != null)
             {
-                var dane = GetObjectPropertyAsBilansRows(obiekt.RZiS, sprawozdanieFinansoweFormCatalog.RootElementNamespace);
+                var dane = GetObjectPropertyAsBilansRows(obiekt.RZiS, "Item");
                 // The income statement is marked present only when it yields at least one row. An
                 // empty variant object is treated as absent.
                 if (dane != null && dane.Count > 0)
@@ -1151,7 +1151,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
                 else
                     wynik.RachPrzepNazwa = IRsm_Property.A_14; //"RACHUNEK PRZEPĹYWĂOW PIENIÄĹ»NYCH";
 
-                wynik.RachPrzepDane = GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywow, sprawozdanieFinansoweFormCatalog.RootElementNamespace).ToArray();
+                wynik.RachPrzepDane = GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywow, "Item").ToArray();
                 wynik.RachPrzepKolumnaA = kolumnaD;
                 wynik.RachPrzepKolumnaB = kolumnaC;
                 wynik.RachPrzepKolumnaB1 = inna1;

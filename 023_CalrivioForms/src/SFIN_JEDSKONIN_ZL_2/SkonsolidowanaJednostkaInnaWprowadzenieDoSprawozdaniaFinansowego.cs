@@ -24,7 +24,7 @@ public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowego {
     
     private SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_6[] p_6Field;
     
-    private SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7[] p_7Field;
+    private SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7 p_7Field;
     
     private bool p_8Field;
     
@@ -99,8 +99,7 @@ public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowego {
         }
     }
     
-    [System.Xml.Serialization.XmlElementAttribute("P_7")]
-    public SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7[] P_7 {
+    public SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7 P_7 {
         get {
             return this.p_7Field;
         }

@@ -44,5 +44,16 @@ public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1
             this.p_1CField = value;
         }
     }
-}
+
+        private string p_1DField;
+
+        public string P_1D {
+            get {
+                return this.p_1DField;
+            }
+            set {
+                this.p_1DField = value;
+            }
+        }
+    }
 }

@@ -12,11 +12,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/SkonsolidowanaJednostkaInnaWZlotych", AnonymousType=true)]
 public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_10 {
     
-    private bool p_10AField;
+    private string p_10AField;
     
-    private string p_10BField;
+    private bool p_10BField;
     
-    public bool P_10A {
+    public string P_10A {
         get {
             return this.p_10AField;
         }
@@ -25,7 +25,7 @@ public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1
         }
     }
     
-    public string P_10B {
+    public bool P_10B {
         get {
             return this.p_10BField;
         }
@@ -33,5 +33,16 @@ public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1
             this.p_10BField = value;
         }
     }
-}
+
+        private string p_10CField;
+
+        public string P_10C {
+            get {
+                return this.p_10CField;
+            }
+            set {
+                this.p_10CField = value;
+            }
+        }
+    }
 }

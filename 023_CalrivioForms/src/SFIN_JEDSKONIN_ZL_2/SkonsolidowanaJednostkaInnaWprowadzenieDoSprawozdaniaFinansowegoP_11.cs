@@ -83,5 +83,17 @@ public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1
             this.p_11FField = value;
         }
     }
-}
+
+        private string[] p_11GField;
+
+        [System.Xml.Serialization.XmlElementAttribute("P_11G")]
+        public string[] P_11G {
+            get {
+                return this.p_11GField;
+            }
+            set {
+                this.p_11GField = value;
+            }
+        }
+    }
 }

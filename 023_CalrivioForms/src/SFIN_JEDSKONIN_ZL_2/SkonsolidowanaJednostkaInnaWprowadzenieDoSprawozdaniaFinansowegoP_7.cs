@@ -12,11 +12,13 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/SkonsolidowanaJednostkaInnaWZlotych", AnonymousType=true)]
 public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7 : TZakresDatSF {
     
-    private string p_7AField;
+    private string[] p_7AField;
     
-    private TZakresDatSF p_7BField;
+    private TZakresDatSF[] p_7BField;
     
-    public string P_7A {
+    [System.Xml.Serialization.XmlElementAttribute("P_7A")]
+    
+    public string[] P_7A {
         get {
             return this.p_7AField;
         }
@@ -25,7 +27,9 @@ public class SkonsolidowanaJednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7
         }
     }
     
-    public TZakresDatSF P_7B {
+    [System.Xml.Serialization.XmlElementAttribute("P_7B")]
+    
+    public TZakresDatSF[] P_7B {
         get {
             return this.p_7BField;
         }

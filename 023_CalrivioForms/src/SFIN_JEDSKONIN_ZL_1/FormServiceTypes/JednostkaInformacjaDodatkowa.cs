@@ -34,7 +34,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormServiceTypes
         /// The setter casts directly, so a value of any other type throws InvalidCastException;
         /// null passes through.
         /// </summary>
-        public object InformacjaDodatkowa { get { return _data.DodatkoweInformacjeIObjasnienia; } set { _data.DodatkoweInformacjeIObjasnienia = (Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormServiceTypes.TInformacjaDodatkowa[])value; } }
+        public object InformacjaDodatkowa { get { return _data.DodatkoweInformacjeIObjasnienia; } set { _data.DodatkoweInformacjeIObjasnienia = (Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.TInformacjaDodatkowa[])value; } }
 
 
 
@@ -54,7 +54,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormServiceTypes
 
             {
 
-                _data.InformacjaDodatkowaDotyczacaPodatkuDochodowego = (Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormServiceTypes.TInformacjaDodatkowaDotyczacaPodatkuDochodowego)value;
+                _data.InformacjaDodatkowaDotyczacaPodatkuDochodowego = (Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.TInformacjaDodatkowaDotyczacaPodatkuDochodowego)value;
 
             }
 
