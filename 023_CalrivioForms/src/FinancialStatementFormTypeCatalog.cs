@@ -14,6 +14,7 @@ namespace Calrivio.Forms
         private static readonly IFinancialStatementFormType[] formTypes = new IFinancialStatementFormType[]
         {
             new Calrivio.Forms.SFIN_JEDMIKRO_ZL_1.FormType(),
+            new Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormType(),
             new Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormType(),
             new Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.FormType(),
             new Calrivio.Forms.SFIN_JEDOP_ZL_20.FormType(),
