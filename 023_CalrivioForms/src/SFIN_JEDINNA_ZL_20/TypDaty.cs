@@ -7,11 +7,12 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Kind of a date (meta data); no value is set by these forms.
+    /// Kind of a date (meta data); the value the program uses elsewhere (datySkrajne).
     /// </summary>
     [Serializable]
     [XmlType(Namespace="http://crd.gov.pl/xml/schematy/meta/2009/11/16/")]
     public enum TypDaty
     {
+        datySkrajne,
     }
 }

@@ -7,11 +7,12 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Encoding of an attachment; no value is set by these forms.
+    /// Encoding of an attachment; these forms set no value, the one member stands for "other".
     /// </summary>
     [Serializable]
     [XmlType(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/struktura/2009/11/16/")]
     public enum ZalacznikKodowanieTyp
     {
+        inny,
     }
 }

@@ -7,11 +7,13 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Kind of the content of a document; no value is set by these forms.
+    /// Kind of the content of a document; the values the program uses elsewhere.
     /// </summary>
     [Serializable]
     [XmlType(Namespace="http://crd.gov.pl/xml/schematy/struktura/2009/11/16/")]
     public enum rodzajTyp
     {
+        EDYTOWALNA,
+        inny,
     }
 }

@@ -7,11 +7,12 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Kind of a relation between documents (meta data); no value is set by these forms.
+    /// Kind of a relation between documents (meta data); these forms set no value, the one member stands for "other".
     /// </summary>
     [Serializable]
     [XmlType(Namespace="http://crd.gov.pl/xml/schematy/meta/2009/11/16/")]
     public enum RodzajRelacjiTyp
     {
+        inny,
     }
 }

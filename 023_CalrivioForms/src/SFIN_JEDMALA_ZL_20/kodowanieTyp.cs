@@ -7,12 +7,13 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Encoding of the content of a document.
+    /// Encoding of the content of a document; the values the program uses.
     /// </summary>
     [Serializable]
     [XmlType(Namespace="http://crd.gov.pl/xml/schematy/struktura/2009/11/16/")]
     public enum kodowanieTyp
     {
         XML,
+        UTF8,
     }
 }

@@ -7,11 +7,12 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Availability of a document (meta data); no value is set by these forms.
+    /// Availability of a document (meta data); the value the program uses elsewhere (niedostepne).
     /// </summary>
     [Serializable]
     [XmlType(AnonymousType=true, Namespace="http://crd.gov.pl/xml/schematy/meta/2009/11/16/")]
     public enum DostepTypDostepnosc
     {
+        niedostepne,
     }
 }
