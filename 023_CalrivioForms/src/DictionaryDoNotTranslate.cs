@@ -2,8 +2,10 @@ namespace CS.Gettext
 {
     /// <summary>
     /// Strings of the forms that are not translated. The table's texts are not part of the source, so
-    /// each entry is known by a stable name made from its own name; <see cref="t"/> names the property
-    /// that holds the chosen variant of a statement, which the rows are read from.
+    /// each entry is known by a stable name made from its own name, except where the callers need a
+    /// name of the form: <see cref="t"/> names the property that holds the chosen variant of a
+    /// statement, which the rows are read from, and the entries _1_ to _11_... name the elements
+    /// P_ID_1 to P_ID_11 of the tax note.
     /// </summary>
     internal static class DictionaryDoNotTranslate
     {
@@ -34,18 +36,18 @@ namespace CS.Gettext
         internal const string RachunekPrzeplywowPieniezyx = "RachunekPrzeplywowPieniezyx";
         internal const string WskazanieZawarcieWKapitaleZakladowejInnychWplatKapitalowych = "WskazanieZawarcieWKapitaleZakladowejInnychWplatKapitalowych";
         internal const string ZestawienieZmianWkapitaleWlasnym = "ZestawienieZmianWkapitaleWlasnym";
-        internal const string _10_WartDksPodSkladkaZdrowotnaOd12do31gu = "_10_WartDksPodSkladkaZdrowotnaOd12do31gu";
-        internal const string _11_UstalKwSkladkZdrowotnOd13do16 = "_11_UstalKwSkladkZdrowotnOd13do16";
-        internal const string _1_ = "_1_";
+        internal const string _10_WartDksPodSkladkaZdrowotnaOd12do31gu = "P_ID_10";
+        internal const string _11_UstalKwSkladkZdrowotnOd13do16 = "P_ID_11";
+        internal const string _1_ = "P_ID_1";
         internal const string _2009 = "_2009";
-        internal const string _2_ = "_2_";
-        internal const string _3_Roznicapozycji1i2 = "_3_Roznicapozycji1i2";
-        internal const string _4_PodatdochodowyKorektyProekPodatku = "_4_PodatdochodowyKorektyProekPodatku";
-        internal const string _5_Roznicapozycji3i4 = "_5_Roznicapozycji3i4";
-        internal const string _6_Zmiana = "_6_Zmiana";
-        internal const string _7_ZgodnychZaltstatus = "_7_ZgodnychZaltstatus";
-        internal const string _8_PROEZwdzakumulowanychpodatkUStOrazSumarycznyprogporzO_efiscAlboUEpodolDoZaplat = "_8_PROEZwdzakumulowanychpodatkUStOrazSumarycznyprogporzO_efiscAlboUEpodolDoZaplat";
-        internal const string _9_SkladRachWartPodDksPolPDLDL = "_9_SkladRachWartPodDksPolPDLDL";
+        internal const string _2_ = "P_ID_2";
+        internal const string _3_Roznicapozycji1i2 = "P_ID_3";
+        internal const string _4_PodatdochodowyKorektyProekPodatku = "P_ID_4";
+        internal const string _5_Roznicapozycji3i4 = "P_ID_5";
+        internal const string _6_Zmiana = "P_ID_6";
+        internal const string _7_ZgodnychZaltstatus = "P_ID_7";
+        internal const string _8_PROEZwdzakumulowanychpodatkUStOrazSumarycznyprogporzO_efiscAlboUEpodolDoZaplat = "P_ID_8";
+        internal const string _9_SkladRachWartPodDksPolPDLDL = "P_ID_9";
         internal const string e = "e";
         internal const string f = "f";
         internal const string j = "j";

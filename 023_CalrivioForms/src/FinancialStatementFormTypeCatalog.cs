@@ -49,8 +49,8 @@ namespace Calrivio.Forms
         /// <summary>
         /// Makes the statement of the document. Its form type is the one whose main schema has the
         /// namespace of the root element; where several versions share that namespace, the one
-        /// named by the system code and schema version of the statement's code element, else the
-        /// latest of them.
+        /// named by the system code and schema version of the statement's code element (or whose
+        /// new statements carry the same code element), else the latest of them.
         /// </summary>
         public static IFinancialStatementForm CreateFinancialStatement(string name, XmlDocument document)
         {
@@ -83,13 +83,35 @@ namespace Calrivio.Forms
                 string kodSystemowy = kodSprawozdania.GetAttribute("kodSystemowy");
                 string wersjaSchemy = kodSprawozdania.GetAttribute("wersjaSchemy");
                 IFinancialStatementFormType named = candidates.FirstOrDefault(t => t.FormSystemCode == kodSystemowy && t.SchemaVersion == wersjaSchemy)
-                    ?? candidates.FirstOrDefault(t => t.SchemaVersion == wersjaSchemy);
+                    ?? candidates.FirstOrDefault(t => t.SchemaVersion == wersjaSchemy)
+                    ?? candidates.FirstOrDefault(t => GetOwnCode(t) == kodSystemowy + "|" + wersjaSchemy);
                 if (named != null)
                 {
                     return named;
                 }
             }
             return candidates.OrderByDescending(t => t.ValidSince).First();
+        }
+
+        private static readonly Dictionary<IFinancialStatementFormType, string> ownCodes = new Dictionary<IFinancialStatementFormType, string>();
+
+        /// <summary>
+        /// The system code and schema version that a new statement of the form type carries in its
+        /// code element (documents made by this program carry the form classes' own values).
+        /// </summary>
+        private static string GetOwnCode(IFinancialStatementFormType formType)
+        {
+            lock (ownCodes)
+            {
+                string code;
+                if (!ownCodes.TryGetValue(formType, out code))
+                {
+                    XmlElement kod = formType.CreateEmptyForm(null).Document.SelectSingleNode("//*[local-name() = 'KodSprawozdania']") as XmlElement;
+                    code = kod == null ? null : kod.GetAttribute("kodSystemowy") + "|" + kod.GetAttribute("wersjaSchemy");
+                    ownCodes[formType] = code;
+                }
+                return code;
+            }
         }
     }
 }

@@ -257,7 +257,7 @@ namespace Calrivio.Forms
 				SchemaInformation schemaInformation = SchemaCatalogue.GetSchemaInformationFromNamespace(nsCurrent, schemaVersion);
 				if (schemaInformation != null)
 				{
-					doc.DocumentElement.SetAttribute("xsi:schemaLocation", "http://www.w3.org/2001/XMLSchema-instance", schemaInformation.SchemaLocation);
+					doc.DocumentElement.SetAttribute("schemaLocation", "http://www.w3.org/2001/XMLSchema-instance", schemaInformation.SchemaLocation);
 				}
 			}
 		}

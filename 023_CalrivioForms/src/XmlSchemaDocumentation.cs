@@ -56,10 +56,10 @@ namespace Calrivio.Forms
 
                 try
                 {
-                    // The xs prefix needs no namespace manager here only if the schema document
-                    // itself declares xs; otherwise SelectSingleNode throws and the catch returns
-                    // null.
-                    XmlElement el = this._xmlSchemaDocument.SelectSingleNode(xPath) as XmlElement;
+                    // The xs prefix is bound to the XML Schema namespace for the query.
+                    XmlNamespaceManager nsm = new XmlNamespaceManager(this._xmlSchemaDocument.NameTable);
+                    nsm.AddNamespace("xs", "http://www.w3.org/2001/XMLSchema");
+                    XmlElement el = this._xmlSchemaDocument.SelectSingleNode(xPath, nsm) as XmlElement;
                     if (el != null)
                     {
                         desc = el.InnerText;

@@ -15,8 +15,8 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20
 
         public TNaglowekSprawozdaniaFinansowegoJednostkaInnaWZlotychKodSprawozdania()
         {
-            this.kodSystemowyField = av.mt(2056968161);
-            this.wersjaSchemyField = av.mt(2056961636);
+            this.kodSystemowyField = "SFJINZ (2)";
+            this.wersjaSchemyField = "1-0E";
         }
 
         [XmlAttribute]

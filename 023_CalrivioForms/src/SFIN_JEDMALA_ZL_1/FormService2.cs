@@ -729,7 +729,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_1
             // P_ID_1, P_ID_10 and P_ID_11 are amount rows and get no detail walk.
             IInformacjaDodatkowaRow row;
             //---1 P_ID_1
-            row = new InformacjaDodatkowaKwotaRow(obiekt.P_ID_1, kwota + CS.Gettext.DictionaryDoNotTranslate._1_);
+            row = new InformacjaDodatkowaKwotaRow(obiekt.P_ID_1, CS.Gettext.DictionaryDoNotTranslate._1_);
             row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(CS.Gettext.DictionaryDoNotTranslate.Okres))
             {
@@ -745,7 +745,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_1
             }
             outputList.Add(row);
             //---2 P_ID_2
-            row = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_2, CS.Gettext.DictionaryDoNotTranslate._2_ + kwota);
+            row = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_2, CS.Gettext.DictionaryDoNotTranslate._2_);
             row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(CS.Gettext.DictionaryDoNotTranslate.Okres))
             {

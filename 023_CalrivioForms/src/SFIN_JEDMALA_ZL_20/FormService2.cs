@@ -409,7 +409,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             var doc = ((TDokument)dataObject).TrescDokumentu.JednostkaMala;
             if (doc.Item2 != null)
             {
-                var colection = this.GetObjectPropertyAsBilansRows(doc.Item2, "Wariant rachunku zysków i strat");
+                var colection = this.GetObjectPropertyAsBilansRows(doc.Item2, "Item");
                 if (colection != null)
                 {
                     return colection.ToArray();
@@ -435,7 +435,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             var doc = ((TDokument)dataObject).TrescDokumentu.JednostkaMala;
             if (doc.RachPrzeplywowJednostkaInna != null && doc.RachPrzeplywowJednostkaInna.Item != null)
             {
-                return this.GetObjectPropertyAsBilansRows(doc.RachPrzeplywowJednostkaInna, "Wariant rachunku przepływów pienięznych").ToArray();
+                return this.GetObjectPropertyAsBilansRows(doc.RachPrzeplywowJednostkaInna, "Item").ToArray();
             }
             return null;
         }
@@ -703,9 +703,9 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
                     }
                 }
 
-                // P_7 is a date here and is always printed with the short date pattern. In the
+                // P_7 is a number here and is printed without decimals. In the
                 // other branch the same sentence uses P_8.
-                wprOpisy.Append("Okres działalności jednostki obejmowany sprawozdaniem finansowym od").Append(wpr.P_7.ToString("d")).AppendLine();
+                wprOpisy.Append("Okres działalności jednostki obejmowany sprawozdaniem finansowym od").Append(wpr.P_7.ToString("0")).AppendLine();
                 if (wpr.P_8 == 1)
                 {
                     wprOpisy.Append("Kontynuacja działalności jednostki nie jest zagrożona. Sporządzając sprawozdanie finansowe, przyjęto, że jednostka będzie kontynuować działalność gospodarczą w niezmienionym istotnie zakresie w dającej się przewidzieć przyszłości.").AppendLine();
@@ -813,7 +813,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
                         {
                             var kodyPKD = wpr.P_1.P_1C
                                 .Select(kod => new { kod, Txt = kod.ToString() })
-                                .Select(kod => new { kod, Txt = kod.Txt.StartsWith("Wariant rachunku zysków i strat") ? kod.Txt.Substring(4) : kod.Txt })
+                                .Select(kod => new { kod, Txt = kod.Txt.StartsWith("Item") ? kod.Txt.Substring(4) : kod.Txt })
                                 .Select(kod => kod.Txt);
                             data.JestKodyPKD = true;
                             data.WprKodyPKD = kodyPKD.ToArray();
@@ -904,7 +904,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
                     }
                 }
 
-                wprOpisy.Append("Okres działalności jednostki obejmowany sprawozdaniem finansowym od").Append(wpr.P_8.ToString("d")).AppendLine();
+                wprOpisy.Append("Okres działalności jednostki obejmowany sprawozdaniem finansowym od").Append(wpr.P_8.ToString("0")).AppendLine();
                 if (wpr.P_9 == 1)
                 {
                     wprOpisy.Append("Kontynuacja działalności jednostki nie jest zagrożona. Sporządzając sprawozdanie finansowe, przyjęto, że jednostka będzie kontynuować działalność gospodarczą w niezmienionym istotnie zakresie w dającej się przewidzieć przyszłości.").AppendLine();
@@ -988,7 +988,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             }
             if (doc.Item2 != null)
             {
-                var rzis = this.GetObjectPropertyAsBilansRows(doc.Item2, "Wariant rachunku zysków i strat");
+                var rzis = this.GetObjectPropertyAsBilansRows(doc.Item2, "Item");
                 // The profit and loss section is shown only when the variant gives at least one
                 // row. An Item2 that is present but empty sets no flag.
                 if (rzis != null && rzis.Count > 0)
@@ -1042,7 +1042,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
                 {
                     data.RachPrzepNazwa = "Rachunek przepływów pieniężnych";
                 }
-                data.RachPrzepDane = this.GetObjectPropertyAsBilansRows(doc.RachPrzeplywowJednostkaInna, "Wariant rachunku przepływów pienięznych").ToArray();
+                data.RachPrzepDane = this.GetObjectPropertyAsBilansRows(doc.RachPrzeplywowJednostkaInna, "Item").ToArray();
                 data.RachPrzepKolumnaA = beginMiesiacePoprzedni;
                 data.RachPrzepKolumnaB = beginMiesiaceNowy;
                 data.RachPrzepKolumnaB1 = beginBilansDane;

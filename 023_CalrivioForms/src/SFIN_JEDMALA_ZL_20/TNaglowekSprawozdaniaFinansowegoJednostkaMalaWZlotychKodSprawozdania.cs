@@ -20,8 +20,8 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
 
         public TNaglowekSprawozdaniaFinansowegoJednostkaMalaWZlotychKodSprawozdania()
         {
-            this.kodSystemowyField = av.mt(2056968161);
-            this.wersjaSchemyField = av.mt(2056959962);
+            this.kodSystemowyField = "SFJMAZ (2)";
+            this.wersjaSchemyField = "1-0E";
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]

@@ -20,8 +20,8 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_3
 
         public TNaglowekSprawozdaniaFinansowegoJednostkaMalaWZlotychKodSprawozdania()
         {
-            this.kodSystemowyField = av.mt(2056968161);
-            this.wersjaSchemyField = av.mt(2056959962);
+            this.kodSystemowyField = "SFJMAZ (1)";
+            this.wersjaSchemyField = "1-3";
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]

@@ -178,8 +178,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             // The tax information mode is reported only when Item3 has the small-unit type and its
             // tax part is set. Every other case gives modeIfNull.
             if(statementObject.Item3 != null)
-                if(statementObject.Item3 is JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala) {
-                    if(((JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
+                if(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala) {
+                    if(((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
                         result = this.ModeInformacjaOPodatku;
                     else
                         result = modeIfNull;
@@ -322,19 +322,19 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
                 return;
 
             if(mode == null || mode.IsEmpty) {
-                if(statementObject.Item3 is JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala)
-                    ((JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = null;
+                if(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)
+                    ((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = null;
                 else
-                    statementObject.Item3 = new JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala();
+                    statementObject.Item3 = new JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala();
                 return;
             }
 
             // When Item3 already has the small-unit type, its other content is kept. Only the tax
             // information is replaced, with a new empty object.
-            if(!(statementObject.Item3 is JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala))
-                statementObject.Item3 = new JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala();
+            if(!(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala))
+                statementObject.Item3 = new JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala();
             TInformacjaDodatkowaDotyczacaPodatkuDochodowego insert_value = new TInformacjaDodatkowaDotyczacaPodatkuDochodowego();
-            ((JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = insert_value;
+            ((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = insert_value;
         }
 
 

@@ -20,8 +20,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1
 
         public TNaglowekSprawozdaniaFinansowegoJednostkaMikroWZlotychKodSprawozdania()
         {
-            this.kodSystemowyField = av.mt(2056968161);
-            this.wersjaSchemyField = av.mt(2056959962);
+            this.kodSystemowyField = "SFJMIZ (1)";
+            this.wersjaSchemyField = "1-0E";
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]

@@ -20,8 +20,8 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_3
         private string valueField;
 
         public TNaglowekSprawozdaniaFinansowegoOpWZlotychKodSprawozdania() {
-            this.kodSystemowyField = av.mt(2056977713);
-            this.wersjaSchemyField = av.mt(2056959962);
+            this.kodSystemowyField = "SFJOPZ (1)";
+            this.wersjaSchemyField = "1-3";
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]

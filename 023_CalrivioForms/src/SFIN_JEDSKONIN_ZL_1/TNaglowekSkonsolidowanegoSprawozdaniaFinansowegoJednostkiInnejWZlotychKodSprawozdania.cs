@@ -20,8 +20,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
         private string valueField;
         
         public TNaglowekSkonsolidowanegoSprawozdaniaFinansowegoJednostkiInnejWZlotychKodSprawozdania() {
-            this.kodSystemowyField = av.mt(2056912914);
-            this.wersjaSchemyField = av.mt(2056959962);
+            this.kodSystemowyField = "SFSINZ (1)";
+            this.wersjaSchemyField = "1-0";
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
