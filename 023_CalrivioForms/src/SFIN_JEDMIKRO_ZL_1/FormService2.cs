@@ -392,9 +392,9 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
         public override IBilansRow[] GetRachPrzepRows(object dataObject) {
             JednostkaMikro statementObject = (JednostkaMikro)dataObject;
             // Rows come only when the cash flow has an inner Item. They are read from the
-            // properties of the wrapper whose names start with "Disp_".
+            // wrapper's Item property.
             if(statementObject.RachPrzeplywowJednostkaInna != null && statementObject.RachPrzeplywowJednostkaInna.Item != null)
-                return this.GetObjectPropertyAsBilansRows(statementObject.RachPrzeplywowJednostkaInna, "Disp_").ToArray();
+                return this.GetObjectPropertyAsBilansRows(statementObject.RachPrzeplywowJednostkaInna, "Item").ToArray();
             return null;
         }
 
@@ -816,12 +816,12 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
                 result.ZestZmianKolumnaB1 = colCaptBSp;
             }
 
-            // The same "Disp_" property reading as in GetRachPrzepRows. A cash flow without an
+            // The same Item property reading as in GetRachPrzepRows. A cash flow without an
             // inner Item gives no section.
             if(obiekt.RachPrzeplywowJednostkaInna != null && obiekt.RachPrzeplywowJednostkaInna.Item != null) { //Rachunek przepływów pieniężnych
                 result.JestRachPrzep = true;
                 result.RachPrzepNazwa = "Rachunek przepływów pieniężnych";
-                result.RachPrzepDane = this.GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywowJednostkaInna, "Disp_").ToArray();
+                result.RachPrzepDane = this.GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywowJednostkaInna, "Item").ToArray();
                 result.RachPrzepKolumnaA = colCaptOkresA;
                 result.RachPrzepKolumnaB = colCaptOkresB;
                 result.RachPrzepKolumnaB1 = colCaptBSp;
