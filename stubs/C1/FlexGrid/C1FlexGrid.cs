@@ -255,7 +255,13 @@ namespace C1.Win.C1FlexGrid
                 && rows.Fixed + e.NewIndex < rows.Count && rows[rows.Fixed + e.NewIndex].DataSource == boundList[e.NewIndex])
                 Invalidate();
             else
+            {
+                // A list that gets its items' properties late (a BindingSource set up inside
+                // BeginInit/EndInit) reports them with a reset: the columns find them then.
+                if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+                    RebindColumns();
                 LoadRows();
+            }
             OnAfterDataRefresh(e);
         }
 
