@@ -68,6 +68,9 @@ namespace eDeklaracje.Presentation
             // Always assigned by the switch before use, because the default case throws instead of
             // falling through.
             MainViewButtonsController toReturn;
+            // The builders keep the folder names of another version; each serves the stored folder
+            // whose actions it offers (e.g. signing in Imported, sending in Signed, the delivery
+            // note in Sent, deleting and restoring in Bin).
             switch (folder)
             {
                 case Folder.Top:
@@ -75,12 +78,12 @@ namespace eDeklaracje.Presentation
                         toReturn = GetController_Top(isDeclarationSelected);
                         break;
                     }
-                case Folder.Removed:
+                case Folder.Bin:
                     {
                         toReturn = GetController_Removed(isDeclarationSelected);
                         break;
                     }
-                case Folder.AcceptedAll:
+                case Folder.Confirmed:
                     {
                         toReturn = GetController_AcceptedAll(isDeclarationSelected);
                         break;
@@ -90,27 +93,27 @@ namespace eDeklaracje.Presentation
                         toReturn = GetController_AcceptedSent(isDeclarationSelected);
                         break;
                     }
-                case Folder.Imported:
+                case Folder.Error:
                     {
                         toReturn = GetController_Imported(isDeclarationSelected);
                         break;
                     }
-                case Folder.Drafts:
+                case Folder.Imported:
                     {
                         toReturn = GetController_Drafts(isDeclarationSelected);
                         break;
                     }
-                case Folder.Signed:
+                case Folder.Sent:
                     {
                         toReturn = GetController_Signed(isDeclarationSelected);
                         break;
                     }
-                case Folder.AcceptedSigned:
+                case Folder.Signed:
                     {
                         toReturn = GetController_AcceptedSigned(isDeclarationSelected);
                         break;
                     }
-                case Folder.Bin:
+                case Folder.Drafts:
                     {
                         toReturn = GetController_Bin(isDeclarationSelected);
                         break;

@@ -101,9 +101,9 @@ namespace eDeklaracje.Presentation
             top.Nodes.Add(FolderNode(Folder.Imported, "Wprowadzone"));
             top.Nodes.Add(FolderNode(Folder.Drafts, "Robocze"));
             top.Nodes.Add(FolderNode(Folder.Signed, "Podpisane"));
-            top.Nodes.Add(FolderNode(Folder.AcceptedSent, "Wysłane"));
-            top.Nodes.Add(FolderNode(Folder.AcceptedAll, "Potwierdzone"));
-            top.Nodes.Add(FolderNode(Folder.Removed, "Odrzucone"));
+            top.Nodes.Add(FolderNode(Folder.Sent, "Wysłane"));
+            top.Nodes.Add(FolderNode(Folder.Confirmed, "Potwierdzone"));
+            top.Nodes.Add(FolderNode(Folder.Error, "Odrzucone"));
             tvFolders.Nodes.Add(top);
             tvFolders.Nodes.Add(FolderNode(Folder.Archive, "Archiwum"));
             tvFolders.Nodes.Add(FolderNode(Folder.Bin, "Kosz"));

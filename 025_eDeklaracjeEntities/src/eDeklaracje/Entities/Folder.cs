@@ -62,13 +62,11 @@ namespace eDeklaracje.Entities
         Sent,
         Wyslane = Sent,
         FolderSent = Sent,
-        AcceptedSent = Sent,
         SentFinancialStatements = Sent,
         FSSend = Sent,
         Confirmed,
         Potwierdzone = Confirmed,
         FolderConfirmed = Confirmed,
-        AcceptedAll = Confirmed,
         Delivered = Confirmed,
         ConfirmedUPO = Confirmed,
         FSConfirmedByBuisness = Confirmed,
@@ -76,7 +74,6 @@ namespace eDeklaracje.Entities
         Error,
         Przetworzone = Error,
         FolderError = Error,
-        Removed = Error,
         Unknown = Error,
         RejectedFinancialStatements = Error,
         FSError = Error,
@@ -103,8 +100,9 @@ namespace eDeklaracje.Entities
         /// </summary>
         Partial,
         FolderPartial = Partial,
-        // The declarations module's names of the two folders its folder lists keep beside the others.
-        AcceptedSigned = Partial,
+        // The declarations module's name of a folder its button sets keep beside the stored ones, and
+        // two folder names of its folder title list.
+        AcceptedSent = Partial,
         fenvoFen_TaxpayerJournalByTaxpayerID = Partial,
         fenvoFen_TaxpayerJournalByTaxIdNumber,
 
