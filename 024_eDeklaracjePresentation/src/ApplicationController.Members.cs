@@ -10,9 +10,11 @@ namespace eDeklaracje.Presentation
     public partial class ApplicationController
     {
         /// <summary>
-        /// Klucz konfiguracji komunikatu o braku osoby upoważnionej do podpisu ("nie pokazuj ponownie").
+        /// Klucz konfiguracji komunikatu o braku osoby upoważnionej do podpisu ("nie pokazuj ponownie");
+        /// klucze tych komunikatów zaczynają się przedrostkiem, który sprawdza konfigurator
+        /// (pozycja AM_849 jego tablicy napisów).
         /// </summary>
-        public const string NullSigningAuthorizedPerson = "NullSigningAuthorizedPerson";
+        public const string NullSigningAuthorizedPerson = "AM_849NullSigningAuthorizedPerson";
 
         public const string SigningAuthorizedPersonNullCaption = "Osoba upoważniona do podpisu";
 
@@ -21,7 +23,7 @@ namespace eDeklaracje.Presentation
         /// <summary>
         /// Klucz konfiguracji informacji pokazywanej przed podglądem deklaracji ("nie pokazuj ponownie").
         /// </summary>
-        public const string TaxDeclarationPreviewInformation = "TaxDeclarationPreviewInformation";
+        public const string TaxDeclarationPreviewInformation = "AM_849TaxDeclarationPreviewInformation";
 
         public const string TaxDeclarationPreviewInformationMessage = "Deklarację można uzupełnić w podglądzie. Zmiany zostaną zapisane po naciśnięciu przycisku Zapisz.";
 

@@ -172,8 +172,9 @@ namespace eDeklaracje.Presentation.TaxDeclarationFormPres
                         messageNotShowAgainPresenter.Information = "Nie wybrano osoby upoważnionej do podpisania deklaracji. Funkcja ta jest dostępna po wykonaniu programu tt_edek_ts. Poinstruuj personel odpowiedzialny za uruchomienie systemu, aby po instalacji wykonał ten program.";
                         messageNotShowAgainPresenter.Caption = "Informacja - osoba upoważniona do podpisania deklaracji";
                         // This key identifies the notice, so the presenter can remember whether
-                        // the user chose not to see it again.
-                        messageNotShowAgainPresenter.ConfigurationKey = "NotifyAuthorizedPersonNotSet";
+                        // the user chose not to see it again; it starts with the prefix the
+                        // configurator requires (its string table entry AM_849).
+                        messageNotShowAgainPresenter.ConfigurationKey = "AM_849NotifyAuthorizedPersonNotSet";
 
                         messageNotShowAgainPresenter.ShowView();
                     }
