@@ -343,6 +343,8 @@ namespace eDeklaracje.Presentation
             Set(btnErrors, buttons.ShowDeclarationBtnEnabled, buttons.ShowDeclarationBtnVisible);
             Set(btnShowXml, buttons.ShowXmlDeclarationBtnEnabled, buttons.ShowXmlDeclarationBtnVisible);
             Set(btnSaveXml, buttons.SaveXmlBtnEnabled, buttons.SaveXmlBtnVisible);
+            // The tool bar the buttons are shown in lays them out again for the changed set.
+            if (btnImport.Owner != null) btnImport.Owner.PerformLayout();
         }
 
         private static void Set(ToolStripItem item, bool enabled, bool visible)
