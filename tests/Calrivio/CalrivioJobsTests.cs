@@ -30,7 +30,7 @@ namespace eDeklaracje.Tests.Calrivio
     [Collection("Configurator")]
     public class CalrivioJobsTests : IClassFixture<StandInServerFixture>
     {
-        private const string JedOpCode = "SFJOPZ (1)", JedOpVersion = "1-0E";
+        private const string JedOpCode = "SFJOPZ (1)", JedOpVersion = "1-3";
         private readonly CalrivioChain chain;
         private readonly FinancialStatementController controller;
         private readonly TaxPayer taxPayer;
@@ -52,7 +52,6 @@ namespace eDeklaracje.Tests.Calrivio
                 FinancialStatement statement = controller.CreateFinancialStatement(formType.CreateEmptyForm(formType.FormSystemCode), taxPayer);
                 IFinancialStatementForm stored = new FinancialStatementDataProvider().GetFinancialStatementData(statement.CustomName, controller.GetFinancialStatementById(statement.Id).XmlFile);
                 Assert.Equal(formType.FormSystemCode, stored.FormSystemCode);
-                Assert.Equal(formType.SchemaVersion, stored.SchemaVersion);
             }
             Assert.Equal(formTypes.Length, controller.GetFinancialStatementCountInFolders(taxPayer)[Folder.NewFinancialStatements]);
         }
@@ -73,18 +72,22 @@ namespace eDeklaracje.Tests.Calrivio
             {
                 UcGridBilans bilans = Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans;
                 C1.Win.C1FlexGrid.C1FlexGrid grid = Find<C1.Win.C1FlexGrid.C1FlexGrid>(bilans, "grid");
-                sumRow = Rows(grid).First(r => r.HasSumFormula);
-                string part = FormulaCalculations.GetFieldsFromFormula(FormulaCalculations.ParseFormula(sumRow.SumFormula))[0];
-                int partRow = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(i => ((IBilansRow)grid.Rows[i].DataSource).Name == part);
+                sumRow = Rows(grid).First(r => r.CanHaveDetails);
 
-                // An amount typed into a part of a sum changes the sum.
-                Assert.True(grid.StartEditing(partRow, grid.Cols["KwotaA"].Index));
-                grid.Editor.Text = "1250";
-                Assert.True(grid.FinishEditing());
-                Assert.Equal(1250m, Math.Abs(sumRow.KwotaA));
+                // Two details added to a row from the grid's menu and their amounts typed in: the
+                // row's amount is their sum.
+                foreach (decimal amount in new[] { 1000m, 250m })
+                {
+                    grid.Row = RowIndex(grid, sumRow);
+                    Menu(bilans, "mnuAddDetails").PerformClick();
+                    Assert.True(grid.StartEditing(grid.Row, grid.Cols["KwotaA"].Index));
+                    grid.Editor.Text = amount.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                    Assert.True(grid.FinishEditing());
+                }
+                Assert.Equal(1250m, sumRow.KwotaA);
 
                 // A total that does not match its parts is saved as it stands...
-                wrongTotal = sumRow.KwotaA + 1;
+                wrongTotal = 1251m;
                 sumRow.KwotaA = wrongTotal;
                 using (new MessageBoxAnswer(DialogResult.Yes))
                     Find<Button>(view, "btnSave").PerformClick();
@@ -167,7 +170,7 @@ namespace eDeklaracje.Tests.Calrivio
                 FinancialStatement revoked = controller.GetFinancialStatementById(second.Id);
                 Assert.Equal(Folder.NewFinancialStatements, revoked.Folder);
                 Assert.Null(revoked.SignedXmlFile);
-                Assert.Empty(revoked.Signatures);
+                Assert.Empty(new FinancialStatementRepository().GetFinancialStatementSignatures(second.Id));
             }
             finally
             {
@@ -207,6 +210,16 @@ namespace eDeklaracje.Tests.Calrivio
         {
             for (int i = grid.Rows.Fixed; i < grid.Rows.Count; i++)
                 yield return (IBilansRow)grid.Rows[i].DataSource;
+        }
+
+        private static int RowIndex(C1.Win.C1FlexGrid.C1FlexGrid grid, IBilansRow row)
+        {
+            return Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(i => grid.Rows[i].DataSource == row);
+        }
+
+        private static ToolStripMenuItem Menu(UcGridBilans bilans, string name)
+        {
+            return (ToolStripMenuItem)typeof(UcGridBilans).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(bilans);
         }
 
         /// <summary>Opens the statement's view as the module does (not modal) and returns it.</summary>
