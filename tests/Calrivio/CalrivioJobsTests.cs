@@ -81,7 +81,7 @@ namespace eDeklaracje.Tests.Calrivio
                     grid.Row = RowIndex(grid, sumRow);
                     Menu(bilans, "mnuAddDetails").PerformClick();
                     Assert.True(grid.StartEditing(grid.Row, grid.Cols["KwotaA"].Index));
-                    grid.Editor.Text = amount.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                    ((C1.Win.C1Input.C1TextBox)grid.Editor).Value = amount;
                     Assert.True(grid.FinishEditing());
                 }
                 Assert.Equal(1250m, sumRow.KwotaA);
@@ -108,7 +108,7 @@ namespace eDeklaracje.Tests.Calrivio
 
             // Printed through the report: the pages carry the statement's rows.
             string text = Print(preview);
-            Assert.Contains("BILANS", text.ToUpperInvariant());
+            Assert.Contains("SPRAWOZDANIE FINANSOWE", text);
             Assert.Contains(wrongTotal.ToString("N2"), text);
         }
 

@@ -224,6 +224,12 @@ namespace C1.Win.C1FlexGrid
         /// <summary>The properties of the bound list's items.</summary>
         private PropertyDescriptorCollection ItemProperties()
         {
+            // A list with a typed indexer (e.g. a list of an interface) gives the properties of that
+            // type, so rows of different classes behind one interface are all read through it.
+            object inner = boundList is BindingSource bs ? bs.List : boundList;
+            var indexer = inner == null || inner is ITypedList ? null : inner.GetType().GetProperties()
+                .FirstOrDefault(p => p.GetIndexParameters().Length == 1 && p.GetIndexParameters()[0].ParameterType == typeof(int) && p.PropertyType != typeof(object));
+            if (indexer != null) return TypeDescriptor.GetProperties(indexer.PropertyType);
             if (boundList is ITypedList typed) return typed.GetItemProperties(null);
             if (boundList != null && boundList.Count > 0 && boundList[0] != null) return TypeDescriptor.GetProperties(boundList[0]);
             var itemType = boundList == null ? null : ListBindingHelper.GetListItemType(boundList);
@@ -255,7 +261,13 @@ namespace C1.Win.C1FlexGrid
                 && rows.Fixed + e.NewIndex < rows.Count && rows[rows.Fixed + e.NewIndex].DataSource == boundList[e.NewIndex])
                 Invalidate();
             else
+            {
+                // A reset may come with another list behind the source (a BindingSource given its
+                // data after the grid was bound), so the columns find their properties again.
+                if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+                    RebindColumns();
                 LoadRows();
+            }
             OnAfterDataRefresh(e);
         }
 

@@ -200,24 +200,34 @@ namespace C1.Win.C1Report
                 y = Layout.MarginTop;
             }
             double grown = y + height;
-            foreach (Field f in section.Fields.Items.Where(f => f.Visible).ToList())
+            // A subreport that grows past its field's height pushes down the fields below it, as
+            // a growing field does in C1Report.
+            double shift = 0, shiftFrom = double.MaxValue;
+            foreach (Field f in section.Fields.Items.Where(f => f.Visible).OrderBy(f => f.Top).ToList())
             {
+                double top = f.Top + (f.Top >= shiftFrom ? shift : 0);
                 if (f.Subreport != null)
                 {
-                    double subY = y + f.Top;
+                    double subY = y + top;
                     f.Subreport.RenderBody(x + f.Left, ref subY, ref page, false);
                     grown = Math.Max(grown, subY);
+                    double growth = subY - (y + top) - f.Height;
+                    if (growth > 0)
+                    {
+                        shift += growth;
+                        shiftFrom = Math.Min(shiftFrom, f.Top + f.Height);
+                    }
                     continue;
                 }
                 bool line = f.LineSlant != LineSlantEnum.NoSlant;
                 f.Value = line ? null : Evaluate(f, record);
                 page.Add(new RenderedItem
                 {
-                    X = x + f.Left, Y = y + f.Top, Width = f.Width, Height = f.Height, Line = line,
+                    X = x + f.Left, Y = y + top, Width = f.Width, Height = f.Height, Line = line,
                     Text = Convert.ToString(f.Value, CultureInfo.CurrentCulture), Font = f.Font ?? Font, ForeColor = f.ForeColor
                 });
             }
-            y = grown;
+            y = Math.Max(grown, y + height + shift);
             EndSection?.Invoke(this, new ReportEventArgs(type));
         }
 
