@@ -178,8 +178,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             // The tax information mode is reported only when Item3 has the small-unit type and its
             // tax part is set. Every other case gives modeIfNull.
             if(statementObject.Item3 != null)
-                if(statementObject.Item3 is JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala) {
-                    if(((JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
+                if(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala) {
+                    if(((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
                         result = this.ModeInformacjaOPodatku;
                     else
                         result = modeIfNull;
@@ -322,19 +322,19 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
                 return;
 
             if(mode == null || mode.IsEmpty) {
-                if(statementObject.Item3 is JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala)
-                    ((JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = null;
+                if(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)
+                    ((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = null;
                 else
-                    statementObject.Item3 = new JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala();
+                    statementObject.Item3 = new JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala();
                 return;
             }
 
             // When Item3 already has the small-unit type, its other content is kept. Only the tax
             // information is replaced, with a new empty object.
-            if(!(statementObject.Item3 is JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala))
-                statementObject.Item3 = new JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala();
+            if(!(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala))
+                statementObject.Item3 = new JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala();
             TInformacjaDodatkowaDotyczacaPodatkuDochodowego insert_value = new TInformacjaDodatkowaDotyczacaPodatkuDochodowego();
-            ((JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = insert_value;
+            ((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = insert_value;
         }
 
 
@@ -392,9 +392,9 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
         public override IBilansRow[] GetRachPrzepRows(object dataObject) {
             JednostkaMikro statementObject = (JednostkaMikro)dataObject;
             // Rows come only when the cash flow has an inner Item. They are read from the
-            // properties of the wrapper whose names start with "Disp_".
+            // wrapper's Item property.
             if(statementObject.RachPrzeplywowJednostkaInna != null && statementObject.RachPrzeplywowJednostkaInna.Item != null)
-                return this.GetObjectPropertyAsBilansRows(statementObject.RachPrzeplywowJednostkaInna, "Disp_").ToArray();
+                return this.GetObjectPropertyAsBilansRows(statementObject.RachPrzeplywowJednostkaInna, "Item").ToArray();
             return null;
         }
 
@@ -816,12 +816,12 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
                 result.ZestZmianKolumnaB1 = colCaptBSp;
             }
 
-            // The same "Disp_" property reading as in GetRachPrzepRows. A cash flow without an
+            // The same Item property reading as in GetRachPrzepRows. A cash flow without an
             // inner Item gives no section.
             if(obiekt.RachPrzeplywowJednostkaInna != null && obiekt.RachPrzeplywowJednostkaInna.Item != null) { //Rachunek przepływów pieniężnych
                 result.JestRachPrzep = true;
                 result.RachPrzepNazwa = "Rachunek przepływów pieniężnych";
-                result.RachPrzepDane = this.GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywowJednostkaInna, "Disp_").ToArray();
+                result.RachPrzepDane = this.GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywowJednostkaInna, "Item").ToArray();
                 result.RachPrzepKolumnaA = colCaptOkresA;
                 result.RachPrzepKolumnaB = colCaptOkresB;
                 result.RachPrzepKolumnaB1 = colCaptBSp;
