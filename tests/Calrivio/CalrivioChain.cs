@@ -6,6 +6,7 @@ using Calrivio.Model;
 using Calrivio.Presentation.Module.CertyficatePres;
 using Calrivio.Presentation.Module.ErrorPres;
 using Calrivio.Presentation.Module.ImportDataPres;
+using Calrivio.Presentation.Module.ImportPres;
 using Calrivio.Presentation.Module.PreviewPres;
 using eDeklaracje.Common;
 using eDeklaracje.DataAccess.LinqImplementation;
@@ -32,6 +33,9 @@ namespace eDeklaracje.Tests.Calrivio
         }
 
         public TaxPayer CurrentTaxPayer { get; private set; }
+
+        /// <summary>The file the file dialog of the import answers with.</summary>
+        public string ImportFile { get; set; }
 
         /// <summary>The certificate the certificate dialog answers with.</summary>
         public X509Certificate2 Certificate { get; set; }
@@ -61,6 +65,8 @@ namespace eDeklaracje.Tests.Calrivio
                 return PreviewPresenter() as T;
             if (typeof(T) == typeof(ICertyficatePresenter))
                 return new CertificateAnswer(Certificate) as T;
+            if (typeof(T) == typeof(IOpenFilePresenter))
+                return new OpenFilePresenter(new FinancialStatementDataProvider(), new OpenFileAnswer(ImportFile)) as T;
             if (typeof(T) == typeof(IImportDataPresenter))
                 return new ImportDataPresenter(Controller(), new FinancialStatementDataProvider(), new FinancialStatementRepository(), new ImportDataView()) as T;
             throw new ArgumentException(typeof(T).Name);
@@ -100,6 +106,23 @@ namespace eDeklaracje.Tests.Calrivio
             {
                 throw new Exception(Message, Error);
             }
+        }
+
+        /// <summary>The file dialog, answered with one file.</summary>
+        private class OpenFileAnswer : IOpenFileView
+        {
+            private readonly string path;
+            private IOpenFilePresenter presenter;
+
+            public OpenFileAnswer(string path)
+            {
+                this.path = path;
+            }
+
+            public string[] FilePaths { get { return new[] { path }; } }
+            public void AttachPresenter(IOpenFilePresenter presenter) { this.presenter = presenter; }
+            public void ShowDialog() { presenter.ImportFinancialStatementData(); }
+            public void ShowMessage(string message, string title) { throw new Exception(message); }
         }
 
         /// <summary>The certificate dialog, answered with the given certificate and no PIN.</summary>

@@ -8,13 +8,15 @@ using System.Xml;
 using Calrivio.Forms;
 using Calrivio.Model;
 using Calrivio.Presentation.Module.ImportDataPres;
-using Calrivio.Presentation.Module.ImportPres;
+using Calrivio.Presentation.Module;
 using Calrivio.Presentation.Module.PreviewPres;
 using Calrivio.Presentation.Module.PreviewPres.Common;
 using Calrivio.Presentation.Module.SignaturePres;
 using eDeklaracje.Common;
 using eDeklaracje.DataAccess.LinqImplementation;
 using eDeklaracje.Entities;
+using eDeklaracje.eUslugiProxy;
+using eDeklaracje.Model;
 using eDeklaracje.Tests.Common;
 using eDeklaracje.Tests.DataAccess;
 using eDeklaracje.Tests.Model;
@@ -120,11 +122,17 @@ namespace eDeklaracje.Tests.Calrivio
             try
             {
                 source.XmlFile.Save(path);
-                var openFile = new OpenFilePresenter(new FinancialStatementDataProvider(), new OpenFileAnswer(path));
-                openFile.ShowView();
-                FinancialStatement imported = controller.CreateFinancialStatement(openFile.FinancialStatementForms.Single(), taxPayer);
+                chain.ImportFile = path;
+                using (var view = new MainViewFinancialStatement())
+                {
+                    var module = new MainPresenterFinancialStatement(chain, controller, new FinancialStatementDataProvider(), view,
+                        new ProgramUsageLog(new EUslugiProxy(), new TraceExceptionLogger()), chain.LicenceManager());
+                    module.InitializeModule();
+                    module.ImportFinancialStatements();
+                }
+                FinancialStatementSummary imported = controller.GetFinancialStatementSummariesFromFolder(Folder.NewFinancialStatements, taxPayer).Single(s => s.Id != source.Id);
                 Assert.Equal(JedOpCode, imported.FormCode);
-                Assert.Contains("4321", imported.XmlFile.OuterXml);
+                Assert.Contains("4321", controller.GetFinancialStatementById(imported.Id).XmlFile.OuterXml);
             }
             finally
             {
@@ -268,23 +276,6 @@ namespace eDeklaracje.Tests.Calrivio
             var signedXml = new SignedXml(document);
             signedXml.LoadXml((XmlElement)document.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0]);
             return signedXml.CheckSignature();
-        }
-
-        /// <summary>The file dialog, answered with one file.</summary>
-        private class OpenFileAnswer : IOpenFileView
-        {
-            private readonly string path;
-            private IOpenFilePresenter presenter;
-
-            public OpenFileAnswer(string path)
-            {
-                this.path = path;
-            }
-
-            public string[] FilePaths { get { return new[] { path }; } }
-            public void AttachPresenter(IOpenFilePresenter presenter) { this.presenter = presenter; }
-            public void ShowDialog() { presenter.ImportFinancialStatementData(); }
-            public void ShowMessage(string message, string title) { throw new Exception(message); }
         }
 
         /// <summary>The signatures dialog: a chosen signature, every question answered yes.</summary>
