@@ -54,6 +54,13 @@ namespace eDeklaracje.Tests.Calrivio
                 FinancialStatement statement = controller.CreateFinancialStatement(formType.CreateEmptyForm(formType.FormSystemCode), taxPayer);
                 IFinancialStatementForm stored = new FinancialStatementDataProvider().GetFinancialStatementData(statement.CustomName, controller.GetFinancialStatementById(statement.Id).XmlFile);
                 Assert.Equal(formType.FormSystemCode, stored.FormSystemCode);
+
+                // Each kind opens in its statement view.
+                FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+                preview.FinancialStatement = statement;
+                preview.FinancialStatementForm = formType.CreateEmptyForm(formType.FormSystemCode);
+                using (Form view = Show(preview))
+                    Assert.NotNull(Find<UcDataGrid>(view, "ucDataGridBilans"));
             }
             Assert.Equal(formTypes.Length, controller.GetFinancialStatementCountInFolders(taxPayer)[Folder.NewFinancialStatements]);
         }

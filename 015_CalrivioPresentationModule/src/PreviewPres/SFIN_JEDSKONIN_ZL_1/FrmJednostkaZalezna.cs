@@ -91,7 +91,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDSKONIN_ZL_1 {
 				btnOK.Visible = false;
 				btnCancel.Text = "&Zamknij";
 
-				this.panel1.AllControlsReadOnly();
+				Tools.AllControlsReadOnly(this.panel1);
 			}
 			//dodaj podpowiedzi 
 			formValidation.AddRequiredFeedbackToRequiredControls(this);

@@ -212,7 +212,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDSKONIN_ZL_2
             {
                 // In read-only mode everything is locked, then attachments, printing, export and
                 // signing are turned back on, and the OK and Save buttons are hidden.
-                this.AllControlsReadOnly();
+                Tools.AllControlsReadOnly(this);
                 ucJednostkaInformacjaDodatkowa1.ShowAttachmentButtonEnabled = true;
 
                 btnOK.Enabled = false;
