@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Calrivio.Forms;
 
 namespace Calrivio.Presentation.Module.PreviewPres
@@ -32,7 +33,10 @@ namespace Calrivio.Presentation.Module.PreviewPres
         public void SetData(object data, FormServiceBase service)
         {
             this.data = data;
-            wprowadzenieProperty = data.GetType().GetProperties().FirstOrDefault(p => p.Name.StartsWith("Wprowadzenie", StringComparison.Ordinal));
+            // The introduction is the part named Wprowadzenie..., or a choice (Item) one of whose
+            // elements is the introduction (Wprowadzenie... or InformacjeOgolne...).
+            wprowadzenieProperty = data.GetType().GetProperties().FirstOrDefault(p => p.Name.StartsWith("Wprowadzenie", StringComparison.Ordinal))
+                ?? data.GetType().GetProperties().FirstOrDefault(p => ElementTypes(p).Any(e => IsWprowadzenie(e.ElementName)));
             if (wprowadzenieProperty == null)
             {
                 propertyGrid.SelectedObject = null;
@@ -41,11 +45,22 @@ namespace Calrivio.Presentation.Module.PreviewPres
             object wprowadzenie = wprowadzenieProperty.GetValue(data, null);
             if (wprowadzenie == null)
             {
-                wprowadzenie = Activator.CreateInstance(wprowadzenieProperty.PropertyType);
+                XmlElementAttribute element = ElementTypes(wprowadzenieProperty).FirstOrDefault(e => IsWprowadzenie(e.ElementName));
+                wprowadzenie = Activator.CreateInstance(element != null && element.Type != null ? element.Type : wprowadzenieProperty.PropertyType);
                 wprowadzenieProperty.SetValue(data, wprowadzenie, null);
             }
             FillEmptyParts(wprowadzenie);
             propertyGrid.SelectedObject = wprowadzenie;
+        }
+
+        private static IEnumerable<XmlElementAttribute> ElementTypes(PropertyInfo property)
+        {
+            return property.GetCustomAttributes(typeof(XmlElementAttribute), false).Cast<XmlElementAttribute>();
+        }
+
+        private static bool IsWprowadzenie(string elementName)
+        {
+            return elementName != null && (elementName.StartsWith("Wprowadzenie", StringComparison.Ordinal) || elementName.StartsWith("InformacjeOgolne", StringComparison.Ordinal));
         }
 
         public object SaveData(DateTime dateFrom, DateTime dateTo, DateTime dateCreated)
