@@ -92,16 +92,18 @@ namespace eDeklaracje.Presentation
             };
 
             pnlMain = new Panel { Name = "pnlMain", Dock = DockStyle.Fill };
-            SplitContainer split = new SplitContainer { Name = "splitContainer", Dock = DockStyle.Fill, SplitterDistance = 220 };
+            SplitContainer split = new SplitContainer { Name = "splitContainer", Size = ClientSize, FixedPanel = FixedPanel.Panel1 };
+            split.SplitterDistance = 220;
+            split.Dock = DockStyle.Fill;
             tvFolders = new TreeView { Name = "tvFolders", Dock = DockStyle.Fill, HideSelection = false };
             tvFolders.AfterSelect += tvFolders_AfterSelect;
             TreeNode top = FolderNode(Folder.Top, "Bieżące");
             top.Nodes.Add(FolderNode(Folder.Imported, "Wprowadzone"));
             top.Nodes.Add(FolderNode(Folder.Drafts, "Robocze"));
             top.Nodes.Add(FolderNode(Folder.Signed, "Podpisane"));
-            top.Nodes.Add(FolderNode(Folder.AcceptedSent, "Wysłane"));
-            top.Nodes.Add(FolderNode(Folder.AcceptedAll, "Potwierdzone"));
-            top.Nodes.Add(FolderNode(Folder.Removed, "Odrzucone"));
+            top.Nodes.Add(FolderNode(Folder.Sent, "Wysłane"));
+            top.Nodes.Add(FolderNode(Folder.Confirmed, "Potwierdzone"));
+            top.Nodes.Add(FolderNode(Folder.Error, "Odrzucone"));
             tvFolders.Nodes.Add(top);
             tvFolders.Nodes.Add(FolderNode(Folder.Archive, "Archiwum"));
             tvFolders.Nodes.Add(FolderNode(Folder.Bin, "Kosz"));
@@ -341,6 +343,8 @@ namespace eDeklaracje.Presentation
             Set(btnErrors, buttons.ShowDeclarationBtnEnabled, buttons.ShowDeclarationBtnVisible);
             Set(btnShowXml, buttons.ShowXmlDeclarationBtnEnabled, buttons.ShowXmlDeclarationBtnVisible);
             Set(btnSaveXml, buttons.SaveXmlBtnEnabled, buttons.SaveXmlBtnVisible);
+            // The tool bar the buttons are shown in lays them out again for the changed set.
+            if (btnImport.Owner != null) btnImport.Owner.PerformLayout();
         }
 
         private static void Set(ToolStripItem item, bool enabled, bool visible)

@@ -262,8 +262,8 @@ namespace C1.Win.C1FlexGrid
                 Invalidate();
             else
             {
-                // A reset may come with another list behind the source (a BindingSource given its
-                // data after the grid was bound), so the columns find their properties again.
+                // A list that gets its items' properties late (a BindingSource set up inside
+                // BeginInit/EndInit) reports them with a reset: the columns find them then.
                 if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
                     RebindColumns();
                 LoadRows();
