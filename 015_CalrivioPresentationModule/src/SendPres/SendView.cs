@@ -27,7 +27,7 @@ namespace Calrivio.Presentation.Module.SendPres
             };
             var btnSave = new Button { Text = "Zapisz do pliku...", Location = new Point(10, 50), Size = new Size(400, 25) };
             var btnKAS = new Button { Text = "Wyślij do KAS", Location = new Point(10, 80), Size = new Size(195, 25) };
-            var btnCALRIVIO = new Button { Text = "Wyślij do KRS", Location = new Point(215, 80), Size = new Size(195, 25) };
+            var btnCALRIVIO = new Button { Text = "Wyślij do CALRIVIO", Location = new Point(215, 80), Size = new Size(195, 25) };
             var btnClose = new Button { Text = "Zamknij", Location = new Point(335, 115), DialogResult = DialogResult.Cancel };
             btnSave.Click += (s, e) => presenter.SaveFinancialStatement();
             btnKAS.Click += (s, e) => presenter.OpenSendKAS();
