@@ -8,13 +8,15 @@ using System.Xml;
 using Calrivio.Forms;
 using Calrivio.Model;
 using Calrivio.Presentation.Module.ImportDataPres;
-using Calrivio.Presentation.Module.ImportPres;
+using Calrivio.Presentation.Module;
 using Calrivio.Presentation.Module.PreviewPres;
 using Calrivio.Presentation.Module.PreviewPres.Common;
 using Calrivio.Presentation.Module.SignaturePres;
 using eDeklaracje.Common;
 using eDeklaracje.DataAccess.LinqImplementation;
 using eDeklaracje.Entities;
+using eDeklaracje.eUslugiProxy;
+using eDeklaracje.Model;
 using eDeklaracje.Tests.Common;
 using eDeklaracje.Tests.DataAccess;
 using eDeklaracje.Tests.Model;
@@ -30,7 +32,7 @@ namespace eDeklaracje.Tests.Calrivio
     [Collection("Configurator")]
     public class CalrivioJobsTests : IClassFixture<StandInServerFixture>
     {
-        private const string JedOpCode = "SFJOPZ (1)", JedOpVersion = "1-0E";
+        private const string JedOpCode = "SFJOPZ (1)", JedOpVersion = "1-3";
         private readonly CalrivioChain chain;
         private readonly FinancialStatementController controller;
         private readonly TaxPayer taxPayer;
@@ -52,7 +54,13 @@ namespace eDeklaracje.Tests.Calrivio
                 FinancialStatement statement = controller.CreateFinancialStatement(formType.CreateEmptyForm(formType.FormSystemCode), taxPayer);
                 IFinancialStatementForm stored = new FinancialStatementDataProvider().GetFinancialStatementData(statement.CustomName, controller.GetFinancialStatementById(statement.Id).XmlFile);
                 Assert.Equal(formType.FormSystemCode, stored.FormSystemCode);
-                Assert.Equal(formType.SchemaVersion, stored.SchemaVersion);
+
+                // Each kind opens in its statement view.
+                FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+                preview.FinancialStatement = statement;
+                preview.FinancialStatementForm = formType.CreateEmptyForm(formType.FormSystemCode);
+                using (Form view = Show(preview))
+                    Assert.NotNull(Find<UcDataGrid>(view, "ucDataGridBilans"));
             }
             Assert.Equal(formTypes.Length, controller.GetFinancialStatementCountInFolders(taxPayer)[Folder.NewFinancialStatements]);
         }
@@ -73,18 +81,22 @@ namespace eDeklaracje.Tests.Calrivio
             {
                 UcGridBilans bilans = Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans;
                 C1.Win.C1FlexGrid.C1FlexGrid grid = Find<C1.Win.C1FlexGrid.C1FlexGrid>(bilans, "grid");
-                sumRow = Rows(grid).First(r => r.HasSumFormula);
-                string part = FormulaCalculations.GetFieldsFromFormula(FormulaCalculations.ParseFormula(sumRow.SumFormula))[0];
-                int partRow = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(i => ((IBilansRow)grid.Rows[i].DataSource).Name == part);
+                sumRow = Rows(grid).First(r => r.CanHaveDetails);
 
-                // An amount typed into a part of a sum changes the sum.
-                Assert.True(grid.StartEditing(partRow, grid.Cols["KwotaA"].Index));
-                grid.Editor.Text = "1250";
-                Assert.True(grid.FinishEditing());
-                Assert.Equal(1250m, Math.Abs(sumRow.KwotaA));
+                // Two details added to a row from the grid's menu and their amounts typed in: the
+                // row's amount is their sum.
+                foreach (decimal amount in new[] { 1000m, 250m })
+                {
+                    grid.Row = RowIndex(grid, sumRow);
+                    Menu(bilans, "mnuAddDetails").PerformClick();
+                    Assert.True(grid.StartEditing(grid.Row, grid.Cols["KwotaA"].Index));
+                    ((C1.Win.C1Input.C1TextBox)grid.Editor).Value = amount;
+                    Assert.True(grid.FinishEditing());
+                }
+                Assert.Equal(1250m, sumRow.KwotaA);
 
                 // A total that does not match its parts is saved as it stands...
-                wrongTotal = sumRow.KwotaA + 1;
+                wrongTotal = 1251m;
                 sumRow.KwotaA = wrongTotal;
                 using (new MessageBoxAnswer(DialogResult.Yes))
                     Find<Button>(view, "btnSave").PerformClick();
@@ -105,7 +117,7 @@ namespace eDeklaracje.Tests.Calrivio
 
             // Printed through the report: the pages carry the statement's rows.
             string text = Print(preview);
-            Assert.Contains("BILANS", text.ToUpperInvariant());
+            Assert.Contains("SPRAWOZDANIE FINANSOWE", text);
             Assert.Contains(wrongTotal.ToString("N2"), text);
         }
 
@@ -117,11 +129,17 @@ namespace eDeklaracje.Tests.Calrivio
             try
             {
                 source.XmlFile.Save(path);
-                var openFile = new OpenFilePresenter(new FinancialStatementDataProvider(), new OpenFileAnswer(path));
-                openFile.ShowView();
-                FinancialStatement imported = controller.CreateFinancialStatement(openFile.FinancialStatementForms.Single(), taxPayer);
+                chain.ImportFile = path;
+                using (var view = new MainViewFinancialStatement())
+                {
+                    var module = new MainPresenterFinancialStatement(chain, controller, new FinancialStatementDataProvider(), view,
+                        new ProgramUsageLog(new EUslugiProxy(), new TraceExceptionLogger()), chain.LicenceManager());
+                    module.InitializeModule();
+                    module.ImportFinancialStatements();
+                }
+                FinancialStatementSummary imported = controller.GetFinancialStatementSummariesFromFolder(Folder.NewFinancialStatements, taxPayer).Single(s => s.Id != source.Id);
                 Assert.Equal(JedOpCode, imported.FormCode);
-                Assert.Contains("4321", imported.XmlFile.OuterXml);
+                Assert.Contains("4321", controller.GetFinancialStatementById(imported.Id).XmlFile.OuterXml);
             }
             finally
             {
@@ -167,7 +185,7 @@ namespace eDeklaracje.Tests.Calrivio
                 FinancialStatement revoked = controller.GetFinancialStatementById(second.Id);
                 Assert.Equal(Folder.NewFinancialStatements, revoked.Folder);
                 Assert.Null(revoked.SignedXmlFile);
-                Assert.Empty(revoked.Signatures);
+                Assert.Empty(new FinancialStatementRepository().GetFinancialStatementSignatures(second.Id));
             }
             finally
             {
@@ -207,6 +225,16 @@ namespace eDeklaracje.Tests.Calrivio
         {
             for (int i = grid.Rows.Fixed; i < grid.Rows.Count; i++)
                 yield return (IBilansRow)grid.Rows[i].DataSource;
+        }
+
+        private static int RowIndex(C1.Win.C1FlexGrid.C1FlexGrid grid, IBilansRow row)
+        {
+            return Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(i => grid.Rows[i].DataSource == row);
+        }
+
+        private static ToolStripMenuItem Menu(UcGridBilans bilans, string name)
+        {
+            return (ToolStripMenuItem)typeof(UcGridBilans).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(bilans);
         }
 
         /// <summary>Opens the statement's view as the module does (not modal) and returns it.</summary>
@@ -255,23 +283,6 @@ namespace eDeklaracje.Tests.Calrivio
             var signedXml = new SignedXml(document);
             signedXml.LoadXml((XmlElement)document.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0]);
             return signedXml.CheckSignature();
-        }
-
-        /// <summary>The file dialog, answered with one file.</summary>
-        private class OpenFileAnswer : IOpenFileView
-        {
-            private readonly string path;
-            private IOpenFilePresenter presenter;
-
-            public OpenFileAnswer(string path)
-            {
-                this.path = path;
-            }
-
-            public string[] FilePaths { get { return new[] { path }; } }
-            public void AttachPresenter(IOpenFilePresenter presenter) { this.presenter = presenter; }
-            public void ShowDialog() { presenter.ImportFinancialStatementData(); }
-            public void ShowMessage(string message, string title) { throw new Exception(message); }
         }
 
         /// <summary>The signatures dialog: a chosen signature, every question answered yes.</summary>
