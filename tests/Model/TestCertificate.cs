@@ -15,9 +15,21 @@ namespace eDeklaracje.Tests.Model
     /// </summary>
     public sealed class TestCertificate : IDisposable
     {
-        private readonly RSACryptoServiceProvider key;
+        private RSACryptoServiceProvider key;
 
         public TestCertificate(string commonName)
+        {
+            // Mono's store now and then gives a new certificate back without its key: another one is made then.
+            for (int attempt = 1; ; attempt++)
+            {
+                Create(commonName);
+                if (FromStore().HasPrivateKey || attempt == 5)
+                    break;
+                Dispose();
+            }
+        }
+
+        private void Create(string commonName)
         {
             RSAParameters parameters;
             using (var generated = new RSACryptoServiceProvider(2048))
