@@ -822,6 +822,18 @@ namespace eDeklaracje.Presentation
                 return sendPres as T;
             }
 
+            if (type == typeof(ePuap.Presentation.Module.DocumentDefaultsPres.IDocumentDefaultsPresenter))
+            {
+                ePuap.Presentation.Module.DocumentDefaultsPres.DocumentDefaultsPresenter defaultsPres = new ePuap.Presentation.Module.DocumentDefaultsPres.DocumentDefaultsPresenter(
+                        this,
+                        new ePuap.Presentation.Module.DocumentDefaultsPres.DocumentDefaultsView(),
+                        new eDeklaracje.DataAccess.LinqImplementation.TaxDeclarationFormDefaultsRepository(),
+                        new ePuap.Presentation.Module.ErrorPres.ErrorPresenter(new TraceExceptionLogger()),
+                        new ePuap.Presentation.Module.HelpPres.HelpPresenter());
+
+                return defaultsPres as T;
+            }
+
             if (type == typeof(ePuap.Presentation.Module.EPuapMailboxPres.IEPuapMailboxPresenter))
             {
                 ePuap.Presentation.Module.EPuapMailboxPres.EPuapMailboxPresenter mailboxes = new ePuap.Presentation.Module.EPuapMailboxPres.EPuapMailboxPresenter(
