@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 
@@ -10,7 +11,11 @@ namespace Calrivio.Presentation.Module.HelpPres
     {
         public void ShowView()
         {
-            Process.Start(Path.Combine(eDeklaracje.Configurator.Configurator.ApplicationFolder, "Help/Help.html"));
+            // Opens the program's help page with the shell's handler for .html files (outside Windows
+            // xdg-open, as Mono's shell start opens no documents).
+            string page = Path.Combine(eDeklaracje.Configurator.Configurator.ApplicationFolder, "Help/Help.html");
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + page + "\"");
+            else Process.Start(page);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using eDeklaracje.Configurator;
@@ -14,9 +15,11 @@ namespace ePuap.Presentation.Module.HelpPres
 
         public void ShowView()
         {
-            // Opens the page with the shell's default handler for .html files; Process.Start
-            // throws if the file cannot be opened.
-            Process.Start(Path.Combine(eDeklaracje.Configurator.Configurator.ApplicationFolder, "Help/Help.html"));
+            // Opens the program's help page with the shell's handler for .html files (outside Windows
+            // xdg-open, as Mono's shell start opens no documents).
+            string page = Path.Combine(eDeklaracje.Configurator.Configurator.ApplicationFolder, "Help/Help.html");
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + page + "\"");
+            else Process.Start(page);
         }
 
         #endregion
