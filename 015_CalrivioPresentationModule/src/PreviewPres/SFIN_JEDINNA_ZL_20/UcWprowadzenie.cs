@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using eDeklaracje.Common;
 using eDeklaracje.Entities;
 using Calrivio.Forms.SFIN_JEDINNA_ZL_20;
+using PodklasyPKD_Type = Calrivio.Forms.SFIN_JEDINNA_ZL_3.PodklasyPKD_Type;
 using Calrivio.Presentation.Module.PreviewPres.Common;
 
 namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_20
