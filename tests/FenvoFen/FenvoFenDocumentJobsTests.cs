@@ -83,8 +83,8 @@ namespace eDeklaracje.Tests.FenvoFen
             Assert.Contains("o opłacie skarbowej</PodstawaPrawna>", xml);
             Assert.Contains("<KodUrzedu>1471</KodUrzedu>", xml);
 
-            // The saved writ imported from a file, and one without its form header, which is kept
-            // but marked invalid.
+            // The saved writ imported from a file, and one with a text for its claim's amount, which
+            // is kept but marked invalid.
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
             try
             {
@@ -92,8 +92,7 @@ namespace eDeklaracje.Tests.FenvoFen
                 FenvoFenDocument imported = controller.CreateFenvoFenDocument(new FenvoFenDocumentDataProvider().GetFenvoFenDocumentData(path), taxPayer);
                 Assert.True(imported.IsXmlValid);
 
-                XmlNode header = saved.XmlFile.SelectSingleNode("//*[local-name()='Naglowek']");
-                header.ParentNode.RemoveChild(header);
+                saved.XmlFile.SelectSingleNode("//*[local-name()='Kwota']").InnerText = "sto";
                 saved.XmlFile.Save(path);
                 Assert.False(controller.CreateFenvoFenDocument(new FenvoFenDocumentDataProvider().GetFenvoFenDocumentData(path), taxPayer).IsXmlValid);
             }

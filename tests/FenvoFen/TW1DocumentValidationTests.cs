@@ -8,7 +8,7 @@ namespace eDeklaracje.Tests.FenvoFen
     public class TW1DocumentValidationTests
     {
         [Fact]
-        public void NewTW1FromCatalogueValidatesAndBrokenOneIsRefused()
+        public void NewTW1FromCatalogueValidatesAndBrokenContentIsRefused()
         {
             IETwDocumentFormType formType = FenvoFenDocumentFormTypeCatalog.GetFormType("TW-1 (7)", "1-10E");
             IETwDocumentForm form = formType.CreateEmptyForm("TW-1 test");
@@ -37,10 +37,14 @@ namespace eDeklaracje.Tests.FenvoFen
             Assert.Equal("TW-1 (7)", imported.FormType.FormSystemCode);
             Assert.Empty(imported.Validate());
 
-            // Without the form header the document is refused.
-            XmlNode header = xml.SelectSingleNode("//*[local-name()='Naglowek']");
-            header.ParentNode.RemoveChild(header);
-            Assert.NotEmpty(imported.Validate());
+            // Writ content that its classes don't describe is refused: an unknown element, a
+            // value outside an enumeration.
+            XmlNode tw1 = xml.SelectSingleNode("//*[local-name()='TW1']");
+            tw1.PrependChild(xml.CreateElement("Nieznany", tw1.NamespaceURI));
+            Assert.Contains(imported.Validate(), e => e.Contains("Nieznany"));
+            tw1.RemoveChild(tw1.FirstChild);
+            ((XmlElement)tw1.ParentNode.ParentNode).SetAttribute("kodowanie", "UTF-16");
+            Assert.Contains(imported.Validate(), e => e.Contains("UTF-16"));
 
             // A document of no known form type is not taken.
             var other = new XmlDocument();
