@@ -481,6 +481,11 @@ namespace Calrivio.Forms
 
                 this.AddDetailRows(value, row, rows);
                 this.AddBilansRows(doc, value, row, level + 1, namePrefix, rows);
+
+                // A position is the sum of the positions nested in it (the grid's formula "[A]+[B]").
+                string[] parts = row.ChildRows.Where(r => r.RowType == RowType.Main && r.HasKwoty).Select(r => "[" + r.Name + "]").ToArray();
+                row.HasSumFormula = row.HasKwoty && parts.Length > 0;
+                row.SumFormula = row.HasSumFormula ? string.Join("+", parts) : null;
             }
         }
 

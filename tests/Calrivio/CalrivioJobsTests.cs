@@ -122,6 +122,27 @@ namespace eDeklaracje.Tests.Calrivio
         }
 
         [Fact]
+        public void AmountsTypedIntoSubPositionsAreSummedIntoTheirPositionsUpToAktywa()
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType("SFJMIZ (1)", "1-3").CreateEmptyForm("Mikro");
+            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+            preview.FinancialStatement = new FinancialStatementConstructor().ConstructFinancialStatement(form);
+            preview.FinancialStatementForm = form;
+            using (Form view = Show(preview))
+            {
+                var grid = Find<C1.Win.C1FlexGrid.C1FlexGrid>(Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans, "grid");
+                foreach (var typed in new[] { Tuple.Create("Aktywa_A", 1000m), Tuple.Create("Aktywa_B_1", 200m), Tuple.Create("Aktywa_B_2", 300m) })
+                {
+                    Assert.True(grid.StartEditing(RowIndex(grid, Rows(grid).Single(r => r.Name == typed.Item1)), grid.Cols["KwotaA"].Index));
+                    ((C1.Win.C1Input.C1TextBox)grid.Editor).Value = typed.Item2;
+                    Assert.True(grid.FinishEditing());
+                }
+                Assert.Equal(500m, Rows(grid).Single(r => r.Name == "Aktywa_B").KwotaA);
+                Assert.Equal(1500m, Rows(grid).Single(r => r.Name == "Aktywa").KwotaA);
+            }
+        }
+
+        [Fact]
         public void StatementXmlIsImportedAndRowDataIsImportedIntoAnother()
         {
             FinancialStatement source = controller.CreateFinancialStatement(NewFormWithAmount(4321m), taxPayer);
