@@ -177,7 +177,8 @@ namespace eDeklaracje.Presentation
         {
             get
             {
-                return dgvDeclarations.Rows.Cast<DataGridViewRow>().Where(r => r.Selected)
+                // While the table is cleared the rows stay a moment without their data.
+                return dgvDeclarations.Rows.Cast<DataGridViewRow>().Where(r => r.Selected && r.DataBoundItem != null)
                     .Select(r => (int)((DataRowView)r.DataBoundItem)["Id"]).ToList();
             }
             set
