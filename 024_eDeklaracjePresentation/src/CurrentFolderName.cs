@@ -18,19 +18,17 @@ namespace eDeklaracje.Presentation
             // Filled once in the static constructor; Add throws on a duplicate key, so each folder
             // may appear only once.
             dictionary = new Dictionary<Folder, string>();
-            dictionary.Add(Folder.Logs, "Folder Dzienników");
-            dictionary.Add(Folder.TrashCan, "Folder Kosza");
-            dictionary.Add(Folder.Sent, "Folder Wysłanych");
-            dictionary.Add(Folder.ConfirmedUPO, "Folder Potwierdzonych UPO");
-            dictionary.Add(Folder.ToSend, "Folder Do Wysłania");
-            dictionary.Add(Folder.NotAssigned,
-                "Folder bez nadanego statusu");
-            dictionary.Add(Folder.Draft, "Folder Szkiców");
-            dictionary.Add(Folder.Unified, "Ujednolicony Folder Skrzynki ePUAP");
+            dictionary.Add(Folder.Archive, "Archiwum");
+            dictionary.Add(Folder.Bin, "Kosz");
+            dictionary.Add(Folder.Sent, "Wysłane");
+            dictionary.Add(Folder.Confirmed, "Potwierdzone");
+            dictionary.Add(Folder.Signed, "Podpisane");
+            dictionary.Add(Folder.Drafts, "Robocze");
+            dictionary.Add(Folder.Imported, "Wprowadzone");
+            dictionary.Add(Folder.Top, "Bieżące");
             dictionary.Add(Folder.fenvoFen_TaxpayerJournalByTaxpayerID, "Folder Dziennika ePodatki");
             dictionary.Add(Folder.fenvoFen_TaxpayerJournalByTaxIdNumber,"Folder Dziennika ePodatki wg NIP");
-            // Label shown when the folder could not be determined.
-            dictionary.Add(Folder.Unknown, "Nieznany folder (błąd programu)");
+            dictionary.Add(Folder.Error, "Odrzucone");
         }
     }
 }
