@@ -277,11 +277,29 @@ namespace C1.Win.C1FlexGrid
                 Row = rows.Fixed + currencyManager.Position;
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            KeepingCursor(() => base.OnHandleCreated(e));
+        }
+
         protected override void OnBindingContextChanged(EventArgs e)
         {
-            base.OnBindingContextChanged(e);
+            KeepingCursor(() => base.OnBindingContextChanged(e));
             if (dataSource != null && currencyManager == null && BindingContext != null)
                 Bind(dataSource, dataMember);
+        }
+
+        /// <summary>
+        /// Mono's DataGridView clears its current cell when it binds again (its handle is made, its
+        /// binding context changes: a dialog opens); the cursor, and the bound position it shows, stay.
+        /// </summary>
+        private void KeepingCursor(Action rebind)
+        {
+            int row = Row, col = Col;
+            syncing = true;
+            try { rebind(); }
+            finally { syncing = false; }
+            if (row >= 0) MoveCursor(row, col);
         }
 
         public object GetData(int row, int col)
