@@ -103,8 +103,8 @@ namespace ePuap.Presentation.Module
 
         /// <summary>
         /// Every document of the chosen file becomes an ePUAP document of the current taxpayer.
-        /// A form the catalogue doesn't know is skipped; a form of the declarations module is
-        /// imported only when the user agrees.
+        /// A form the catalogue doesn't know is skipped and reported as not recognised; a form of
+        /// the declarations module is imported only when the user agrees.
         /// </summary>
         public void ImportData()
         {
@@ -118,12 +118,13 @@ namespace ePuap.Presentation.Module
                     return;
                 }
 
-                int added = 0;
+                int added = 0, unknown = 0;
                 foreach (TaxDeclarationData data in datas)
                 {
                     ITaxDeclarationFormType formType = GetFormType(data.TaxDeclarationType, data.XmlDocument, data.TaxDeclarationFields);
                     if (formType == null)
                     {
+                        unknown++;
                         continue;
                     }
                     if (!m_formCatalog.GetModuleEPuapFormTypes().Any(t => t.Type == formType.Type))
@@ -139,7 +140,8 @@ namespace ePuap.Presentation.Module
                     added++;
                 }
 
-                m_view.ShowMessage(string.Format(MainViewMessages.IMPORT_SUCCESS_SUMMARY, datas.Count, string.Empty, added, datas.Count - added), MainViewTitles.IMPORT_TITLE, MessageType.Information);
+                string unknownInfo = unknown > 0 ? string.Format(MainViewMessages.IMPORT_UNKNOWN_DOCUMENTS, unknown) : string.Empty;
+                m_view.ShowMessage(string.Format(MainViewMessages.IMPORT_SUCCESS_SUMMARY, datas.Count, unknownInfo, added, datas.Count - added - unknown), MainViewTitles.IMPORT_TITLE, MessageType.Information);
             }
             catch (Exception ex)
             {

@@ -42,6 +42,11 @@ namespace ePuap.Presentation.Module
         /// FormatException when formatted.
         /// </summary>
         public static readonly string IMPORT_SUCCESS_SUMMARY = ("Zaimporowano dokumenty:" + Environment.NewLine + Environment.NewLine + "Pobrano {0} dokumentów {1}z {2} został(o) dodan{2}." + Environment.NewLine + "Pozostałe {3} były już wcześniej pobrane.");
+        /// <summary>
+        /// The {1} part of the import summary when some documents are of a form (or form version)
+        /// the catalogue doesn't hold; {0} is their count.
+        /// </summary>
+        public const string IMPORT_UNKNOWN_DOCUMENTS = "(w tym nierozpoznanych: {0}) ";
         public const string IMPORT_WITH_ERRORS = "Import zakończony";
         public const string IMPORT_CANCELLED = "Import dokumentów został anulowany. Niektóre dokumenty mogły nie zostać pobrane.";
         public const string IMPORT_IMPORTING_TITLE = "Importowanie dokumentów";

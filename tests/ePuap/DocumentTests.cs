@@ -81,6 +81,25 @@ namespace eDeklaracje.Tests.ePuap
         }
 
         [Fact]
+        public void ReportsADocumentOfAFormVersionTheCatalogueLacksAsNotRecognised()
+        {
+            TaxPayer taxPayer = Declarations.Declarations.CreateDatabaseAndTaxPayer();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xcd");
+            global::FenvoFen.Forms.FenvoFenDocumentFormTypeCatalog.GetFormType("TW-1 (7)", "1-10E").CreateEmptyForm("TW-1 (7)").Document.Save(file);
+            var application = new FakeApplicationController(taxPayer);
+            application.Presenters[typeof(IOpenFilePresenter)] = () => new OpenFilePresenter(application, new TaxDeclarationFormTypeCatalog(),
+                new TaxDeclarationDataProvider(new TaxDeclarationDataParser()), new TextFileReader(), new TextOpenFileView(file),
+                new TaxDeclarationFormDefaultsRepository());
+            var view = new FakeMainView();
+            new MainPresenterEPuap(application, EPuap.Controller(), view, new ProgramUsageLog(new EUslugiProxy(), new TraceExceptionLogger()),
+                new LicenceManager(new TraceExceptionLogger(), new EUslugiProxy()), new TaxDeclarationFormTypeCatalog()).ImportData();
+
+            Assert.Equal(string.Format(MainViewMessages.IMPORT_SUCCESS_SUMMARY, 1, string.Format(MainViewMessages.IMPORT_UNKNOWN_DOCUMENTS, 1), 0, 0),
+                view.Messages.Single());
+            File.Delete(file);
+        }
+
+        [Fact]
         public void PreviewShowsThePdfOfTheStoredDocumentEditableBeforeSending()
         {
             TaxPayer taxPayer = Declarations.Declarations.CreateDatabaseAndTaxPayer();
