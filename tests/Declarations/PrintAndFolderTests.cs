@@ -1,18 +1,22 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml;
 using eDeklaracje.Entities;
 using eDeklaracje.eUslugiProxy;
 using eDeklaracje.Model;
+using eDeklaracje.Presentation;
+using eDeklaracje.Presentation.PrintPres;
+using eDeklaracje.Tests.Common;
 using iTextSharp.text.pdf;
 using Xunit;
 
 namespace eDeklaracje.Tests.Declarations
 {
     /// <summary>
-    /// Printing a declaration to a PDF file, moving it between folders, renaming it, its XML and its
-    /// validation errors.
+    /// Printing a declaration to a PDF file and a failed print, moving it between folders, renaming it,
+    /// its XML and its validation errors.
     /// </summary>
     [Collection("Configurator")]
     public class PrintAndFolderTests
@@ -32,6 +36,31 @@ namespace eDeklaracje.Tests.Declarations
             Assert.Equal("Wersja demonstracyjna", reader.AcroFields.GetField("Licencja"));
             reader.Close();
             File.Delete(pdf);
+        }
+
+        [Fact]
+        public void AFailedPrintIsReported()
+        {
+            TaxPayer taxPayer = Declarations.CreateDatabaseAndTaxPayer();
+            TaxDeclarationController controller = Declarations.Controller();
+            TaxDeclaration declaration = Declarations.Import(controller, taxPayer);
+            IPrintPresenter print = new ApplicationController().GetPresenter<IPrintPresenter>();
+            print.TaxDeclarations = new[] { controller.GetTaxDeclarationById(declaration.Id) };
+            // No print server answers (as with cupsd stopped); where lp is missing, starting it fails.
+            string server = Environment.GetEnvironmentVariable("CUPS_SERVER");
+            Environment.SetEnvironmentVariable("CUPS_SERVER", "127.0.0.1:1");
+            try
+            {
+                using (var answer = new MessageBoxAnswer(DialogResult.OK))
+                {
+                    print.PrintTaxDeclaration();
+                    Assert.Equal(1, answer.Answered);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("CUPS_SERVER", server);
+            }
         }
 
         [Fact]

@@ -29,10 +29,18 @@ namespace eDeklaracje.Presentation.PrintPres
         public void PrintTaxDeclaration()
         {
             bool allPrinted = true;
-            foreach (TaxDeclaration taxDeclaration in TaxDeclarations)
+            try
             {
-                if (!printManager.PrintTaxDeclaration(taxDeclaration, view.PrinterName))
-                    allPrinted = false;
+                foreach (TaxDeclaration taxDeclaration in TaxDeclarations)
+                {
+                    if (!printManager.PrintTaxDeclaration(taxDeclaration, view.PrinterName))
+                        allPrinted = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowPrintError(ex);
+                return;
             }
             if (!allPrinted)
                 view.ShowMessage(PrintViewMessages.ERROR_SOME_DECLARATIONS_ARE_OF_UNSUPPORTED_TYPE, ViewMessages.INFO, MessageType.Warning);
@@ -42,14 +50,30 @@ namespace eDeklaracje.Presentation.PrintPres
         public void PrintDeliveryNote()
         {
             bool allPrinted = true;
-            foreach (TaxDeclaration taxDeclaration in TaxDeclarations)
+            try
             {
-                if (!printManager.PrintDeliveryNote(taxDeclaration, view.PrinterName))
-                    allPrinted = false;
+                foreach (TaxDeclaration taxDeclaration in TaxDeclarations)
+                {
+                    if (!printManager.PrintDeliveryNote(taxDeclaration, view.PrinterName))
+                        allPrinted = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowPrintError(ex);
+                return;
             }
             if (!allPrinted)
                 view.ShowMessage("Niektóre z wybranych deklaracji nie mają UPO.", ViewMessages.INFO, MessageType.Warning);
             view.Close();
+        }
+
+        /// <summary>
+        /// A failed print is reported and the dialog stays open, so another printer can be chosen.
+        /// </summary>
+        private void ShowPrintError(Exception ex)
+        {
+            view.ShowMessage(Resources.ERROR_COMMON_INFORMATION + Environment.NewLine + ex.Message, Resources.ERROR_COMMON_INFORMATION_TITLE, MessageType.Error);
         }
 
         public void Close()

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using eDeklaracje.Common;
 using eDeklaracje.Entities;
 
@@ -49,7 +50,8 @@ namespace eDeklaracje.Model
 
         /// <summary>
         /// Plik PDF trafia do drukarki przez system: w Windows poleceniem powłoki dla plików PDF
-        /// (print, printto), w innych systemach poleceniem lp.
+        /// (print, printto), w innych systemach poleceniem lp, po którym plik jest usuwany; błąd lp
+        /// (brak drukarki, zatrzymany serwer CUPS) jest zgłaszany wyjątkiem z jego komunikatem.
         /// </summary>
         private static bool Print(string pdfFile, string printerName)
         {
@@ -68,10 +70,25 @@ namespace eDeklaracje.Model
             {
                 startInfo = new ProcessStartInfo("lp", (string.IsNullOrEmpty(printerName) ? string.Empty : "-d \"" + printerName + "\" ") + "\"" + pdfFile + "\"");
                 startInfo.UseShellExecute = false;
+                startInfo.RedirectStandardError = true;
             }
             startInfo.CreateNoWindow = true;
-            using (Process.Start(startInfo))
+            try
             {
+                using (Process process = Process.Start(startInfo))
+                {
+                    if (startInfo.UseShellExecute)
+                        return true;
+                    string error = process.StandardError.ReadToEnd();
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                        throw new InvalidOperationException(error.Trim());
+                }
+            }
+            finally
+            {
+                if (!startInfo.UseShellExecute)
+                    File.Delete(pdfFile);
             }
             return true;
         }
