@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.Xml;
@@ -193,6 +194,17 @@ namespace eDeklaracje.Tests.FenvoFen
             controller.MoveToBin(document.Id);
             controller.Delete(document.Id);
             Assert.Empty(controller.GetFenvoFenDocumentSummariesFromFolder(Folder.Kosz, taxPayer));
+        }
+
+        [Fact]
+        public void AFailedPrintOfAWritIsReported()
+        {
+            FenvoFenDocument document = NewDocument();
+
+            var printView = new RecordingPrintView { PrintFault = new InvalidPrinterException(new PrinterSettings()) };
+            var print = new PrintPresenter(printView, new FenvoFenDocumentDataProvider()) { FenvoFenDocuments = new[] { document } };
+            // The view shows a message by throwing it.
+            Assert.Contains(document.CustomName, Assert.Throws<InvalidOperationException>(() => print.PrintFenvoFenDocument()).Message);
         }
 
         private FenvoFenDocument NewDocument()

@@ -24,10 +24,11 @@ namespace eDeklaracje.Tests.FenvoFen
         }
     }
 
-    /// <summary>A print view that keeps what it is given to print.</summary>
+    /// <summary>A print view that keeps what it is given to print, or fails as its printer does (PrintFault).</summary>
     internal class RecordingPrintView : IPrintView
     {
         public readonly List<XmlDocument> Printed = new List<XmlDocument>();
+        public Exception PrintFault;
 
         public void AttachPresenter(IPrintPresenter presenter) { }
         public int EstimatePageCount(XmlDocument document) { return 1; }
@@ -38,7 +39,7 @@ namespace eDeklaracje.Tests.FenvoFen
         public string DocumentDetails { get; set; }
         public XmlDocument XmlDocument { get; set; }
         public bool RawXmlPrinting { get; set; }
-        public void PrintDocument() { Printed.Add(XmlDocument); }
+        public void PrintDocument() { if (PrintFault != null) throw PrintFault; Printed.Add(XmlDocument); }
         public void ShowDialog() { }
     }
 

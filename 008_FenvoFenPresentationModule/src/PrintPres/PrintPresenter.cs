@@ -43,7 +43,8 @@ namespace FenvoFen.Presentation.Module.PrintPres
         }
 
         /// <summary>
-        /// Prints each writ, signed when it has a signed copy, as its XML text.
+        /// Prints each writ, signed when it has a signed copy, as its XML text; a failed print is
+        /// reported and ends the printing.
         /// </summary>
         public void PrintFenvoFenDocument()
         {
@@ -52,7 +53,15 @@ namespace FenvoFen.Presentation.Module.PrintPres
                 IETwDocumentForm form = dataProvider.GetFenvoFenDocumentData(document.CustomName, GetPrintedXml(document));
                 view.RawXmlPrinting = true;
                 view.XmlDocument = form.Document;
-                view.PrintDocument();
+                try
+                {
+                    view.PrintDocument();
+                }
+                catch (Exception ex)
+                {
+                    view.ShowMessage("Nie udało się wydrukować tytułu " + document.CustomName + ": " + ex.Message, ViewMessages.ERROR, MessageType.Error);
+                    return;
+                }
             }
         }
 
@@ -67,7 +76,9 @@ namespace FenvoFen.Presentation.Module.PrintPres
                 FileInfo pdf = creator.GetDelivaryNoteFilePath(document.DeliveryNote);
                 try
                 {
-                    Process.Start(pdf.FullName);
+                    // Outside Windows through xdg-open, as Mono's shell start opens no documents.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + pdf.FullName + "\"");
+                    else Process.Start(pdf.FullName);
                 }
                 catch (Exception ex)
                 {
