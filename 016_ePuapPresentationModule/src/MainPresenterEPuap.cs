@@ -243,8 +243,13 @@ namespace ePuap.Presentation.Module
                 {
                     signatureInformation.ReferenceNumber = document.ReferenceNumber;
                 }
-                string pdfFile = form.GetPdfFile(signatureInformation, m_licenseManager.IsFormTypeLicensed(document.DocumentType), false);
-                Process.Start(pdfFile);
+                // The temporary file gets the name of a PDF, so the system opens it with its PDF program
+                // (outside Windows through xdg-open, as Mono's shell start opens no documents).
+                string tempFile = form.GetPdfFile(signatureInformation, m_licenseManager.IsFormTypeLicensed(document.DocumentType), false);
+                string pdfFile = tempFile + ".pdf";
+                File.Move(tempFile, pdfFile);
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + pdfFile + "\"");
+                else Process.Start(pdfFile);
             }
             catch (Exception ex)
             {
