@@ -63,7 +63,9 @@ namespace Jpk.Presentation.Module.PrintPres
 
         public void OpenDocument(string path)
         {
-            Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+            // Outside Windows through xdg-open, as Mono's shell start opens no documents.
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix) Process.Start("xdg-open", "\"" + path + "\"");
+            else Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
         }
 
         public DialogResult ShowMessage(string message, string title, MessageType type)
