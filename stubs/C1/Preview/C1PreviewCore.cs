@@ -125,7 +125,11 @@ namespace C1.C1Preview
                     if (f != null && page - 1 < f.Count)
                         ev.Graphics.DrawImage((Image)f[page - 1], ev.MarginBounds);
                     else
-                        source?.DrawPage(ev.Graphics, page - 1, 100f / 72f, 1f);
+                    {
+                        // In points: libgdiplus places a printer's text in points whatever the page unit.
+                        ev.Graphics.PageUnit = GraphicsUnit.Point;
+                        source?.DrawPage(ev.Graphics, page - 1, 1f, 1f);
+                    }
                     j++;
                     e = Range != null && Range.Inverted ? e - 1 : e + 1;
                     ev.HasMorePages = j < i;

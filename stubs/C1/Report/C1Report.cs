@@ -394,8 +394,9 @@ namespace C1.Win.C1Report
             protected override void OnPrintPage(PrintPageEventArgs e)
             {
                 base.OnPrintPage(e);
-                // Printer graphics measure in hundredths of an inch.
-                report.DrawPage(e.Graphics, pageIndex, 100f / 72f, 1f);
+                // Drawn in points: libgdiplus places a printer's text in points whatever the page unit.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                report.DrawPage(e.Graphics, pageIndex, 1f, 1f);
                 pageIndex++;
                 e.HasMorePages = pageIndex < report.Pages.Count;
             }
