@@ -267,6 +267,7 @@ namespace Jpk.Presentation.Module
         /// </summary>
         public void IntsallInContainer(IModuleContainer container)
         {
+            tsMenu.Items.Clear();
             container.ToolStrip.Items.AddRange(menuToolStripItems);
             container.SetModuleContent(pnlMain);
         }

@@ -146,6 +146,7 @@ namespace FenvoFen.Presentation.Module
 
         public void IntsallInContainer(IModuleContainer container)
         {
+            tsMenuToolStrip.Items.Clear();
             container.ToolStrip.Items.AddRange(menuToolStripItems);
             container.SetModuleContent(pnlMain);
         }

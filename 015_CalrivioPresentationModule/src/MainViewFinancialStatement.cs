@@ -132,6 +132,7 @@ namespace Calrivio.Presentation.Module
 
         public void IntsallInContainer(IModuleContainer container)
         {
+            tsMenu.Items.Clear();
             container.ToolStrip.Items.AddRange(menuToolStripItems);
             container.SetModuleContent(pnlMain);
         }

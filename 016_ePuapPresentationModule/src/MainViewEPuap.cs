@@ -802,6 +802,7 @@ namespace ePuap.Presentation.Module
         /// </summary>
         public void IntsallInContainer(IModuleContainer container)
         {
+            tsMenuToolStrip.Items.Clear();
             container.ToolStrip.Items.AddRange(menuToolStripItems);
             container.SetModuleContent(pnlMain);
         }
