@@ -97,7 +97,7 @@ namespace Jpk.Presentation.Module
                 if (e.RowIndex >= 0)
                     presenter.ShowDocument();
             };
-            bindingSource.CurrentChanged += (s, e) =>
+            dgvDocumentList.SelectionChanged += (s, e) =>
             {
                 if (updatingSelection)
                     return;
