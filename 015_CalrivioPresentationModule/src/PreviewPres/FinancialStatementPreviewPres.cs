@@ -138,7 +138,7 @@ namespace Calrivio.Presentation.Module.PreviewPres
 
 			view.ShowAdditionalInfo = ShowAdditionalInfo;
 			view.ShowBottomButtonsPanel = BottomButtonsPanelVisible;
-			view.ShowToolStrip = ToolStripVisible;
+			view.ShowToolStrip = ToolStripVisible || !view.EditEnabled;
 		}
 
 		public virtual void ShowView(bool modal, IWin32Window parent)

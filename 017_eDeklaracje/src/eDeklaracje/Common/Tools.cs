@@ -89,7 +89,7 @@ namespace eDeklaracje.Common {
                 {
 
                     Button btn = (c as Button);
-                    btn.Enabled = false;
+                    btn.Enabled = btn.DialogResult == DialogResult.Cancel;
 				}
 				else if(!(c is Label)) {
 					if(c is C1.Win.C1FlexGrid.C1FlexGrid)
