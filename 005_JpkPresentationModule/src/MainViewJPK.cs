@@ -97,7 +97,7 @@ namespace Jpk.Presentation.Module
                 if (e.RowIndex >= 0)
                     presenter.ShowDocument();
             };
-            bindingSource.CurrentChanged += (s, e) =>
+            dgvDocumentList.SelectionChanged += (s, e) =>
             {
                 if (updatingSelection)
                     return;
@@ -267,6 +267,7 @@ namespace Jpk.Presentation.Module
         /// </summary>
         public void IntsallInContainer(IModuleContainer container)
         {
+            tsMenu.Items.Clear();
             container.ToolStrip.Items.AddRange(menuToolStripItems);
             container.SetModuleContent(pnlMain);
         }
