@@ -1,5 +1,6 @@
 namespace Jpk.Model {
     using System;
+    using System.Security.Cryptography;
     using System.Security.Cryptography.X509Certificates;
     using System.Windows.Forms;
     using eDeklaracje.Configurator;
@@ -24,6 +25,16 @@ namespace Jpk.Model {
             {
                 store.Open(OpenFlags.ReadWrite);
                 store.Add(cert);
+                // Mono's X509Store.Add keeps the certificate alone (its RawData); Mono's store gives a certificate the
+                // key kept in the key container named by the hex of its Mono.Security hash, so the key is put there.
+                Type monoCertificate = Type.GetType("Mono.Security.X509.X509Certificate, Mono.Security, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756");
+                if (monoCertificate != null && cert.PrivateKey is RSA key)
+                {
+                    byte[] hash = (byte[])monoCertificate.GetProperty("Hash").GetValue(Activator.CreateInstance(monoCertificate, cert.RawData));
+                    var container = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = BitConverter.ToString(hash).Replace("-", string.Empty) });
+                    container.ImportParameters(key.ExportParameters(true));
+                    container.PersistKeyInCsp = true;
+                }
             }
             finally
             {
