@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using eDeklaracje.Model;
 using eDeklaracje.Presentation;
@@ -22,6 +23,9 @@ namespace eDeklaracje.Tests.Start
         public void SavingTheConfigurationDialogCreatesTheDatabaseAndWritesTheSettings()
         {
             TestDatabase.CreateFolderAndSettings();
+            // A new user has an empty personal store on Windows; Mono makes it only when something writes to it.
+            using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+                store.Open(OpenFlags.ReadWrite);
             Assert.True(Cfg.GetCurrentConfiguration().FirstRun);
             IConfiguratorPresenter presenter = new ApplicationController().GetPresenter<IConfiguratorPresenter>();
 
