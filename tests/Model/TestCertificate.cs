@@ -15,7 +15,7 @@ namespace eDeklaracje.Tests.Model
     /// </summary>
     public sealed class TestCertificate : IDisposable
     {
-        private RSACryptoServiceProvider key;
+        private string container;
 
         public TestCertificate(string commonName)
         {
@@ -44,10 +44,9 @@ namespace eDeklaracje.Tests.Model
                 Tlv(0x03, new byte[] { 0 }.Concat(Sequence(Integer(parameters.Modulus), Integer(parameters.Exponent))).ToArray()));
             byte[] toBeSigned = Sequence(Integer(serial), algorithm, name, validity, name, publicKey);
 
-            string container;
             using (SHA256 sha = SHA256.Create())
                 container = BitConverter.ToString(sha.ComputeHash(toBeSigned)).Replace("-", string.Empty);
-            key = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = container });
+            var key = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = container });
             key.ImportParameters(parameters);
             key.PersistKeyInCsp = true;
 
@@ -92,8 +91,9 @@ namespace eDeklaracje.Tests.Model
             foreach (X509Certificate2 certificate in store.Certificates.Find(X509FindType.FindByThumbprint, Thumbprint, false))
                 store.Remove(certificate);
             store.Close();
-            key.PersistKeyInCsp = false;
-            key.Clear();
+            // The container by its name: a key that the program put there since goes too.
+            using (var key = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = container }))
+                key.PersistKeyInCsp = false;
         }
 
         private static byte[] Tlv(byte tag, byte[] content)
