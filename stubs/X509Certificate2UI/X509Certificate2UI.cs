@@ -1,8 +1,9 @@
-// Stand-in for System.Security.Cryptography.X509Certificates.X509Certificate2UI.SelectFromCollection, Windows'
-// certificate selection dialog (cryptui), which Mono's System.Security does not implement (it throws
-// NotImplementedException). A plain modal dialog over the given collection with the given title and message: one
-// row a certificate (subject, issuer, valid to), OK and Cancel; it returns the chosen certificate, or an empty
-// collection on Cancel. The projects that call it compile this file in (<Compile Include=... Link=...>): a type of
+// Stand-in for System.Security.Cryptography.X509Certificates.X509Certificate2UI.SelectFromCollection and
+// DisplayCertificate, Windows' certificate selection and certificate dialogs (cryptui), which Mono's System.Security
+// does not implement (it throws NotImplementedException). SelectFromCollection: a plain modal dialog over the given
+// collection with the given title and message: one row a certificate (subject, issuer, valid to), OK and Cancel; it
+// returns the chosen certificate, or an empty collection on Cancel. DisplayCertificate: a plain modal dialog with the
+// certificate's subject, issuer, serial number, validity and thumbprint. The projects that call it compile this file in (<Compile Include=... Link=...>): a type of
 // the project's own source is taken before the framework's, with warning CS0436 only (silenced in
 // Directory.Build.props).
 using System.Drawing;
@@ -40,6 +41,14 @@ namespace System.Security.Cryptography.X509Certificates
                         chosen.Add((X509Certificate2)item.Tag);
             }
             return chosen;
+        }
+
+        public static void DisplayCertificate(X509Certificate2 certificate, IntPtr hwndParent)
+        {
+            string text = "Wystawiony dla: " + certificate.Subject + Environment.NewLine + "Wystawiony przez: " + certificate.Issuer
+                + Environment.NewLine + "Numer seryjny: " + certificate.SerialNumber + Environment.NewLine + "Ważny od " + certificate.NotBefore
+                + " do " + certificate.NotAfter + Environment.NewLine + "Odcisk palca: " + certificate.Thumbprint;
+            MessageBox.Show(Control.FromHandle(hwndParent), text, "Certyfikat", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
