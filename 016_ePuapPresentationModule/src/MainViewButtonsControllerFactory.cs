@@ -67,9 +67,9 @@ namespace ePuap.Presentation.Module
         /// In every layout in this class, a button that depends on a document is visible but
         /// disabled until one is selected. Import is the exception: it is enabled either way.
         /// </summary>
-        private static MainViewButtonsController GetBinViewButtonsController(bool isDocumentSelected)
+        private static MainViewButtonsController GetTempViewButtonsController(bool isDocumentSelected)
         {
-            // In Bin, Move to bin stays visible and needs a selection. Restore from bin and Delete
+            // In Temp, Move to bin stays visible and needs a selection. Restore from bin and Delete
             // are hidden here.
             return new MainViewButtonsController
                        {
@@ -97,9 +97,9 @@ namespace ePuap.Presentation.Module
         }
 
 
-        private static MainViewButtonsController GetTempViewButtonsController(bool isDocumentSelected)
+        private static MainViewButtonsController GetBinViewButtonsController(bool isDocumentSelected)
         {
-            // Temp is the only folder that shows Delete and Restore from bin, and both need a
+            // Bin is the only folder that shows Delete and Restore from bin, and both need a
             // selected document.
             return new MainViewButtonsController
                        {

@@ -149,6 +149,21 @@ namespace eDeklaracje.Tests.ePuap
         }
 
         [Fact]
+        public void TheBinOffersRestoreAndDeleteOfTheSelectedDocument()
+        {
+            TaxPayer taxPayer = Declarations.Declarations.CreateDatabaseAndTaxPayer();
+            EPuapDocumentController controller = EPuap.Controller();
+            controller.MoveToBin(EPuap.NewTw1(controller, taxPayer).Id);
+            var view = new FakeMainView();
+            new MainPresenterEPuap(new FakeApplicationController(taxPayer), controller, view, new ProgramUsageLog(new EUslugiProxy(), new TraceExceptionLogger()),
+                new LicenceManager(new TraceExceptionLogger(), new EUslugiProxy()), new TaxDeclarationFormTypeCatalog()).ChangeCurrentFolder(Folder.Usuniete);
+
+            Assert.True(view.ButtonsController.RestoreFromBinBtnVisible && view.ButtonsController.RestoreFromBinBtnEnabled);
+            Assert.True(view.ButtonsController.DeleteBtnVisible && view.ButtonsController.DeleteBtnEnabled);
+            Assert.False(view.ButtonsController.MoveToBinBtnVisible);
+        }
+
+        [Fact]
         public void RenamesShowsAndSavesTheXml()
         {
             TaxPayer taxPayer = Declarations.Declarations.CreateDatabaseAndTaxPayer();

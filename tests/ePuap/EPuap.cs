@@ -90,7 +90,7 @@ namespace eDeklaracje.Tests.ePuap
 
         public int TopVisibleRow { get; set; }
         public List<int> SelectedDocumentSummaryIds { get; set; } = new List<int>();
-        public MainViewButtonsController ButtonsController { set { } }
+        public MainViewButtonsController ButtonsController { get; set; }
         public string CurrentFolderName { get; set; }
         public EPuapDocumentSummary EPuapDocumentSummary { set { } }
         public IWin32Window WindowHandle { get { return null; } }
