@@ -281,13 +281,15 @@ namespace eDeklaracje.Presentation
       public void ShowAuthorizationForm()
       {
          // The document is opened only after the user answers Yes. Process.Start hands the address
-         // to the shell, so a missing browser surfaces as the caught exception.
+         // to the shell (outside Windows to xdg-open, as Mono's shell start opens no web pages), so a
+         // failure to start it surfaces as the caught exception.
          if (view.ShowMessage(BLFStrings.Presentation_MainPresenter_AuthorizationFormQuestion, BLFStrings.Presentation_MainPresenter_AuthorizationFormQuestion_caption, MessageType.Question) ==
              System.Windows.Forms.DialogResult.Yes)
          {
             try
             {
-               System.Diagnostics.Process.Start(@"http://www.edeklaracje.gov.pl/edEclient/pelnomocnictwo.pdf");
+               if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "http://www.edeklaracje.gov.pl/edEclient/pelnomocnictwo.pdf");
+               else System.Diagnostics.Process.Start(@"http://www.edeklaracje.gov.pl/edEclient/pelnomocnictwo.pdf");
             }
             catch (Exception err)
             {
@@ -303,8 +305,10 @@ namespace eDeklaracje.Presentation
          try
          {
             // The document is resolved against the program's start-up folder, not the working
-            // directory, so it works however the program was launched.
-            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "nowosci.pdf"));
+            // directory, so it works however the program was launched. Outside Windows through
+            // xdg-open, as Mono's shell start opens no documents.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + System.IO.Path.Combine(Application.StartupPath, "nowosci.pdf") + "\"");
+            else System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "nowosci.pdf"));
          }
          catch (Exception err)
          {

@@ -85,7 +85,9 @@ namespace FenvoFen.Presentation.Module.FormManagementPres
         /// </summary>
         public void ShowPurchaseInformation(FenvoFenDocumentForm statementForm)
         {
-            System.Diagnostics.Process.Start("https://shop.example/");
+            // Outside Windows through xdg-open, as Mono's shell start opens no web pages.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "https://shop.example/");
+            else System.Diagnostics.Process.Start("https://shop.example/");
         }
 
         public void ShowView()

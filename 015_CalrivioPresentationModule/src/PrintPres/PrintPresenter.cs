@@ -74,7 +74,9 @@ namespace Calrivio.Presentation.Module.PrintPres
             {
                 string path = Path.Combine(Path.GetTempPath(), Path.GetFileName(attachment.NazwaZalacznika ?? "zalacznik"));
                 File.WriteAllBytes(path, attachment.PlikZalacznika);
-                System.Diagnostics.Process.Start(path);
+                // Outside Windows through xdg-open, as Mono's shell start opens no documents.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+                else System.Diagnostics.Process.Start(path);
             }
             catch (Exception ex)
             {

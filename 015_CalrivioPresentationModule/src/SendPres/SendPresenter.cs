@@ -59,7 +59,9 @@ namespace Calrivio.Presentation.Module.SendPres
         {
             try
             {
-                Process.Start(address);
+                // Outside Windows through xdg-open, as Mono's shell start opens no web pages.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + address + "\"");
+                else Process.Start(address);
             }
             catch (Exception ex)
             {

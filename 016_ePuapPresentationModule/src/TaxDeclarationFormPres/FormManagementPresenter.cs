@@ -175,7 +175,9 @@ namespace ePuap.Presentation.Module.TaxDeclarationFormPres
         /// </summary>
         public void ShowPurchaseInformation(TaxDeclarationForm declarationForm)
         {
-            System.Diagnostics.Process.Start("https://shop.example/");
+            // Outside Windows through xdg-open, as Mono's shell start opens no web pages.
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "https://shop.example/");
+            else System.Diagnostics.Process.Start("https://shop.example/");
         }
 
         public void ShowView()

@@ -250,7 +250,9 @@ namespace eDeklaracje.Presentation.TaxDeclarationFormPres
         /// <param name="declarationForm">formularz deklaracji</param>
         public void ShowPurchaseInformation(TaxDeclarationForm declarationForm)
         {
-            Process.Start("http://e-deklaracje.mf.gov.pl/strony/e-deklaracje-2012/FAQ/ProceduryAktywacjiKodu");
+            // Outside Windows through xdg-open, as Mono's shell start opens no web pages.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "http://e-deklaracje.mf.gov.pl/strony/e-deklaracje-2012/FAQ/ProceduryAktywacjiKodu");
+            else Process.Start("http://e-deklaracje.mf.gov.pl/strony/e-deklaracje-2012/FAQ/ProceduryAktywacjiKodu");
         }
 
         /// <summary>

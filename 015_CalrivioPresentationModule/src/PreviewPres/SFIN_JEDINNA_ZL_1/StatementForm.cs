@@ -688,7 +688,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_1
                     {
                         try
                         {
-                            System.Diagnostics.Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else System.Diagnostics.Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception blad)
                         {

@@ -755,7 +755,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_2
                         {
                             // Opens the file with its associated application. A failure here gets
                             // a separate message, so it is not reported as a failed export.
-                            System.Diagnostics.Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else System.Diagnostics.Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception ex)
                         {

@@ -656,7 +656,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_20
                     DialogResult result = MessageBox.Show("Zapisano sprawozdanie do Excela. Czy otworzć plik?", "Eksport do Excela", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes || result == DialogResult.OK)
                     {
-                        try { System.Diagnostics.Process.Start(dlgExcel.FileName); }
+                        try { if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\""); else System.Diagnostics.Process.Start(dlgExcel.FileName); }
                         catch (Exception err)
                         {
                             MessageBox.Show("Wystąpił błąd przy otwarciu pliku Excel: " + err.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -748,7 +748,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_2
                     {
                         try
                         {
-                            System.Diagnostics.Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else System.Diagnostics.Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception ex)
                         {

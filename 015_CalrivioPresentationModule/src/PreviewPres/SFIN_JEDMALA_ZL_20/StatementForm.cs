@@ -867,7 +867,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_20
                     {
                         try
                         {
-                            Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception ex)
                         {

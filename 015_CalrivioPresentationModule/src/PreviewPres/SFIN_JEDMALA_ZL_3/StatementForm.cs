@@ -814,7 +814,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_3
                         {
                             // Opening the file has its own error message, so a failure to open is
                             // not reported as a failed export.
-                            Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception ex)
                         {

@@ -480,7 +480,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_1
                     {
                         try
                         {
-                            Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception exc)
                         {

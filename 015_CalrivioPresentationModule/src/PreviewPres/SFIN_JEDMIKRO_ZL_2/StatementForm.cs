@@ -544,7 +544,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
                             // Opens the file with whatever program the system associates with the
                             // extension. Failure here is reported separately, because the export
                             // itself succeeded.
-                            System.Diagnostics.Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else System.Diagnostics.Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception exc)
                         {

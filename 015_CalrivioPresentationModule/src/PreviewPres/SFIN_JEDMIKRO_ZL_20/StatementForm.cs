@@ -494,7 +494,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_20
                     {
                         try
                         {
-                            Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception ex1)
                         {

@@ -765,7 +765,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_2
                     {
                         try
                         {
-                            System.Diagnostics.Process.Start(this.dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + this.dlgExcel.FileName + "\"");
+                            else System.Diagnostics.Process.Start(this.dlgExcel.FileName);
                         }
                         catch (Exception ex)
                         {

@@ -819,7 +819,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_20
                         // already finished at that point.
                         try
                         {
-                            System.Diagnostics.Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else System.Diagnostics.Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception x)
                         {

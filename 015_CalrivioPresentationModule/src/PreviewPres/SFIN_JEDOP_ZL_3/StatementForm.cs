@@ -757,7 +757,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_3
                     {
                         try
                         {
-                            Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception ex)
                         {

@@ -794,7 +794,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDSKONIN_ZL_1
                     {
                         try
                         {
-                            Process.Start(dlgExcel.FileName);
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + dlgExcel.FileName + "\"");
+                            else Process.Start(dlgExcel.FileName);
                         }
                         catch (Exception ex)
                         {
