@@ -215,6 +215,22 @@ namespace eDeklaracje.Tests.Calrivio
         }
 
         [Fact]
+        public void InTheReadOnlyViewAnExplanationCanBeChosenToSaveItsAttachmentButNoneAddedOrRemoved()
+        {
+            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+            preview.FinancialStatement = controller.CreateFinancialStatement(NewFormWithAmount(1m), taxPayer);
+            preview.FinancialStatementForm = NewFormWithAmount(1m);
+            preview.EditEnabled = false;
+            using (Form view = Show(preview))
+            {
+                var attachments = Find<UcInformacjaDodatkowaZalaczniki>(view, "ucInformacjaDodatkowaZalaczniki1");
+                ListView list = attachments.Controls.OfType<ListView>().Single();
+                Assert.True(list.Enabled && Tools.GetAllChildControls(list).All(c => c.Enabled));
+                Assert.Equal(new[] { false, false, true }, Tools.GetAllChildControls(attachments).OfType<Button>().Select(b => b.Enabled));
+            }
+        }
+
+        [Fact]
         public void UnlicensedSaveOfTheXmlFileIsRefused()
         {
             FinancialStatement statement = controller.CreateFinancialStatement(NewFormWithAmount(1m), taxPayer);

@@ -9,8 +9,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
     /// <summary>
     /// Lista objaśnień informacji dodatkowej z załącznikami: dodanie, usunięcie, podgląd załącznika.
     /// Zmiany danych robi właściciel w obsłudze zdarzeń DodajObjasnienie i UsunObjasnienie.
+    /// W trybie do odczytu lista zostaje dostępna, by można było zapisać załącznik wybranego objaśnienia.
     /// </summary>
-    public class UcInformacjaDodatkowaZalaczniki : UserControl
+    public class UcInformacjaDodatkowaZalaczniki : UserControl, eDeklaracje.Common.IControlsReadOnlyNotify
     {
         private readonly ListView lstObjasnienia = new ListView();
         private readonly TextBox txtObjasnienie = new TextBox();
@@ -123,6 +124,21 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                     File.WriteAllBytes(dlg.FileName, row.PlikZalacznika);
             }
+        }
+
+        /// <summary>
+        /// Blokuje dodawanie i usuwanie objaśnień, a listę zostawia; reszty kontrolki AllControlsReadOnly nie rusza.
+        /// </summary>
+        public bool BeforeSetReadOnly()
+        {
+            txtObjasnienie.ReadOnly = true;
+            btnDodaj.Enabled = false;
+            btnUsun.Enabled = false;
+            return false;
+        }
+
+        public void AfterReadOnly()
+        {
         }
     }
 }
