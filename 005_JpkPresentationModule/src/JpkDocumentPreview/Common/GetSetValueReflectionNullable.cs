@@ -20,7 +20,7 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.Common
                     {
                         if (deskryptor.TypDanychEdycji.IsGenericType)
                         {
-                            wartosc = Convert.ChangeType(wartosc, deskryptor.TypDanychEdycji.GetGenericArguments()[0], CultureInfo.InvariantCulture);
+                            wartosc = (deskryptor.TypDanychWartosci == typeof(string) && string.IsNullOrEmpty((string)wartosc)) ? null : Convert.ChangeType(wartosc, deskryptor.TypDanychEdycji.GetGenericArguments()[0], CultureInfo.InvariantCulture);
                         }
                         else
                         {
