@@ -150,9 +150,10 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7K_3
 			this.ucSprzedazWiersz.SetData(wrapSprzedaz);
 			if (jpk?.Ewidencja?.SprzedazCtrl != null)
 			{
-				// The count is kept as text in the file and must hold a plain integer, otherwise
-				// this throws while the register is being shown.
-				this.txtSprzedazCtrlLiczba.WartoscWlasnaIObliczona = int.Parse(jpk.Ewidencja.SprzedazCtrl.LiczbaWierszySprzedazy);
+				// The count is kept as text in the file. A value that is not a plain integer is
+				// shown as empty.
+				int liczbaSprzedazy;
+				this.txtSprzedazCtrlLiczba.WartoscWlasnaIObliczona = int.TryParse(jpk.Ewidencja.SprzedazCtrl.LiczbaWierszySprzedazy, NumberStyles.Integer, CultureInfo.InvariantCulture, out liczbaSprzedazy) ? (decimal?)liczbaSprzedazy : null;
 				this.txtSprzedazCtrlPodatek.WartoscWlasnaIObliczona = jpk.Ewidencja.SprzedazCtrl.PodatekNalezny;
 			}
 			else
@@ -451,9 +452,11 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7K_3
 
 		private void ucNaglowek1_ValidateClicked(object sender, EventArgs e)
 		{
-			// This saves every section, rebuilds jpkForm and clears IsDocumentModified before the
-			// errors are read again below.
+			// This saves every section and rebuilds jpkForm before the errors are read again
+			// below. IsDocumentModified keeps its value from before validation.
+			bool modified = IsDocumentModified;
 			GetEditedXML();
+			IsDocumentModified = modified;
 
 			string[] result = jpkForm?.Validate();
 			if (result != null && result.Length > 0)
