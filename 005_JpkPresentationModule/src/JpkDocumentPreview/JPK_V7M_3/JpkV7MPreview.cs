@@ -652,7 +652,9 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7M_3
         {
             // GetEditedXML writes the edits back and rebuilds jpkForm, so the errors below
             // describe the current state.
+            bool zmodyfikowany = this.IsDocumentModified;
             GetEditedXML();
+            this.IsDocumentModified = zmodyfikowany;
 
             string[] errors = this.jpkForm?.Validate();
 
@@ -689,6 +691,8 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7M_3
         private void ucNaglowek1_CzyDeklaracjaChanged(object sender, EventArgs e)
         {
             UstawFormeCzyDeklaracja();
+            if (this.ucNaglowek1.CzyDeklaracja)
+                this.ucDeklaracja1.UstawFormeCzyEwidencja(this.ucNaglowek1.CzyEwidencja);
         }
     }
 }
