@@ -121,6 +121,7 @@ namespace FenvoFen.Presentation.Module.TW1DocumentPreview.TW1_7_v1_10E
                 MessageBox.Show(ex.Message, "creator.create");
             }
 
+            if (doc == null) doc = new FenvoFen.Forms.TW1_7.v1_10E.TDokument();
             if (doc.TrescDokumentu == null) doc.TrescDokumentu = new Forms.TW1_7.v1_10E.TTrescDokumentu();
             if (doc.TrescDokumentu.Wniosek == null) doc.TrescDokumentu.Wniosek = new FenvoFen.Forms.TW1_7.v1_10E.TWniosek();
             if (doc.TrescDokumentu.Wniosek.Naglowek == null) doc.TrescDokumentu.Wniosek.Naglowek = new FenvoFen.Forms.TW1_7.v1_10E.TNaglowekTW1();
