@@ -69,10 +69,10 @@ namespace eDeklaracje.DataAccess.LinqImplementation
         public GlobalProperty GetGlobalPropertyPropertyByName(int? taxPayerId, string name)
         {
             var dataModel = Helper.GetDataContext(this.connectionType, this.connectionString);
-            // LINQ to SQL translates a comparison with a null taxPayerId as IS NULL, so a null id
+            // LINQ to SQL translates object.Equals with a null taxPayerId as IS NULL, so a null id
             // finds global settings. SingleOrDefault throws if the same name appears twice for one
             // owner.
-            return GetGlobalProperty(dataModel.GlobalPropertiesDtos.Where(x => x.TaxPayerId == taxPayerId && x.Name == name).SingleOrDefault());
+            return GetGlobalProperty(dataModel.GlobalPropertiesDtos.Where(x => object.Equals(x.TaxPayerId, taxPayerId) && x.Name == name).SingleOrDefault());
         }
 
         public List<GlobalProperty> GetAll(int? taxPayerId)
@@ -81,7 +81,7 @@ namespace eDeklaracje.DataAccess.LinqImplementation
             var list = new List<GlobalProperty>();
             // Returns only settings owned by exactly this taxpayer; passing null gives the global
             // ones, not a merge of both.
-            foreach (var genericProperty in dataModel.GlobalPropertiesDtos.Where(p => p.TaxPayerId == taxPayerId).ToList())
+            foreach (var genericProperty in dataModel.GlobalPropertiesDtos.Where(p => object.Equals(p.TaxPayerId, taxPayerId)).ToList())
             {
                 list.Add(GetGlobalProperty(genericProperty));
             }
