@@ -18,9 +18,10 @@ namespace FenvoFen.Forms
             FileStream stream = File.OpenWrite(file);
             var pdfReader = new PdfReader(GetStream(typeof(PDF.PDF), "FenvoFen_Lieferschein_v1_8.pdf"));
             PdfStamper p = new PdfStamper(pdfReader, stream);
-            string xmlString = deliveryNoteXML.OuterXml.Replace("\"", "\\\"").Replace("\n", "\\\n")
-                .Replace("\r", string.Empty).Replace(Environment.NewLine, "'+ bt+ '")
-                .Replace("<Lieferung>", "'+  bt + '\n<Lieferung>");
+            string xmlString = deliveryNoteXML.OuterXml.Replace("\\", "\\\\").Replace("'", "\\'")
+                .Replace("\"", "\\\"").Replace("\n", "\\\n")
+                .Replace("\r", string.Empty)
+                .Replace("<Lieferung>", "'+  bt + '\\n<Lieferung>");
 
             string javaScript = "var bt='\"';var xmlObject=this.getField('xmlObject');xmlObject.display = display.visible;  var xmlText='" + xmlString + "';";
             p.JavaScript = javaScript;
