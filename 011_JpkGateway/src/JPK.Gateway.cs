@@ -551,6 +551,8 @@ namespace Jpk.Gateway {
                     }
                 }
                 catch (System.Net.WebException webex) {
+                    if (webex.Response == null)
+                        throw;
                     using (WebResponse response = webex.Response) {
                         string errorText = string.Empty;
                         if (response.ContentLength > 0) {
@@ -701,6 +703,14 @@ namespace Jpk.Gateway {
             }
 
             private byte[] ReadResponseData(WebResponse response) {
+                if (response.ContentLength < 0) {
+                    using (System.IO.Stream stream = response.GetResponseStream()) {
+                        using (MemoryStream ms = new MemoryStream()) {
+                            stream.CopyTo(ms);
+                            return ms.ToArray();
+                        }
+                    }
+                }
                 byte[] result = new byte[(int)response.ContentLength];
                 int readed = 0;
                 using (System.IO.Stream stream = response.GetResponseStream()) {
@@ -712,6 +722,8 @@ namespace Jpk.Gateway {
                         if (notYetReaded <= 0)
                             throw new InvalidOperationException(data.InvalidProviderResponse);
                         newReaded = stream.Read(result, readed, notYetReaded);
+                        if (newReaded <= 0)
+                            throw new InvalidOperationException(data.InvalidProviderResponse);
                         readed += newReaded;
                     }
                 }
