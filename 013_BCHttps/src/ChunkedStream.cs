@@ -113,6 +113,8 @@ internal sealed class ChunkedStream : Stream
                     {
                         int diff = chunkLenth - currentLength;
                         readed = stream.Read(this.buffer, currentLength, diff);
+                        if (readed == 0)
+                            throw new EndOfStreamException();
                         currentLength += readed;
                     }
                 }
