@@ -159,9 +159,9 @@ namespace Infra.Net.BCHttps
                         string value = line.Substring(separatorPosition + 1).TrimStart();
                         Headers.Add(name, value);
 
-                        if (name == "Content-Type")
+                        if (string.Equals(name, "Content-Type", StringComparison.OrdinalIgnoreCase))
                             ContentType = value;
-                        else if (name == "Content-Length")
+                        else if (string.Equals(name, "Content-Length", StringComparison.OrdinalIgnoreCase))
                         {
                             long length = 0;
                             if (long.TryParse(value, NumberStyles.None,
