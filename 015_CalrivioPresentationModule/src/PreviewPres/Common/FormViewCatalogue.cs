@@ -58,11 +58,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
 
                 if (interfaceType != null)
                 {
-                    // GetCustomAttribute throws when a type carries more than one of these
-                    // attributes, although AllowMultiple permits it, so each view type can
-                    // register only one code-version pair.
-                    var attribute = Attribute.GetCustomAttribute(type, attributeType) as FinancialStatementFormViewAttribute;
-                    if(attribute != null)
+                    // Each attribute on a view type registers its own code-version pair,
+                    // as AllowMultiple permits.
+                    foreach (FinancialStatementFormViewAttribute attribute in Attribute.GetCustomAttributes(type, attributeType))
                     {
                         var key = new FormTypeKey
                         {
