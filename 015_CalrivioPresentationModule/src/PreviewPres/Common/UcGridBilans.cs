@@ -927,7 +927,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
           if (nextSibling != null)
             dataInsertIndex = dataList.IndexOf(nextSibling);
           else
-            dataInsertIndex = (grid.Row - grid.Rows.Fixed) + 1;
+            dataInsertIndex = dataList.Count;
           dataList.Insert(dataInsertIndex, newData);
 
           CalculateAllSums2();
