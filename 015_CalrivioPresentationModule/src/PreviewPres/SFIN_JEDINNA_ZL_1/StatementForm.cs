@@ -550,8 +550,11 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_1
                 else if (result == DialogResult.Yes || result == DialogResult.OK)
                 {
                     // If saving fails, the close is cancelled so the user's edits are not lost.
-                    // Note that this path does not copy the header fields or serialize the data
-                    // before saving, unlike btnOK_Click.
+                    // Like btnOK_Click, this path copies the header fields and serializes the data
+                    // before saving.
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     if (!presenter.Save(true))
                     {
                         e.Cancel = true;
