@@ -173,7 +173,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_2
         /// </summary>
         private void RefreshInformacjaDodatkowaObjasnienia()
         {
-            this.ucInformacjaDodatkowaZalaczniki1.SetData(this.formService.GetObjectAsInformacjaDodatkowaObjasnieniaRows(this.data.DodatkoweInformacjeIObjasnieniaJednostkaInna.DodatkoweInformacjeIObjasnienia));
+            this.ucInformacjaDodatkowaZalaczniki1.SetData(this.formService.GetObjectAsInformacjaDodatkowaObjasnieniaRows(this.data.DodatkoweInformacjeIObjasnieniaJednostkaInna != null ? this.data.DodatkoweInformacjeIObjasnieniaJednostkaInna.DodatkoweInformacjeIObjasnienia : null));
         }
 
         #endregion
@@ -558,6 +558,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_2
         {
             // The explanations are kept as an array, and each addition grows it by one. A null
             // array becomes a one-element array.
+            if (this.data.DodatkoweInformacjeIObjasnieniaJednostkaInna == null)
+            {
+                this.data.DodatkoweInformacjeIObjasnieniaJednostkaInna = new JednostkaInnaDodatkoweInformacjeIObjasnieniaJednostkaInna();
+            }
             TInformacjaDodatkowa[] dodInfo = this.data.DodatkoweInformacjeIObjasnieniaJednostkaInna.DodatkoweInformacjeIObjasnienia;
             if (dodInfo == null)
             {
@@ -626,6 +630,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_2
                     else if (r == DialogResult.Yes || r == DialogResult.OK)
                     {
                         // If saving fails, the window stays open so no edits are lost.
+                        this.ucWprowadzenie1.SaveData(this.ucNaglowek1.DataOd,
+                            this.ucNaglowek1.DataDo, this.ucNaglowek1.DataSporzadzenia);
+                        this.presenter.FinancialStatementForm.CustomName = this.ucNaglowek1.NazwaSprawozdania;
+                        this.presenter.FinancialStatementForm.SerializeObjectToDocument(this.data);
                         if (!this.presenter.Save(true))
                         {
                             e.Cancel = true;
