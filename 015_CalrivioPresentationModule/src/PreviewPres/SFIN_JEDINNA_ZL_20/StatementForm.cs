@@ -532,6 +532,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_20
                     }
                     if (result == DialogResult.Yes || result == DialogResult.OK)
                     {
+                        ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                        presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                        presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                         if (!presenter.Save(true))
                         {
                             e.Cancel = true;
