@@ -320,7 +320,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_20
                                                                                     (txtFormaPrawnaInna.Text)
                                                                                 };
             }
-            else if (cmbFormaPrawna.SelectedValue is string)
+            else if (cmbFormaPrawna.SelectedValue is string && ((string) cmbFormaPrawna.SelectedValue).Length > 0)
             {
                 var obj = (string) cmbFormaPrawna.SelectedValue;
                 var fp = (TFormaPrawna) Enum.Parse(typeof (TFormaPrawna), obj);
@@ -458,7 +458,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_20
                                  new KeyWithDescription() {Key = "Item72", Description = "związek zawodowy"},
                              };
             cmbFormaPrawna.DataSource =
-                new[] {polskaComboBoxEntry}.Concat(
+                new[] {new KeyWithDescription() {Key = "", Description = ""}}.Concat(
                     from kd in values
                     orderby kd.Description
                     select kd).ToList();
