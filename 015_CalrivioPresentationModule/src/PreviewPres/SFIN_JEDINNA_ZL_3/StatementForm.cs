@@ -163,7 +163,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_3
         {
             // The explanations list is rebuilt from data on every call, so it always reflects the
             // current array.
-            ucInformacjaDodatkowaZalaczniki1.SetData(formService.GetObjectAsInformacjaDodatkowaObjasnieniaRows(data.DodatkoweInformacjeIObjasnieniaJednostkaInna.DodatkoweInformacjeIObjasnienia));
+            ucInformacjaDodatkowaZalaczniki1.SetData(formService.GetObjectAsInformacjaDodatkowaObjasnieniaRows(data.DodatkoweInformacjeIObjasnieniaJednostkaInna == null ? null : data.DodatkoweInformacjeIObjasnieniaJednostkaInna.DodatkoweInformacjeIObjasnienia));
         }
 
         private void UpdateGridColumnCaptions()
@@ -512,6 +512,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_3
 
         private void ucInformacjaDodatkowaZalaczniki1_DodajObjasnienie(object sender, ObjasnienieArgs e)
         {
+            if (data.DodatkoweInformacjeIObjasnieniaJednostkaInna == null)
+            {
+                data.DodatkoweInformacjeIObjasnieniaJednostkaInna = new JednostkaInnaDodatkoweInformacjeIObjasnieniaJednostkaInna();
+            }
             TInformacjaDodatkowa[] objasnienia = data.DodatkoweInformacjeIObjasnieniaJednostkaInna.DodatkoweInformacjeIObjasnienia;
             if (objasnienia == null)
             {
@@ -579,6 +583,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_3
                 else if (response == DialogResult.Yes || response == DialogResult.OK)
                 {
                     // If saving fails the close is cancelled so no edits are lost.
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     if (!presenter.Save(true))
                     {
                         e.Cancel = true;
