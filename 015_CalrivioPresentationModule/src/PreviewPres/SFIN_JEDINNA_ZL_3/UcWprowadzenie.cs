@@ -416,6 +416,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_3
         private void ucPozycjaUzytkownika1_DodajObjasnienie(object sender, PozycjaUzytkownikaArgs e)
         {
             ucPozycjaUzytkownika1.Focus();
+            if (data.WprowadzenieDoSprawozdaniaFinansowego == null)
+            {
+                data.WprowadzenieDoSprawozdaniaFinansowego = new JednostkaInnaWprowadzenieDoSprawozdaniaFinansowego();
+            }
             var pozycje = data.WprowadzenieDoSprawozdaniaFinansowego.P_8;
             if(pozycje == null)
             {
