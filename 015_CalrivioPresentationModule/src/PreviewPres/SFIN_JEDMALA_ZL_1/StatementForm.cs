@@ -602,6 +602,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_1
 				}
 				else if (result == DialogResult.Yes || result == DialogResult.OK)
 				{
+					this.ucWprowadzenie1.SaveData(this.ucNaglowek1.DataOd, this.ucNaglowek1.DataDo, this.ucNaglowek1.DataSporzadzenia);
+					this.presenter.FinancialStatementForm.CustomName = this.ucNaglowek1.NazwaSprawozdania;
+					this.presenter.FinancialStatementForm.SerializeObjectToDocument(data);
 					// A failed save keeps the window open so no input is lost.
 					if (!this.presenter.Save(true))
 					{
