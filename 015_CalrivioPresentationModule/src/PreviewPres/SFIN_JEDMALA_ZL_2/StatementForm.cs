@@ -300,6 +300,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_2
                 // The starting mode is taken from the data type already present. modeBilansMala is
                 // used only when Item1 is neither balance type.
                 ucDataGridBilans.CurrentMode = GetBilansModeFromObject(modeBilansMala);
+                ucDataGridBilans_SetGridData(ucDataGridBilans, EventArgs.Empty);
 
                 // tab rzis
                 ucDataGridRZiS.SetModes(new[] 
@@ -678,6 +679,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_2
                 }
                 else if (result == DialogResult.OK || result == DialogResult.Yes)
                 {
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     // If saving fails, the close is cancelled, so unsaved edits are not lost.
                     if (!presenter.Save(true))
                     {
