@@ -727,6 +727,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_20
                 }
                 else if ( result == DialogResult.Yes || result == DialogResult.OK )
                 {
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
+
                     // A failed save cancels the close so that the edits stay in the window.
                     if (!this.presenter.Save( true ))
                     {
