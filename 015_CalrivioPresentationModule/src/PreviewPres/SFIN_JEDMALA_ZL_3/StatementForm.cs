@@ -297,6 +297,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_3
 
                 ucDataGridBilans.SetModes(new DataMode[] { modeBilansMala, modeBilansInna });
                 ucDataGridBilans.CurrentMode = GetBilansModeFromObject(modeBilansMala);
+                ucDataGridBilans_SetGridData(ucDataGridBilans, EventArgs.Empty);
 
                 ucDataGridRZiS.SetModes(new DataMode[] {  modeRZiSMalaKalk, modeRZiSMalaPor, 
                                                     modeRZiSInnaKalk, modeRZiSInnaPor});
@@ -744,6 +745,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_3
                 {
                     // A failed save cancels closing so the edits are not lost. Choosing No closes
                     // without saving.
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     if (!presenter.Save(true))
                     {
                         e.Cancel = true;
