@@ -318,6 +318,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
                 // When the document has no balance sheet, the grid starts on the micro balance
                 // sheet mode.
                 ucDataGridBilans.CurrentMode = GetBilansModeFromObject(modeBilansMikro);
+                ucDataGridBilans_SetGridData(ucDataGridBilans, EventArgs.Empty);
 
                 //RZiS: Mikro G, Mikro F, Mała kalk, Mała por, Inna kalk, Inna por
                 ucDataGridRZiS.SetModes(new DataMode[] { modeRZiSMikroG, modeRZiSMikroF, modeRZiSMalaKalk, modeRZiSMalaPor, modeRZiSInnaKalk, modeRZiSInnaPor });
@@ -467,7 +468,11 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
                 }
                 if (res == DialogResult.Yes || res == DialogResult.OK)
                 {
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+
                     //zapisz dane w obiekcie sprawozdania finansowego
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     if (!presenter.Save(true))
                     {
                         e.Cancel = true;
