@@ -372,6 +372,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_20
                         // If the presenter reports a failed save, the close is cancelled and the
                         // window stays open with the edits still in it. Only a successful save
                         // sets DialogResult to OK.
+                        ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                        presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                        presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                         if (presenter.Save(true))
                         {
                             this.DialogResult = DialogResult.OK;
