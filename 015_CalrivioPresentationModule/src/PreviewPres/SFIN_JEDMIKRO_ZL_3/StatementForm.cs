@@ -333,6 +333,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_3
 
                 ucDataGridBilans.SetModes(modeBilansMikro, modeBilansMala, modeBilansInna);
                 ucDataGridBilans.CurrentMode = GetBilansModeFromObject(modeBilansMikro);
+                ucDataGridBilans_SetGridData(ucDataGridBilans, EventArgs.Empty);
 
                 ucDataGridRZiS.SetModes(modeRZiSMikroF, modeRZiSMalaKalk, modeRZiSMalaPor, modeRZiSInnaKalk, modeRZiSInnaPor);
                 ucDataGridRZiS.CurrentMode = GetRZiSModeFromObject(modeRZiSMikroF);
@@ -462,6 +463,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_3
                 }
                 else if (dr == DialogResult.Yes || dr == DialogResult.OK)
                 {
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     if (!presenter.Save(true))
                     {
                         e.Cancel = true;
