@@ -709,9 +709,11 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_1
                 }
                 else if (result == DialogResult.Yes || result == DialogResult.OK)
                 {
-                    // If the save fails, the close is cancelled so the edits are not lost. This
-                    // path saves the presenter's current document and does not serialize data
-                    // first, unlike btnOK_Click and btnSave_Click.
+                    // If the save fails, the close is cancelled so the edits are not lost. Like
+                    // btnOK_Click and btnSave_Click, this path serializes data before saving.
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     if (!presenter.Save(true))
                     {
                         e.Cancel = true;
@@ -745,7 +747,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_1
                     SaveToExcel(dlgExcel.FileName, ucDataGridRZiS);
                     SaveToExcel(dlgExcel.FileName, ucDataGridZestZmianWKap);
                     SaveToExcel(dlgExcel.FileName, ucDataGridRachPrzep);
-                    SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa);
+                    if (ucDataGirdInformacjaDodatkowa.CurrentMode != modeBrak)
+                        SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa.DataGridAsInformacjaDodatkowa);
 
                     DialogResult result = MessageBox.Show("Zapisano sprawozdanie do Excela. Czy otworzć plik?", "Eksport do Excela", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
