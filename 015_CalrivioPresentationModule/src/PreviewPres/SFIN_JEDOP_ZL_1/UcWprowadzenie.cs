@@ -248,7 +248,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_1
         // SelectedValue is the Key string of the chosen entry and is parsed as a TKodKraju member
         // name. The read side looks it up with KodKraju.ToString(), so dictionary keys must match
         // the enum names.
-        wprowadzenie.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.KodKraju = (TKodKraju)Enum.Parse(typeof(TKodKraju), cmbAdresZatrKraj.SelectedValue as string);
+        if (cmbAdresZatrKraj.SelectedValue is string)
+          wprowadzenie.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.KodKraju = (TKodKraju)Enum.Parse(typeof(TKodKraju), cmbAdresZatrKraj.SelectedValue as string);
         wprowadzenie.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.KodPocztowy = txtAdresZagrKodPoczt.TextLength > 0 ? txtAdresZagrKodPoczt.Text : null;
         wprowadzenie.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.Miejscowosc = txtAdresZagrMiejsc.Text;
         wprowadzenie.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.NrDomu = txtAdresZagrNrDomu.TextLength > 0 ? txtAdresZagrNrDomu.Text : null;
