@@ -127,7 +127,6 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_2
 
         private void SaveToExcel(string fileName, UcGirdInformacjaDodatkowa grid)
         {
-            // The tax grid is always exported, even in the empty mode.
             grid.ExcelSheetName = "Informacja o podatku dochodowym";
             grid.SaveToExcel(fileName);
         }
@@ -722,6 +721,13 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_2
                 }
                 else if (button == DialogResult.Yes || button == DialogResult.OK)
                 {
+                    this.ucWprowadzenie1.SaveData(
+                        this.ucNaglowek1.DataOd,
+                        this.ucNaglowek1.DataDo,
+                        this.ucNaglowek1.DataSporzadzenia);
+
+                    this.presenter.FinancialStatementForm.CustomName = this.ucNaglowek1.NazwaSprawozdania;
+                    this.presenter.FinancialStatementForm.SerializeObjectToDocument(this.data);
                     // A failed save keeps the window open so no edits are lost.
                     if (!this.presenter.Save(true))
                     {
@@ -758,7 +764,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_2
                     // rach przeplywow
                     this.SaveToExcel(this.dlgExcel.FileName, this.ucDataGridRachPrzep);
                     // informacja dodatkowa
-                    this.SaveToExcel(this.dlgExcel.FileName, this.ucDataGirdInformacjaDodatkowa);
+                    if (!this.ucDataGirdInformacjaDodatkowa.CurrentMode.IsEmpty)
+                        this.SaveToExcel(this.dlgExcel.FileName, this.ucDataGirdInformacjaDodatkowa.DataGridAsInformacjaDodatkowa);
 
                     DialogResult btn = MessageBox.Show("Zapisano sprawozdanie do Excela. Czy otworzć plik?", "Eksport do Excela", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (btn == DialogResult.Yes || btn == DialogResult.OK)
