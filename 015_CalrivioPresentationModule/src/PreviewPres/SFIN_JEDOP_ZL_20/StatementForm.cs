@@ -17,7 +17,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_20
     {
         /// <summary>
         /// This is the deserialized document. All tabs edit it in place, and it is serialized back
-        /// into the form only by OK, Save and Import.
+        /// into the form only by OK, Save, Import and the save prompt on closing.
         /// </summary>
         private TDokument data;
         private FormService2 formService;
@@ -691,6 +691,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_20
                 }
                 else if (result == DialogResult.Yes || result == DialogResult.OK)
                 {
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     if (!presenter.Save(true))
                     {
                         e.Cancel = true;
