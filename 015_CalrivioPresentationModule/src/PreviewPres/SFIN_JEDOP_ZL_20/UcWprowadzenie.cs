@@ -205,7 +205,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_20
 			if (chkAdresZagraniczny.Checked)
 			{
 				var adresZagr = new TAdresZagraniczny();
-				adresZagr.KodKraju = (TAdresZagranicznyKodKraju)Enum.Parse(typeof(TAdresZagranicznyKodKraju), cmbAdresZatrKraj.SelectedValue as string);
+				if (cmbAdresZatrKraj.SelectedValue is string)
+					adresZagr.KodKraju = (TAdresZagranicznyKodKraju)Enum.Parse(typeof(TAdresZagranicznyKodKraju), (string)cmbAdresZatrKraj.SelectedValue);
 				// Empty optional fields are stored as null rather than as an empty string.
 				// Miejscowosc is always stored as typed.
 				adresZagr.KodPocztowy = txtAdresZagrKodPoczt.TextLength > 0 ? txtAdresZagrKodPoczt.Text : null;
