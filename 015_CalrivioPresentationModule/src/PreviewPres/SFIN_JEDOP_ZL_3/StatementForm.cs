@@ -716,6 +716,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_3
                 }
                 else if (res == DialogResult.Yes || res == DialogResult.OK)
                 {
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = this.ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
+
                     if (!presenter.Save(true))
                     {
                         e.Cancel = true ;
@@ -750,7 +754,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_3
                     SaveToExcel(dlgExcel.FileName, ucDataGridRZiS);
                     SaveToExcel(dlgExcel.FileName, ucDataGridZestZmianWKap);
                     SaveToExcel(dlgExcel.FileName, ucDataGridRachPrzep);
-                    SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa);
+                    if (!ucDataGirdInformacjaDodatkowa.CurrentMode.IsEmpty)
+                    {
+                        SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa.DataGridAsInformacjaDodatkowa);
+                    }
 
                     DialogResult res = MessageBox.Show("Zapisano sprawozdanie do Excela. Czy otworzć plik?", "Eksport do Excela", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (res == DialogResult.Yes || res == DialogResult.OK)
@@ -922,17 +929,22 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_3
                 var oldStatementForm = presenter.FinancialStatementForm;
                 var oldStatementSummary = presenter.FinancialStatement;
 
-                presenter.FinancialStatementForm = statementForm20;
-                presenter.FinancialStatement = new FinancialStatement();
+                try
+                {
+                    presenter.FinancialStatementForm = statementForm20;
+                    presenter.FinancialStatement = new FinancialStatement();
 
-                presenter.FinancialStatement.Id = 0;
-                presenter.FinancialStatement.TaxPayerID = oldStatementSummary.TaxPayerID;
-                presenter.FinancialStatement.Folder = Folder.Kopie;
+                    presenter.FinancialStatement.Id = 0;
+                    presenter.FinancialStatement.TaxPayerID = oldStatementSummary.TaxPayerID;
+                    presenter.FinancialStatement.Folder = Folder.Kopie;
 
-                autoSave = presenter.Save(false);
-
-                presenter.FinancialStatementForm = oldStatementForm;
-                presenter.FinancialStatement = oldStatementSummary;
+                    autoSave = presenter.Save(false);
+                }
+                finally
+                {
+                    presenter.FinancialStatementForm = oldStatementForm;
+                    presenter.FinancialStatement = oldStatementSummary;
+                }
 
                 if (autoSave)
                 {
