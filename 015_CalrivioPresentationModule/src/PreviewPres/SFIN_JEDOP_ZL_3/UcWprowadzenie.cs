@@ -230,8 +230,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_3
             if (chkAdresZagraniczny.Checked)
             {
                 item.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego = new TAdresZagraniczny2();
-                item.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.KodKraju =
-                    (TKodKraju) Enum.Parse(typeof (TKodKraju), (cmbAdresZatrKraj.SelectedValue as string));
+                if (cmbAdresZatrKraj.SelectedValue != null)
+                    item.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.KodKraju =
+                        (TKodKraju) Enum.Parse(typeof (TKodKraju), (cmbAdresZatrKraj.SelectedValue as string));
                 item.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.KodPocztowy = txtAdresZagrKodPoczt.TextLength>0 ? txtAdresZagrKodPoczt.Text : null;
                 item.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.Miejscowosc = txtAdresZagrMiejsc.Text;
                 item.P_1.P_1B.AdresPrzedsiebiorcyZagranicznego.NrDomu = txtAdresZagrNrDomu.TextLength>0 ? txtAdresZagrNrDomu.Text : null;
