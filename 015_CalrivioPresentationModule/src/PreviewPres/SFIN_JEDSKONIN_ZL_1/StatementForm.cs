@@ -676,6 +676,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDSKONIN_ZL_1
                     || res == System.Windows.Forms.DialogResult.OK)
                 {
                     // A failed save cancels the close so unsaved edits are not lost.
+                    this.ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    this.presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    this.presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                     if (!this.presenter.Save(true))
                     {
                         e.Cancel = true;
