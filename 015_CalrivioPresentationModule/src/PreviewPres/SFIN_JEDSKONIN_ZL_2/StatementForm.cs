@@ -588,6 +588,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDSKONIN_ZL_2
                 }
                 else if (answer == DialogResult.Yes || answer == DialogResult.OK)
                 {
+                    ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                    presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                    presenter.FinancialStatementForm.SerializeObjectToDocument(data);
+
                     // A failed save cancels the close so unsaved edits stay on screen.
                     if (!presenter.Save(true))
                     {
