@@ -107,9 +107,9 @@ namespace ePuap.Presentation.Module.TaxDeclarationPreviewPres
 
         public void ShowView(bool modal, IWin32Window parent)
         {
-            // Only documents in the Sent, Sending or Drafts folders get an enabled Save button and
+            // Only documents in the Sending or Drafts folders get an enabled Save button and
             // an editable name; every other folder opens read-only.
-            if (EPuapDocument.Folder == Folder.Sent || EPuapDocument.Folder == Folder.Sending || EPuapDocument.Folder == Folder.Drafts)
+            if (EPuapDocument.Folder == Folder.Sending || EPuapDocument.Folder == Folder.Drafts)
             {
                 _view.EditEnabled = true;
                 _view.Comment = "Uwaga: Wprowadzenie zmian w deklaracji wymaga podpisania jej ponownie. Komentarz powinien być czytelny, ale dalej społecznie neutralny";
