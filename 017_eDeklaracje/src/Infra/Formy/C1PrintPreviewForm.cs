@@ -19,6 +19,8 @@ namespace Infra.Formy
 
         private C1.Win.C1Report.C1Report raport;
 
+        private Delegate domyslnyZapisz;
+
         public C1PrintPreviewForm()
         {
             // ppv is created in InitializeComponent, so both toolbar rewirings must run after it.
@@ -99,7 +101,8 @@ namespace Infra.Formy
                 {
                     FieldInfo fi = eventHandler.GetType().GetField("handler", BindingFlags.NonPublic | BindingFlags.Instance);
                     Delegate dlg = (Delegate)fi.GetValue(eventHandler);
-                    dlg = Delegate.Remove(dlg, dlg.GetInvocationList().First());
+                    domyslnyZapisz = dlg.GetInvocationList().First();
+                    dlg = Delegate.Remove(dlg, domyslnyZapisz);
                     fi.SetValue(eventHandler, Delegate.Combine(new EventHandler(btnZapisz_Click), dlg));
                 }
             }
@@ -111,8 +114,14 @@ namespace Infra.Formy
 
         private void btnZapisz_Click(object sender, EventArgs e)
         {
-            // Saves from Raport, not from whatever ppv currently shows, so Raport must be set
-            // before the user clicks save.
+            // Saves from Raport, not from whatever ppv currently shows. Without Raport the
+            // built-in save is used.
+            if (Raport == null)
+            {
+                if (domyslnyZapisz != null)
+                    domyslnyZapisz.DynamicInvoke(sender, e);
+                return;
+            }
             if (dlgZapisz.ShowDialog() == DialogResult.OK)
             {
                 Raport.RenderToFile(dlgZapisz.FileName, C1.Win.C1Report.FileFormatEnum.PDF);
