@@ -119,7 +119,10 @@ namespace Infra.Formy
         {
             for (int i = 0; i < checkedIndices.Length; i++)
             {
-                lstLista.SetItemChecked(checkedIndices[i], true);
+                if (checkedIndices[i] < lstLista.Items.Count)
+                {
+                    lstLista.SetItemChecked(checkedIndices[i], true);
+                }
             }
         }
 
