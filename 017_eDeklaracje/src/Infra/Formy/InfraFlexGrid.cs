@@ -36,8 +36,8 @@ namespace Infra.Formy
 				try
 				{
 					IntPtr dir;
-					// A positive wParam means the wheel moved up, away from the user.
-					if (m.WParam.ToInt64() > 0)
+					// A positive wheel delta (high word of wParam) means the wheel moved up, away from the user.
+					if (unchecked((short)(m.WParam.ToInt64() >> 16)) > 0)
 						dir = new IntPtr(SB_PAGEUP);
 					else
 						dir = new IntPtr(SB_PAGEDOWN);
@@ -585,6 +585,9 @@ namespace Infra.Formy
 						gotoError = true;
 					}
 
+					if(gotoError)
+						return null;
+
 					currencyManager = GetCurrencyManager();
 
 					if(currencyManager.Current.GetType().ToString() == "System.Data.DataRowView")
@@ -611,10 +614,10 @@ namespace Infra.Formy
 		{
 			try
 			{
-				if(this.DataSource.GetType().IsSubclassOf(typeof(DataTable)))
+				if(this.DataSource is DataTable)
 					return (CurrencyManager)this.BindingContext[this.DataSource];
 
-				else if(this.DataSource.GetType().IsSubclassOf(typeof(DataSet)))
+				else if(this.DataSource is DataSet)
 					return (CurrencyManager)this.BindingContext[this.DataSource, this.DataMember];
 
 				else if(this.DataSource.GetType() == typeof(BindingSource))
@@ -683,9 +686,9 @@ namespace Infra.Formy
 			{
 				try
 				{
-					if(DataSource != null && DataSource.GetType().IsSubclassOf(typeof(DataTable)))
+					if(DataSource is DataTable)
 						return ((DataTable)DataSource).DefaultView;
-					else if(DataSource != null && DataSource.GetType().IsSubclassOf(typeof(DataSet)))
+					else if(DataSource is DataSet)
 						return ((DataSet)DataSource).Tables[DataMember].DefaultView;
 					else
 						return null;
