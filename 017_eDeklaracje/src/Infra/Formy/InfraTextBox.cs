@@ -53,6 +53,8 @@ namespace Infra.Formy
             // after registration skips it here.
             if (walidacjaAuto)
                 this.WyrejestrujKontrolke();
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
 
