@@ -294,6 +294,7 @@ namespace eDeklaracje.Common
                 this.UsunSledzenieZmian(old as INotifyPropertyChanged);
                 this.listaDanych[index] = (T)value;
                 DodajSledzenieZmian(value as INotifyPropertyChanged);
+                this.OnListChanged(ListChangedType.ItemChanged, index);
             }
         }
 
@@ -309,6 +310,7 @@ namespace eDeklaracje.Common
                 this.UsunSledzenieZmian(old as INotifyPropertyChanged);
                 this.listaDanych[index] = value;
                 DodajSledzenieZmian(value as INotifyPropertyChanged);
+                this.OnListChanged(ListChangedType.ItemChanged, index);
             }
         }
 
