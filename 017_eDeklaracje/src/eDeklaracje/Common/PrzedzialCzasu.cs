@@ -20,6 +20,7 @@ namespace eDeklaracje.Common {
 		/// Both ends unset, so the interval is unbounded on both sides.
 		/// </summary>
 		public PrzedzialCzasu() {
+			this.DataDo = null;
 		}
 
 		public PrzedzialCzasu(DateTime? dataOd, DateTime? dataDo) {
@@ -97,7 +98,7 @@ namespace eDeklaracje.Common {
 				data2 = data2.AddDays(-1);
 			}
 
-			return przedzial1.Zawiera(data2) || przedzial1.Zawiera(przedzial2.dataDoWew);
+			return data2 <= przedzial1.dataDoWew;
 		}
 
 		/// <summary>
@@ -309,13 +310,13 @@ namespace eDeklaracje.Common {
 				PrzedzialCzasu przedzial1 = CzescWspolna(przedzialMniejszy);
 				// Drops single-point leftovers, so subtracting an identical interval returns an
 				// empty array. Subtracting an interval open on both sides also leaves nothing.
-				if(przedzial1.WyliczDlugosc() != TimeSpan.Zero) {
+				if(przedzial1.dataOdWew != przedzial1.dataDoWew) {
 					przedzialyWynikowe.Add(przedzial1);
 				}
 			}
 			if(przedzialWiekszy != null && przedzialWiekszy.PrzecinaSieZ(this)) {
 				PrzedzialCzasu przedzial2 = CzescWspolna(przedzialWiekszy);
-				if(przedzial2.WyliczDlugosc() != TimeSpan.Zero) {
+				if(przedzial2.dataOdWew != przedzial2.dataDoWew) {
 					przedzialyWynikowe.Add(przedzial2);
 				}
 			}
@@ -414,7 +415,7 @@ namespace eDeklaracje.Common {
 				if(przedzialMniejszy.PrzecinaSieZ(this)) {
 					PrzedzialCzasu wspolnyCzesc = CzescWspolna(przedzialMniejszy);
 					if(wspolnyCzesc != null) {
-						if(wspolnyCzesc.WyliczDlugosc() != TimeSpan.Zero || (wspolnyCzesc.dataOdWew == wspolnyCzesc.dataDoWew)) {
+						if(wspolnyCzesc.dataOdWew != wspolnyCzesc.dataDoWew || (wspolnyCzesc.dataOdWew == wspolnyCzesc.dataDoWew)) {
 							przedzialyWynikowe.Add(wspolnyCzesc);
 						}
 					}
@@ -425,7 +426,7 @@ namespace eDeklaracje.Common {
 				if(przedzialWiekszy.PrzecinaSieZ(this)) {
 					PrzedzialCzasu wspolnyCzesc = CzescWspolna(przedzialWiekszy);
 					if(wspolnyCzesc != null) {
-						if(wspolnyCzesc.WyliczDlugosc() != TimeSpan.Zero || (wspolnyCzesc.dataOdWew == wspolnyCzesc.dataDoWew)) {
+						if(wspolnyCzesc.dataOdWew != wspolnyCzesc.dataDoWew || (wspolnyCzesc.dataOdWew == wspolnyCzesc.dataDoWew)) {
 							przedzialyWynikowe.Add(wspolnyCzesc);
 						}
 					}
