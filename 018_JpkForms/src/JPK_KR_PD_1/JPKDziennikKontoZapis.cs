@@ -177,19 +177,22 @@ namespace Jpk.Forms.JPK_KR_PD_1 {
             }
 
             int insert = ((int)(item));
+            int position = 0;
             if ((this.itemsElementNameField != null))
             {
+                position = this.itemsElementNameField.Length;
                 for (int i = 0; (i < this.itemsElementNameField.Length); i = (i + 1))
                 {
                     if (((int)(this.itemsElementNameField[i])) > insert)
                     {
+                        position = i;
                         break;
                     }
                 }
             }
 
-            Jpk.Forms.Common.ArrayHelper.AddItem(ref this.itemsElementNameField, item);
-            Jpk.Forms.Common.ArrayHelper.AddItem(ref this.itemsField, value);
+            Jpk.Forms.Common.ArrayHelper.InsertItem(ref this.itemsElementNameField, item, position);
+            Jpk.Forms.Common.ArrayHelper.InsertItem(ref this.itemsField, value, position);
         }
 
         private int GetItemIndex(Jpk.Forms.JPK_KR_PD_1.ItemsChoiceType item)
