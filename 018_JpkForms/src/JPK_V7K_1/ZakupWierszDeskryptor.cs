@@ -121,7 +121,7 @@ namespace Jpk.Forms.JPK_V7K_1
 		        CzyEdycja = true,
 		        CzyObliczana = false,
 		        TypDanychWartosci = typeof(System.DateTime),
-                TypDanychEdycji = typeof(System.DateTime),
+                TypDanychEdycji = typeof(System.DateTime?),
 		    },
 			 new WartoscDeskryptor
 		    {
