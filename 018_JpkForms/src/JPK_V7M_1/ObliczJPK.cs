@@ -520,7 +520,7 @@ namespace Jpk.Forms.JPK_V7M_1
             P_62 = (decimal?)element.DajWartoscObowiazujaca("P_62");
             decimal? P_68 = null;
             decimal? P_69 = null;
-            if (jpk.Ewidencja?.SprzedazWiersz != null)
+            if (jpk?.Ewidencja?.SprzedazWiersz != null)
             {
                 // Only rows with KorektaPodstawyOpodt equal to 1 contribute. Only their negative
                 // amounts are added, so P_68 and P_69 are zero or negative. Unlike the column
