@@ -548,14 +548,14 @@ PodatekNalezny (P_375) = SprzedazWiersz.suma(K16 + K18 + K20 + K24 + K26 + K28 +
             P_37 = (decimal?)obj.DajWartoscObowiazujaca("P_37");
 
             /*
- P_38 := P_16 + P_18 + P_20 + P_28 + P_29 + P_30 + P_31 + P_32 + P_33 + P_34 - P_35 - P_36
+ P_38 := P_16 + P_18 + P_20 + P_24 + P_26 + P_28 + P_30 + P_32 + P_33 + P_34 - P_35 - P_36
  */
             decimal? P_38 = 0;
             if (k_16 != null || k_18 != null || k_20 != null ||
-                k_28 != null || k_29 != null || k_30 != null || k_31 != null || k_32 != null || k_33 != null || k_34 != null ||
+                k_24 != null || k_26 != null || k_28 != null || k_30 != null || k_32 != null || k_33 != null || k_34 != null ||
                 k_35 != null || k_36 != null)
             {
-                P_38 = (k_16 ?? 0) + (k_18 ?? 0) + (k_20 ?? 0) + (k_28 ?? 0) + (k_29 ?? 0) + (k_30 ?? 0) + (k_31 ?? 0) + (k_32 ?? 0) +
+                P_38 = (k_16 ?? 0) + (k_18 ?? 0) + (k_20 ?? 0) + (k_24 ?? 0) + (k_26 ?? 0) + (k_28 ?? 0) + (k_30 ?? 0) + (k_32 ?? 0) +
                     (k_33 ?? 0) + (k_34 ?? 0) - (k_35 ?? 0) - (k_36 ?? 0);
             }
             obj.UstawWartoscObliczona("P_38", P_38);
