@@ -306,7 +306,7 @@ namespace ePuap.Forms.Tw1_2
                     // number puts "_10" after "_2". Int32.Parse throws FormatException if the text
                     // after the underscore is not numeric.
                     String[] wk = this.formValues.Keys
-                                      .Where(k => k.StartsWith("I_25_28"))
+                                      .Where(k => k.StartsWith("I_25_28_"))
                                       .Select(name => new { Full = name, Index = name.LastIndexOf('_') })
                                       .Select(k => new { k.Full, Name = k.Full.Substring(k.Index) })
                                       .Select(k => new { k.Name, Number = Int32.Parse(k.Name.Substring(1)) })
@@ -648,11 +648,10 @@ namespace ePuap.Forms.Tw1_2
                 {
                     var s = new TZobowiazanyWspolnik();
 
-                    // A partner counts as a natural person when field 01 or 14 exists for its
+                    // A partner counts as a natural person when field 01 exists for its
                     // suffix, for example "II_2301_2". Otherwise it is read as an organisation
                     // whose name is field 02.
-                    if (this.formValues.ContainsKey(this.CreateKey("II_23", 1, 3, w).FullKey) ||
-                        this.formValues.ContainsKey(this.CreateKey("II_23", 14, 3, w).FullKey))
+                    if (this.formValues.ContainsKey(this.CreateKey("II_23", 1, 3, w).FullKey))
                     {
                         var fisical = new TOsobaFizyczna();
                         this.CreateDebtorFisical(fisical, "II_23", 1, 3, w);
