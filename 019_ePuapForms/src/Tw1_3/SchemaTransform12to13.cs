@@ -432,16 +432,11 @@ namespace ePuap.Forms.Tw1_3
             {
                 osoba = new OsobaTyp();
                 osoba.Adres = TransformFrom12To13(osoba12.Adres);
-
-                if (osoba12.IdOsoby != null)
-                {
-                    osoba.Adres = TransformFrom12To13(osoba12.Adres);
-                    osoba.IdOsoby = new IdOsobyTyp();
-                    osoba.Imie = osoba12.Imie;
-                    osoba.ImieDrugie = osoba12.ImieDrugie;
-                    osoba.Kontakt = TransformFrom12To13(osoba12.Kontakt);
-                    osoba.Nazwisko = osoba12.Nazwisko;
-                }
+                osoba.IdOsoby = TransformFrom12To13(osoba12.IdOsoby);
+                osoba.Imie = osoba12.Imie;
+                osoba.ImieDrugie = osoba12.ImieDrugie;
+                osoba.Kontakt = TransformFrom12To13(osoba12.Kontakt);
+                osoba.Nazwisko = osoba12.Nazwisko;
             }
 
             return osoba;
