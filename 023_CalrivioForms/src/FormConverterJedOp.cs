@@ -538,6 +538,24 @@ namespace Calrivio.Forms {
 
                         targetProp.SetValue(target, targetArray, null);
                     }
+                    else if (targetProp.PropertyType == sourceProp.PropertyType) {
+                        targetProp.SetValue(target, sourceValue, null);
+                    }
+                    else if (sourceElementType != null && !IsPrimitiveType(targetElementType)) {
+                        Array sourceArray = (Array)sourceValue;
+                        Array targetArray = Array.CreateInstance(targetElementType, sourceArray.Length);
+
+                        for (int i = 0; i < sourceArray.Length; i++) {
+                            object sourceElement = sourceArray.GetValue(i);
+                            if (sourceElement != null) {
+                                object targetElement = Activator.CreateInstance(targetElementType);
+                                CopyProperties(sourceElement, targetElement, sourceAmountType, targetAmountType);
+                                targetArray.SetValue(targetElement, i);
+                            }
+                        }
+
+                        targetProp.SetValue(target, targetArray, null);
+                    }
                 }
                 // Kwoty pozycji - rekurencyjne kopiowanie
                 else if (targetAmountType.IsAssignableFrom(targetProp.PropertyType) &&
