@@ -47,7 +47,7 @@ namespace Calrivio.Forms
         /// </summary>
         public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn)
         {
-            string path = absoluteUri.AbsolutePath;
+            string path = absoluteUri.IsFile ? absoluteUri.LocalPath : Uri.UnescapeDataString(absoluteUri.AbsolutePath);
             System.IO.Stream resultStream;
             if (System.IO.File.Exists(path))
             {
