@@ -114,11 +114,16 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1.FormServiceTypes
                 data.Kwoty = new TKwotaOkresInformacjiDodatkowejZPodstawaPrawna();
             }
 
-            // Unlike AddDetailsUser, RB.PodstawaPrawna is not created here; Description and
-            // Art/Ust/Pkt/Lit throw if the incoming data lacks it.
+            // As in AddDetailsUser, RB.PodstawaPrawna is created here, so Description and
+            // Art/Ust/Pkt/Lit find it even if the incoming data lacks it.
             if (data.Kwoty.RB == null)
             {
                 data.Kwoty.RB = new TKwotaInformacjiDodatkowejZPodstawaPrawna();
+            }
+
+            if (data.Kwoty.RB.PodstawaPrawna == null)
+            {
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
             }
 
             if (data.Kwoty.RB.Kwota == null)
