@@ -60,6 +60,11 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1.FormServiceTypes
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
             }
 
+            if (data.Kwoty.RB.PodstawaPrawna == null)
+            {
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
+            }
+
             if (data.Kwoty.RP == null)
             {
                 data.Kwoty.RP = new TKwotaInformacjiDodatkowej();
