@@ -89,8 +89,8 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20.FormServiceTypes
 
             // The amount objects are filled in one level at a time, and only where they are
             // missing, so amounts already loaded are kept. The Kwota* properties below dereference
-            // this chain without null checks, so they depend on these steps. PodstawaPrawna is not
-            // created here.
+            // this chain without null checks, so they depend on these steps. PodstawaPrawna is
+            // created the same way.
             if (data.Kwoty == null)
                 data.Kwoty = new TKwotaOkresInformacjiDodatkowejZPodstawaPrawna();
 
@@ -99,6 +99,9 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_20.FormServiceTypes
 
             if (data.Kwoty.RB.Kwota == null)
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
+
+            if (data.Kwoty.RB.PodstawaPrawna == null)
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
 
             if (data.Kwoty.RP == null)
                 data.Kwoty.RP = new TKwotaInformacjiDodatkowej();
