@@ -341,24 +341,28 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_3.FormServiceTypes
             add
             {
                 PropertyChangedEventHandler handler = propChanged;
+                PropertyChangedEventHandler prevHandler;
                 PropertyChangedEventHandler newHandler;
                 do
                 {
-                    newHandler = (PropertyChangedEventHandler)Delegate.Combine(handler, value);
+                    prevHandler = handler;
+                    newHandler = (PropertyChangedEventHandler)Delegate.Combine(prevHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref propChanged, newHandler, prevHandler);
                 }
-                while ((object)System.Threading.Interlocked.CompareExchange(ref propChanged, newHandler, handler) !=
-                        (object)handler);
+                while ((object)handler != (object)prevHandler);
             }
             remove
             {
                 PropertyChangedEventHandler handler = propChanged;
+                PropertyChangedEventHandler prevHandler;
                 PropertyChangedEventHandler newHandler;
                 do
                 {
-                    newHandler = (PropertyChangedEventHandler)Delegate.Remove(handler, value);
+                    prevHandler = handler;
+                    newHandler = (PropertyChangedEventHandler)Delegate.Remove(prevHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref propChanged, newHandler, prevHandler);
                 }
-                while ((object)System.Threading.Interlocked.CompareExchange(ref propChanged, newHandler, handler) !=
-                        (object)handler);
+                while ((object)handler != (object)prevHandler);
             }
         }
 
