@@ -441,15 +441,15 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_1.FormServiceTypes
             // while the row's Name is still overwritten below.
             if (string.IsNullOrEmpty(detailsData.NazwaPozycji))
             {
-                string newName = this.Name + ".1";
+                string newName = this.Name + "." + (this.childRows.Count + 1);
                 detailsData.NazwaPozycji = newName;
             }
             informacjaDodatkowaRow = new InformacjaDodatkowaPozycjaUzytkownikaRow(detailsData);
 
             informacjaDodatkowaRow.Level = this.Level + 1;
-            // Every child gets the same name, parent name plus ".1"; adding two children to row
-            // "3" names both "3.1".
-            informacjaDodatkowaRow.Name = this.Name + ".1";
+            // Children are numbered in order of addition, parent name plus their position; the
+            // second child of row "3" is named "3.2".
+            informacjaDodatkowaRow.Name = this.Name + "." + (this.childRows.Count + 1);
             this.childRows.Add(informacjaDodatkowaRow);
             informacjaDodatkowaRow.ParentRow = this;
 
