@@ -469,10 +469,13 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_2.FormServiceTypes {
             if (data.Kwoty.RB == null) {
                 data.Kwoty.RB = new TKwotaInformacjiDodatkowejZPodstawaPrawna();
             }
-            // RB.Kwota is a separate nested object that is created here, but RB.PodstawaPrawna is
-            // not; Description and Art through Lit dereference it.
+            // RB.Kwota and RB.PodstawaPrawna are separate nested objects that are created here;
+            // Description and Art through Lit dereference RB.PodstawaPrawna.
             if (data.Kwoty.RB.Kwota == null) {
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
+            }
+            if (data.Kwoty.RB.PodstawaPrawna == null) {
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
             }
             if (data.Kwoty.RP == null) {
                 data.Kwoty.RP = new TKwotaInformacjiDodatkowej();
@@ -775,7 +778,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_2.FormServiceTypes {
             if (detailsData.Kwoty.RB.Kwota == null) {
                 detailsData.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
             }
-            // Unlike the constructor, this path also ensures RB.PodstawaPrawna exists, so child
+            // Like the constructor, this path also ensures RB.PodstawaPrawna exists, so child
             // rows created here can use the legal-basis members.
             if (detailsData.Kwoty.RB.PodstawaPrawna == null) {
                 detailsData.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
