@@ -89,8 +89,12 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20.FormServiceTypes {
                 data.Kwoty.RB = new TKwotaInformacjiDodatkowejZPodstawaPrawna();
             }
 
-            // The amounts object is created, but RB.PodstawaPrawna is not, so Description, Art,
-            // Ust, Pkt and Lit need it to be present already in the data.
+            // RB.PodstawaPrawna is created as well, so Description, Art, Ust, Pkt and Lit can
+            // read it without null checks.
+            if (data.Kwoty.RB.PodstawaPrawna == null) {
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
+            }
+
             if (data.Kwoty.RB.Kwota == null) {
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
             }
