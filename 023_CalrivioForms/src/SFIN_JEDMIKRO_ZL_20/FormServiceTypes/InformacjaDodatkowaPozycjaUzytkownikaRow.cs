@@ -64,15 +64,17 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.FormServiceTypes
             this.KwotaRPBCanHaveValue = true;
             this.KwotaRPCCanHaveValue = true;
 
-            // Missing Kwoty, RB, RB.Kwota and RP objects are created in the data object itself, so
-            // the amount accessors can dereference them without null checks. Because the passed
-            // object is modified, it will serialize with these elements present.
+            // Missing Kwoty, RB, RB.Kwota, RB.PodstawaPrawna and RP objects are created in the data
+            // object itself, so the accessors can dereference them without null checks. Because the
+            // passed object is modified, it will serialize with these elements present.
             if (data.Kwoty == null)
                 data.Kwoty = new TKwotaOkresInformacjiDodatkowejZPodstawaPrawna();
             if(data.Kwoty.RB == null)
                 data.Kwoty.RB = new TKwotaInformacjiDodatkowejZPodstawaPrawna();
             if (data.Kwoty.RB.Kwota == null)
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
+            if (data.Kwoty.RB.PodstawaPrawna == null)
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
             if (data.Kwoty.RP == null)
                 data.Kwoty.RP = new TKwotaInformacjiDodatkowej();
         }
@@ -273,8 +275,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.FormServiceTypes
         }
 
         /// <summary>
-        /// Art, Ust, Pkt and Lit use RB.PodstawaPrawna, which the constructor does not create. That
-        /// object must already exist in the data.
+        /// Art, Ust, Pkt and Lit use RB.PodstawaPrawna, which the constructor creates when it is
+        /// missing.
         /// </summary>
         public string Art
         {
