@@ -65,9 +65,8 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3.FormServiceTypes
 
             this.KwotaRBBCanHaveValue = this.KwotaRBCCanHaveValue = this.KwotaRPACanHaveValue = this.KwotaRPBCanHaveValue = this.KwotaRPCCanHaveValue = true;
 
-            // Creates the nested amount objects the accessors dereference. PodstawaPrawna is not
-            // created here, so Description, Art, Ust, Pkt and Lit need it to exist already; rows
-            // built through AddDetailsUser get one.
+            // Creates the nested amount and legal-basis objects the accessors dereference, so
+            // Description, Art, Ust, Pkt and Lit can be read on any row.
             if (data.Kwoty == null)
             {
                 data.Kwoty = new TKwotaOkresInformacjiDodatkowejZPodstawaPrawna();
@@ -79,6 +78,10 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3.FormServiceTypes
             if (data.Kwoty.RB.Kwota == null)
             {
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
+            }
+            if (data.Kwoty.RB.PodstawaPrawna == null)
+            {
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
             }
             if (data.Kwoty.RP == null)
             {
@@ -300,7 +303,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3.FormServiceTypes
         {
             IInformacjaDodatkowaRow detailsRow = null;
 
-            // Unlike the constructor, this also creates PodstawaPrawna, so child rows can show and
+            // Like the constructor, this also creates PodstawaPrawna, so child rows can show and
             // edit their legal basis without a null check.
             if (detailsData.Kwoty == null)
             {
