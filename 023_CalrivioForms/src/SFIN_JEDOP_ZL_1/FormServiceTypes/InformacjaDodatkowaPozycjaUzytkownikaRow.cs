@@ -82,6 +82,11 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_1.FormServiceTypes
 				data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
 			}
 
+			if (null == data.Kwoty.RB.PodstawaPrawna)
+			{
+				data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
+			}
+
 			if (null == data.Kwoty.RP)
 			{
 				data.Kwoty.RP = new TKwotaInformacjiDodatkowej();
@@ -617,13 +622,13 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_1.FormServiceTypes
 
 			// Usuń pozycję z listy w XML.
 			TPozycjaUzytkownikaInformacjiDodatkowej[] currentPodpozycja = this._informacjaDodatkowa.Podpozycja;
-			// Every XML entry whose NazwaPozycji equals the row's Name is dropped, so entries that
-			// share that name are removed together.
+			// Only the XML entry that is the row's own data object is dropped, so entries that
+			// share its name stay.
 			currentPodpozycja = Array.FindAll(
 				currentPodpozycja,
 				delegate(TPozycjaUzytkownikaInformacjiDodatkowej pozycja)
 				{
-					return pozycja.NazwaPozycji != wierszUszczegolowienia.Name;
+					return !object.ReferenceEquals(pozycja, wierszUszczegolowienia.DataSource);
 				});
 
 			this._informacjaDodatkowa.Podpozycja = currentPodpozycja;
