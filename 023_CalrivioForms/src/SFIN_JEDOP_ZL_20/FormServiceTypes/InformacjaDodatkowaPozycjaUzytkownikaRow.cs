@@ -70,6 +70,10 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_20.FormServiceTypes
             {
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
             }
+            if (data.Kwoty.RB.PodstawaPrawna == null)
+            {
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
+            }
             if (data.Kwoty.RP == null)
             {
                 data.Kwoty.RP = new TKwotaInformacjiDodatkowej();
