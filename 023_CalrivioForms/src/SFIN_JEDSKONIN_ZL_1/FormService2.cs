@@ -265,11 +265,12 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 					}
 					// If the entity has no entry, a new entry is appended at the end of the array.
 					// The array is copied into one of length n+1, so existing entries keep their
-					// order, for example 2 entries become 3. The new entry's NazwaJednostki is not
-					// set here.
+					// order, for example 2 entries become 3. The new entry's NazwaJednostki is set
+					// to organizationName.
 					if (item == null)
 					{
 						item = new SkonsolidowanaJednostkaInnaDodatkoweInformacjeIObjasnieniaJednostkaInna();
+						item.NazwaJednostki = organizationName;
 						if (obiekt.DodatkoweInformacjeIObjasnieniaJednostkaInna == null)
 						{
 							obiekt.DodatkoweInformacjeIObjasnieniaJednostkaInna = new SkonsolidowanaJednostkaInnaDodatkoweInformacjeIObjasnieniaJednostkaInna[] { item };
@@ -342,8 +343,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 
 		/// <summary>
 		/// Null when there are no entities or no entity matches the name. A matched entity with
-		/// null tax information still produces rows, because the row builder fills in missing
-		/// parts.
+		/// null tax information also gives null.
 		/// </summary>
 		public override IInformacjaDodatkowaRow[] GetInformacjaOPodatkuRows(object dataObject, string organizationName)
 		{
@@ -351,7 +351,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			if ((obiekt.DodatkoweInformacjeIObjasnieniaJednostkaInna != null) && (obiekt.DodatkoweInformacjeIObjasnieniaJednostkaInna.Length > 0))
 			{
 				var item = obiekt.DodatkoweInformacjeIObjasnieniaJednostkaInna.FirstOrDefault(x => x.NazwaJednostki == organizationName);
-				if (item != null)
+				if ((item != null) && (item.InformacjaDodatkowaDotyczacaPodatkuDochodowego != null))
 				{
 					return GetInformacjaDodatkowaAsRows(item.InformacjaDodatkowaDotyczacaPodatkuDochodowego).ToArray();
 				}
@@ -1015,11 +1015,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			// repeated for every top-level row below.
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 
@@ -1027,11 +1027,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 			GetInformacjaDodatkowaAsRows(obiekt.P_ID_2, row, obj);
@@ -1040,11 +1040,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 			GetInformacjaDodatkowaAsRows(obiekt.P_ID_3, row, obj);
@@ -1053,11 +1053,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 			GetInformacjaDodatkowaAsRows(obiekt.P_ID_4, row, obj);
@@ -1066,11 +1066,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 			GetInformacjaDodatkowaAsRows(obiekt.P_ID_5, row, obj);
@@ -1079,11 +1079,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 			GetInformacjaDodatkowaAsRows(obiekt.P_ID_6, row, obj);
@@ -1092,11 +1092,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 			GetInformacjaDodatkowaAsRows(obiekt.P_ID_7, row, obj);
@@ -1105,11 +1105,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			// P_ID_8 uses the second position type, which is expanded only into user items, with
 			// no "other" row.
@@ -1120,11 +1120,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 			GetInformacjaDodatkowaAsRows(obiekt.P_ID_9, row, obj);
@@ -1133,11 +1133,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 
@@ -1145,11 +1145,11 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1
 			row.Description = doc.GetElementDescriptionFromXmlSchema(row.Name);
 			if (row.Description.EndsWith(" (wiersz zagnieżdżony)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 8);
+				row.Description = row.Description.Substring(0, row.Description.Length - 22);
 			}
 			if (row.Description.EndsWith(" (wiersz tabeli)"))
 			{
-				row.Description = row.Description.Substring(0, row.Description.Length - 7);
+				row.Description = row.Description.Substring(0, row.Description.Length - 16);
 			}
 			obj.Add(row);
 		}
