@@ -379,10 +379,9 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
                 var pojednostki = obiekt.DodatkoweInformacjeIObjasnieniaJednostkaInna.FirstOrDefault(p =>
                     string.Equals(p.NazwaJednostki.Trim(), organizationName.Trim(), StringComparison.OrdinalIgnoreCase));
 
-                // A matching entity without a tax note is passed on as null.
-                // GetInformacjaDodatkowaAsRows then reads its fields, so callers should first
-                // check the mode through GetInformacjaOPodatkuModeFromObject.
-                if (pojednostki != null)
+                // A matching entity without a tax note yields null, just as if the entity were
+                // absent.
+                if (pojednostki != null && pojednostki.InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
                     return GetInformacjaDodatkowaAsRows(pojednostki.InformacjaDodatkowaDotyczacaPodatkuDochodowego).ToArray();
             }
             return null;
