@@ -83,9 +83,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes
 
 
 
-            // Kwoty, RB, RB.Kwota and RP must exist before any amount property runs.
-            // PodstawaPrawna is not created here, so Description and the Art/Ust/Pkt/Lit
-            // properties throw for data that lacks it unless it was added through AddDetailsUser.
+            // Kwoty, RB, RB.Kwota, RB.PodstawaPrawna and RP must exist before any amount,
+            // Description or Art/Ust/Pkt/Lit property runs.
             if (data.Kwoty == null)
 
             {
@@ -107,6 +106,14 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes
             {
 
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
+
+            }
+
+            if (data.Kwoty.RB.PodstawaPrawna == null)
+
+            {
+
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
 
             }
 
@@ -701,7 +708,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2.FormServiceTypes
 
 
         /// <summary>
-        /// Unlike the constructor, this path also creates RB.PodstawaPrawna, so rows added here can
+        /// Like the constructor, this path also creates RB.PodstawaPrawna, so rows added here can
         /// use Description and the legal-basis properties at once.
         /// </summary>
         public IInformacjaDodatkowaRow AddDetailsUser(TPozycjaUzytkownikaInformacjiDodatkowej detailsData)
