@@ -707,7 +707,7 @@ namespace eDeklaracje.Presentation
 					else
 					{
 						var result = (ConfirmationResult)progress.Result;
-						m_view.ShowMessage(string.Format(MainViewMessages.DELIVERY_NOTE_SUCCESS_SUMMARY, result.SuccessCount, result.SuccessCount - result.ConfirmationNotReadyCount, result.ErrorCount), Resources.MAIN_VIEW_TITLE, MessageType.Information);
+						m_view.ShowMessage(string.Format(MainViewMessages.DELIVERY_NOTE_SUCCESS_SUMMARY, result.SuccessCount, result.ConfirmationNotReadyCount, result.ErrorCount), Resources.MAIN_VIEW_TITLE, MessageType.Information);
 
 					}
 				}
