@@ -90,8 +90,8 @@ namespace eDeklaracje.Presentation.TaxPayerPres
             this.UpdatePeople();
             GlobalProperty property = this.repository.GetGlobalPropertyPropertyByName(this.TaxPayerId, "FenvoFen.ApiKey");
 
-            // With no stored property the view's key field keeps whatever value it already had.
-            if (property != null) view.FenvoFenApiKey = property?.Value;
+            // With no stored property the view's key field is cleared.
+            view.FenvoFenApiKey = property != null ? property.Value : string.Empty;
 			// Any result other than Cancel, including None, counts as accepted.
 			return view.ShowDialog(hWnd) != DialogResult.Cancel;
         }
