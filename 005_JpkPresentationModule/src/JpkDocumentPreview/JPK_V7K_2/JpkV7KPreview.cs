@@ -167,9 +167,9 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7K_2
 
             if (jpk?.Ewidencja?.SprzedazCtrl != null)
             {
-                // int.Parse throws when the stored count is null or not an integer string. The
-                // value is read with the current culture.
-                txtSprzedazCtrlLiczba.WartoscWlasnaIObliczona = int.Parse(jpk.Ewidencja.SprzedazCtrl.LiczbaWierszySprzedazy);
+                // A stored count that is null or not an integer string is shown as empty.
+                int liczbaSprzedazy;
+                txtSprzedazCtrlLiczba.WartoscWlasnaIObliczona = int.TryParse(jpk.Ewidencja.SprzedazCtrl.LiczbaWierszySprzedazy, NumberStyles.Integer, CultureInfo.InvariantCulture, out liczbaSprzedazy) ? (decimal?)liczbaSprzedazy : null;
                 txtSprzedazCtrlPodatek.WartoscWlasnaIObliczona = jpk.Ewidencja.SprzedazCtrl.PodatekNalezny;
             }
             else
@@ -182,8 +182,8 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7K_2
             ucZakupWiersz.SetData(gridDataZakup);
             if (jpk?.Ewidencja?.ZakupCtrl != null)
             {
-                // int.Parse throws when the stored count is null or not an integer string.
-                txtZakupCtrlLiczba.WartoscWlasnaIObliczona = int.Parse(jpk.Ewidencja.ZakupCtrl.LiczbaWierszyZakupow);
+                int liczbaZakupow;
+                txtZakupCtrlLiczba.WartoscWlasnaIObliczona = int.TryParse(jpk.Ewidencja.ZakupCtrl.LiczbaWierszyZakupow, NumberStyles.Integer, CultureInfo.InvariantCulture, out liczbaZakupow) ? (decimal?)liczbaZakupow : null;
                 txtZakupCtrlPodatek.WartoscWlasnaIObliczona = jpk.Ewidencja.ZakupCtrl.PodatekNaliczony;
             }
             else

@@ -167,7 +167,8 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7K_3
 			this.ucZakupWiersz.SetData(wrapZakup);
 			if (jpk?.Ewidencja?.ZakupCtrl != null)
 			{
-				this.txtZakupCtrlLiczba.WartoscWlasnaIObliczona = int.Parse(jpk.Ewidencja.ZakupCtrl.LiczbaWierszyZakupow);
+				int liczbaZakupow;
+				this.txtZakupCtrlLiczba.WartoscWlasnaIObliczona = int.TryParse(jpk.Ewidencja.ZakupCtrl.LiczbaWierszyZakupow, NumberStyles.Integer, CultureInfo.InvariantCulture, out liczbaZakupow) ? (decimal?)liczbaZakupow : null;
 				this.txtZakupCtrlPodatek.WartoscWlasnaIObliczona = jpk.Ewidencja.ZakupCtrl.PodatekNaliczony;
 			}
 			else

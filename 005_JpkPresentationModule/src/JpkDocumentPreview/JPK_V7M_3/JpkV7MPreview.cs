@@ -116,7 +116,7 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7M_3
                 if (jpk.Ewidencja.SprzedazCtrl == null)
                     jpk.Ewidencja.SprzedazCtrl = new JPKEwidencjaSprzedazCtrl();
 
-                // The count is written as digits only with the invariant culture, so the int.Parse
+                // The count is written as digits only with the invariant culture, so the int.TryParse
                 // in RefreshEwidencjaData can read it back; for example 42M becomes "42", and an
                 // empty box becomes "0".
                 jpk.Ewidencja.SprzedazCtrl.LiczbaWierszySprzedazy = txtSprzedazCtrlLiczba.Wartosc.GetValueOrDefault(0M).ToString("0", CultureInfo.InvariantCulture);
@@ -161,10 +161,9 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7M_3
 
             if (jpk?.Ewidencja?.SprzedazCtrl != null)
             {
-                // int.Parse throws if the stored count is missing or not a whole number, so a
-                // control total that was never written in the format used by GetEditedXML stops
-                // loading here.
-                this.txtSprzedazCtrlLiczba.WartoscWlasnaIObliczona = int.Parse(jpk.Ewidencja.SprzedazCtrl.LiczbaWierszySprzedazy);
+                // A stored count that is missing or not a whole number is shown as empty.
+                int liczbaSprzedazy;
+                this.txtSprzedazCtrlLiczba.WartoscWlasnaIObliczona = int.TryParse(jpk.Ewidencja.SprzedazCtrl.LiczbaWierszySprzedazy, NumberStyles.Integer, CultureInfo.InvariantCulture, out liczbaSprzedazy) ? (decimal?)liczbaSprzedazy : null;
                 this.txtSprzedazCtrlPodatek.WartoscWlasnaIObliczona = jpk.Ewidencja.SprzedazCtrl.PodatekNalezny;
             }
             else
@@ -179,7 +178,8 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7M_3
 
             if (jpk?.Ewidencja?.ZakupCtrl != null)
             {
-                this.txtZakupCtrlLiczba.WartoscWlasnaIObliczona = int.Parse(jpk.Ewidencja.ZakupCtrl.LiczbaWierszyZakupow);
+                int liczbaZakupow;
+                this.txtZakupCtrlLiczba.WartoscWlasnaIObliczona = int.TryParse(jpk.Ewidencja.ZakupCtrl.LiczbaWierszyZakupow, NumberStyles.Integer, CultureInfo.InvariantCulture, out liczbaZakupow) ? (decimal?)liczbaZakupow : null;
                 this.txtZakupCtrlPodatek.WartoscWlasnaIObliczona = jpk.Ewidencja.ZakupCtrl.PodatekNaliczony;
             }
             else
