@@ -158,7 +158,11 @@ namespace Jpk.Presentation.Module.XmlPreviewPres
             try
             {
                 IJPKEditor editor = view.Editor as IJPKEditor;
-                view.XmlText = editor != null && view.EditEnabled && editor.IsDocumentModified ? editor.GetEditedXML().OuterXml : JpkDocument.JpkFile.OuterXml;
+                bool modified = editor != null && view.EditEnabled && editor.IsDocumentModified;
+                view.XmlText = modified ? editor.GetEditedXML().OuterXml : JpkDocument.JpkFile.OuterXml;
+                // GetEditedXML clears the flag; showing the XML saves nothing.
+                if (modified)
+                    editor.IsDocumentModified = true;
             }
             catch (Exception ex)
             {

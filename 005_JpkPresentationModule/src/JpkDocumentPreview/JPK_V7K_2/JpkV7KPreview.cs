@@ -562,8 +562,10 @@ namespace Jpk.Presentation.Module.JpkDocumentPreview.JPK_V7K_2
         private void ucNaglowek1_ValidateClicked(object sender, EventArgs e)
         {
             // Saving first brings the model and jpkForm up to date. The form is then validated a
-            // second time to get the error list.
+            // second time to get the error list. IsDocumentModified keeps its value from before.
+            bool modified = IsDocumentModified;
             GetEditedXML();
+            IsDocumentModified = modified;
             string[] errors = jpkForm?.Validate();
 
             if (errors != null && errors.Length > 0)
