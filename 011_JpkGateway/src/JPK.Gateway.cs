@@ -593,6 +593,8 @@ namespace Jpk.Gateway {
                     }
                 }
                 catch (System.Net.WebException webex) {
+                    if (webex.Response == null)
+                        throw;
                     using (WebResponse response = webex.Response) {
                         string errorText = string.Empty;
                         if (response.ContentLength > 0) {
@@ -625,6 +627,8 @@ namespace Jpk.Gateway {
                     }
                 }
                 catch (System.Net.WebException webex) {
+                    if (webex.Response == null)
+                        throw;
                     using (WebResponse response = webex.Response) {
                         string errorText = string.Empty;
                         if (response.ContentLength > 0) {
@@ -674,6 +678,8 @@ namespace Jpk.Gateway {
                     }
                 }
                 catch (System.Net.WebException webex) {
+                    if (webex.Response == null)
+                        throw;
                     using (WebResponse response = webex.Response) {
                         string errorText = string.Empty;
                         if (response.ContentLength > 0) {
