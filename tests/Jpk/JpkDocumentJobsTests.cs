@@ -93,6 +93,10 @@ namespace eDeklaracje.Tests.Jpk
                 DataGridView grid = Find<DataGridView>(Find<UcDynamicGrid>(view.Editor, "ucSprzedazWiersz"));
                 grid.Rows[0].Cells["K_19"].Value = "200";
                 Assert.True(((IJPKEditor)view.Editor).IsDocumentModified);
+                // Checking the file and showing its XML save nothing: the edit still counts as unsaved.
+                Find<UcNaglowekJpk>(view.Editor).Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single().PerformClick();
+                presenter.ShowXml();
+                Assert.True(((IJPKEditor)view.Editor).IsDocumentModified);
                 Assert.True(presenter.Save());
             }
             finally
