@@ -126,6 +126,28 @@ namespace eDeklaracje.Tests.Jpk
         }
 
         [Fact]
+        public void FileWithAnEmptyControlCountIsShownAndSavedWithTheCountOfItsRows()
+        {
+            XmlDocument file = JpkFormsTests.WriteJpkV7M();
+            file.SelectSingleNode("//*[local-name()='LiczbaWierszySprzedazy']").InnerText = "";
+            JpkDocument document = controller.CreateJpkDocument(global::Jpk.Forms.JpkFormCreator.CreateJpkForm(file, "JPK_V7M bez liczby"), taxPayer);
+            var view = new XmlPreviewView();
+            var presenter = new XmlPreviewPresenter(view, JpkChain.LicenceManager(server), new HelpPresenter(), new ThrowingErrorPresenter(),
+                new JpkDocumentRepository(), new PrintPresenter(new RecordingPrintView(), new JpkDocumentDataProvider()));
+            presenter.JpkDocument = controller.GetJpkDocumentById(document.Id);
+            try
+            {
+                presenter.ShowView(false, null);
+                Assert.True(presenter.Save());
+            }
+            finally
+            {
+                view.Dispose();
+            }
+            Assert.Equal(1m, Value(controller.GetJpkDocumentById(document.Id).JpkFile, "LiczbaWierszySprzedazy"));
+        }
+
+        [Fact]
         public void UnlicensedSendIsRefusedAndTheStatusOfASentFileComesBackWithItsUpoPdf()
         {
             JpkDocument document = JpkChain.AddJpkV7M(controller, taxPayer);
