@@ -168,6 +168,20 @@ namespace eDeklaracje.Tests.FenvoFen
         }
 
         [Fact]
+        public void DeliveryNoteWithAnApostropheIsOneJavaScriptStringInThePdf()
+        {
+            var note = new XmlDocument();
+            note.LoadXml("<Lieferschein><Lieferung><Empfaenger>O'Neill</Empfaenger></Lieferung></Lieferschein>");
+            FileInfo pdf = new FenvoFenDeliveryNoteCreator().GetDelivaryNoteFilePath(note);
+            var reader = new PdfReader(pdf.FullName);
+            string script = reader.JavaScript;
+            reader.Close();
+            pdf.Delete();
+            // Quoted pieces joined with bt, each on one line and closed by its own unescaped quote.
+            Assert.Matches(@"var xmlText='(?:[^'\\\n]|\\.)*'(?:\s*\+\s*bt\s*\+\s*'(?:[^'\\\n]|\\.)*')*;$", script);
+        }
+
+        [Fact]
         public void WritIsPrintedRenamedAndMovedBetweenFolders()
         {
             FenvoFenDocument document = NewDocument();
