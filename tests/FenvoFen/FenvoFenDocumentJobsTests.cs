@@ -10,6 +10,7 @@ using eDeklaracje.Common;
 using eDeklaracje.DataAccess.LinqImplementation;
 using eDeklaracje.Entities;
 using eDeklaracje.Model;
+using eDeklaracje.Tests.Common;
 using eDeklaracje.Tests.DataAccess;
 using eDeklaracje.Tests.Model;
 using FenvoFen.Forms;
@@ -102,6 +103,30 @@ namespace eDeklaracje.Tests.FenvoFen
                 File.Delete(path);
             }
             Assert.Equal(3, controller.GetFenvoFenDocumentCountInFolders(taxPayer)[Folder.Wygenerowane]);
+        }
+
+        [Fact]
+        public void WritWhoseXmlDoesNotFitItsFormOpensInThePreviewAfterOneMessage()
+        {
+            XmlDocument xml = NewDocument().XmlFile;
+            xml.SelectSingleNode("//*[local-name()='WariantFormularza']").InnerText = "siedem";
+            var view = new XmlPreviewView();
+            var presenter = new XmlPreviewPresenter(view, FenvoFenChain.LicenceManager(server), new HelpPresenter(), new ThrowingErrorPresenter(),
+                new FenvoFenDocumentRepository(), new FenvoFenDocumentConstructor());
+            presenter.FenvoFenDocument = controller.CreateFenvoFenDocument(new FenvoFenDocumentDataProvider().GetFenvoFenDocumentData("wariant", xml), taxPayer);
+            try
+            {
+                using (var answer = new MessageBoxAnswer(DialogResult.OK))
+                {
+                    presenter.ShowView(false, null);
+                    Assert.Equal(1, answer.Answered);
+                }
+                Assert.False(view.Editor.IsDocumentModified);
+            }
+            finally
+            {
+                view.Dispose();
+            }
         }
 
         [Fact]
