@@ -1441,7 +1441,7 @@ namespace Infra.Formy
 			try
 			{
 				// Poniżej robimy ustawienie currency managera z datasource (usługa nielinkowana), powstałą z bidsourca, gdy bindingsource nie mieliśmy.
-				if(this.DataSource != null && this.DataSource.GetType().IsSubclassOf(typeof(DataTable)))
+				if(this.DataSource is DataTable)
 				{
 					CurrencyManager cm = (CurrencyManager)this.BindingContext[((DataTable)this.DataSource).DataSet, ((DataTable)this.DataSource).TableName];
 					DataTable dt = (DataTable)DataSource;
