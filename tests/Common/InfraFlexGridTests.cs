@@ -79,5 +79,33 @@ namespace eDeklaracje.Tests.Common
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf));
             }
         }
+
+        [Fact]
+        public void GridBoundToAPlainDataTableGivesTheCurrentRecordAndFiltersItsView()
+        {
+            var table = Pozycje();
+            using (var form = new Form())
+            {
+                var grid = new InfraFlexGrid { Dock = DockStyle.Fill, _PozwalajNaNiezaznaczoneWiersze = true };
+                grid.ColumnInfo = "3,1,0,0,0,85,Columns:0{Width:20;}\t1{Name:\"Nazwa\";Caption:\"Nazwa\";}\t2{Name:\"Kwota\";Caption:\"Kwota\";}\t";
+                grid.DataSource = table;
+                form.Controls.Add(grid);
+                form.Show();
+                Application.DoEvents();
+
+                grid.Row = grid.Rows.Fixed + 1;
+                Assert.Same(table.Rows[1], grid._BiezacyRekord);
+                // With the cursor on no data row there is no current record.
+                grid.Row = -1;
+                Assert.Null(grid._BiezacyRekord);
+
+                // A value typed in the filter row narrows the table's view.
+                grid._WidocznyWierszFiltra = true;
+                grid[grid.Rows.Fixed - 1, "Nazwa"] = "Med";
+                grid.UpdateFilter();
+                Assert.Equal(1, table.DefaultView.Count);
+                Assert.Equal(1, grid._LiczbaRekordow);
+            }
+        }
     }
 }
