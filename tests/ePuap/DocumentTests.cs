@@ -117,6 +117,11 @@ namespace eDeklaracje.Tests.ePuap
             Assert.True(view.EditEnabled);
             Assert.Equal("TW-1 ePUAP", view.TaxDeclarationName);
             Assert.Contains("Kowalski", view.DocumentField);
+
+            // Once sent, the document opens read-only.
+            presenter.EPuapDocument.Folder = Folder.Sent;
+            presenter.ShowView(false, null);
+            Assert.False(view.EditEnabled);
         }
 
         [Fact]
