@@ -30,5 +30,21 @@ namespace eDeklaracje.Tests.ePuap
             amount.InnerText = "sto";
             Assert.NotEmpty(type.CreateFromXML(broken).Validate());
         }
+
+        [Fact]
+        public void SingleDeliveryDateAndAPartnerFirmWithItsRegonAreWritten()
+        {
+            var values = new Dictionary<string, string>
+            {
+                { "I_25_26", "2" }, { "I_25_28", "2024-02-03" },
+                { "I_13", "2" }, { "II_1204", "Spolka" }, { "II_23002_1", "Wspolnik" }, { "II_23014_1", "123456785" },
+            };
+
+            XmlDocument xml = new global::ePuap.Forms.Tw1_2.FormType().CreateFromDictionary(values).XML;
+
+            Assert.Equal("2024-02-03", xml.SelectSingleNode("//*[local-name()='DataDoreczenia']").InnerText);
+            XmlNode partner = xml.SelectSingleNode("//*[local-name()='OsobaNiefizyczna'][*[local-name()='Nazwa']='Wspolnik']");
+            Assert.Equal("123456785", partner.SelectSingleNode("*[local-name()='REGON']").InnerText);
+        }
     }
 }
