@@ -712,7 +712,7 @@ PodatekNalezny (P_375) = SprzedazWiersz.suma(K16 + K18 + K20 + K24 + K26 + K28 +
             // 	            and (`JPK_V7M(2)`.`Ewidencja`.`SprzedazWiersz`[K16 < 0]/K_16 or
             // 	            `JPK_V7M(2)`.`Ewidencja`.`SprzedazWiersz`[K18 < 0]/K_18 or
             // 	            `JPK_V7M(2)`.`Ewidencja`.`SprzedazWiersz`[K20 < 0]/K_20));
-            if (jpk.Ewidencja?.SprzedazWiersz != null)
+            if (jpk?.Ewidencja?.SprzedazWiersz != null)
             {
                 // Only rows flagged with KorektaPodstawyOpodt == 1 are counted, and within them
                 // only the negative K_15/K_17/K_19 (into P_68) and K_16/K_18/K_20 (into P_69).
