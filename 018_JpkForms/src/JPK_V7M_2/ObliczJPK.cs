@@ -534,13 +534,13 @@ PodatekNalezny (P_375) = SprzedazWiersz.suma(K16 + K18 + K20 + K24 + K26 + K28 +
             k_36 = (decimal?)obj.DajWartoscObowiazujaca("P_36");
             decimal? P_37 = null;
             /*
- P_37 := P_10 + P_11 + P_13 + P_15 + P_17 + P_19 + P_21 + P_22 + P_23 + P_24 + P_25 + P_26 + P_27
+ P_37 := P_10 + P_11 + P_13 + P_15 + P_17 + P_19 + P_21 + P_22 + P_23 + P_25 + P_27 + P_29 + P_31
              */
             if (k_10 != null || k_11 != null || k_13 != null || k_15 != null || k_17 != null || k_19 != null || k_21 != null ||
-                k_22 != null || k_23 != null || k_24 != null || k_25 != null || k_26 != null || k_27 != null)
+                k_22 != null || k_23 != null || k_25 != null || k_27 != null || k_29 != null || k_31 != null)
             {
                 P_37 = (k_10 ?? 0) + (k_11 ?? 0) + (k_13 ?? 0) + (k_15 ?? 0) + (k_17 ?? 0) + (k_19 ?? 0) + (k_21 ?? 0) +
-                    (k_22 ?? 0) + (k_23 ?? 0) + (k_24 ?? 0) + (k_25 ?? 0) + (k_26 ?? 0) + (k_27 ?? 0);
+                    (k_22 ?? 0) + (k_23 ?? 0) + (k_25 ?? 0) + (k_27 ?? 0) + (k_29 ?? 0) + (k_31 ?? 0);
             }
             // The computed P_37 is stored and then reread, so an overriding value wins. P_37 stays
             // null only when all of its inputs are null.
