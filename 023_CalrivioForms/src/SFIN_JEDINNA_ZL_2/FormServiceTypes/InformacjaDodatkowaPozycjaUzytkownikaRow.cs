@@ -348,9 +348,9 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_2.FormServiceTypes
 
 
     /// <summary>
-    /// Unlike AddDetailsUser, this constructor does not create RB.PodstawaPrawna, so the
-    /// Description getter and the Art, Ust, Pkt and Lit properties need data where it is already
-    /// set.
+    /// Like AddDetailsUser, this constructor creates RB.PodstawaPrawna when it is missing, so the
+    /// Description getter and the Art, Ust, Pkt and Lit properties can be read without null
+    /// checks.
     /// </summary>
     public InformacjaDodatkowaPozycjaUzytkownikaRow(TPozycjaUzytkownikaInformacjiDodatkowej data, string name, string description)
     {
@@ -380,6 +380,11 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_2.FormServiceTypes
       if (data.Kwoty.RB.Kwota == null)
       {
         data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
+      }
+
+      if (data.Kwoty.RB.PodstawaPrawna == null)
+      {
+        data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
       }
 
       if (data.Kwoty.RP == null)
