@@ -51,8 +51,12 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_3.FormServiceTypes
             {
                 data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
             }
-            // PodstawaPrawna is not created here, yet Description, Art, Ust, Pkt and Lit read it
-            // directly; rows from AddDetailsUser always have it, other callers must supply it.
+            // PodstawaPrawna is created here because Description, Art, Ust, Pkt and Lit read it
+            // directly.
+            if (data.Kwoty.RB.PodstawaPrawna == null)
+            {
+                data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
+            }
             if (data.Kwoty.RP == null)
             {
                 data.Kwoty.RP = new TKwotaInformacjiDodatkowej();
@@ -336,8 +340,7 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_3.FormServiceTypes
             {
                 detailsData.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
             }
-            // Created here because the constructor does not create it, while Description and Art
-            // through Lit read it.
+            // Created here as well, since Description and Art through Lit read it.
             if (detailsData.Kwoty.RB.PodstawaPrawna == null)
             {
                 detailsData.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
