@@ -48,7 +48,7 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormServiceTypes
       _KwotaRPCCanHaveValue = true;
 
       // The missing parts of the amount chain are created on the passed object so the accessors
-      // can dereference them freely. RB.PodstawaPrawna is not created here.
+      // can dereference them freely.
       if (data.Kwoty == null) {
         data.Kwoty = new TKwotaOkresInformacjiDodatkowejZPodstawaPrawna();
       }
@@ -59,6 +59,10 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormServiceTypes
 
       if (data.Kwoty.RB.Kwota == null) {
         data.Kwoty.RB.Kwota = new TKwotaInformacjiDodatkowej();
+      }
+
+      if (data.Kwoty.RB.PodstawaPrawna == null) {
+        data.Kwoty.RB.PodstawaPrawna = new TPodstawaPrawna();
       }
 
       if (data.Kwoty.RP == null) {
@@ -443,9 +447,8 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_1.FormServiceTypes
       IInformacjaDodatkowaRow row = null;
 
 
-      // Complete the chain of the sub-item, including PodstawaPrawna, which the constructor does
-      // not create. This lets the Description and Art to Lit accessors of the new row dereference
-      // it.
+      // Complete the chain of the sub-item, including PodstawaPrawna. This lets the Description
+      // and Art to Lit accessors of the new row dereference it.
       if (detailsData.Kwoty == null) {
         detailsData.Kwoty = new TKwotaOkresInformacjiDodatkowejZPodstawaPrawna();
       }
