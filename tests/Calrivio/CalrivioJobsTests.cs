@@ -337,5 +337,22 @@ namespace eDeklaracje.Tests.Calrivio
             public void ShowDialog(IWin32Window parent) { }
             public void Close() { }
         }
+
+        [Fact]
+        public void RemovingOneOfTwoNewSubItemsOfAUserItemKeepsTheOtherInTheStatement()
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, "1-0E").CreateEmptyForm("Fundacja");
+            FormServiceBase service = form.CreateFormService();
+            object data = form.DeserializeDocumentToObject();
+            service.SetInformacjaOPodatkuModeInObject(data, service.GetInformacaOPodatkuDataModes().First(m => !m.IsEmpty));
+            IInformacjaDodatkowaRow item = service.GetInformacjaOPodatkuRows(data)[1].AddDetailsUser();
+            IInformacjaDodatkowaRow kept = item.AddDetailsUser(), removed = item.AddDetailsUser();
+            kept.KwotaRBA = 7m;
+            item.RemoveDetails(removed);
+            form.SerializeObjectToDocument(data);
+
+            // Both sub-items had the same default name; only the removed one is gone.
+            Assert.Equal(7m, service.GetInformacjaOPodatkuRows(form.DeserializeDocumentToObject()).Single(r => r.Level == 2).KwotaRBA);
+        }
     }
 }
