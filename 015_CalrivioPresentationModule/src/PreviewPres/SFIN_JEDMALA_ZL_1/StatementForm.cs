@@ -257,30 +257,36 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMALA_ZL_1
 
 				//6.2 definicje danych dla bilansu
 				ucDataGridBilans.SetModes(new DataMode[] { modeBilansMala, modeBilansInna });
-				// Setting CurrentMode raises SetGridData, so data and formService must already be
-				// assigned. The mode is taken from the loaded object, and the argument is used
-				// only when that part is missing.
+				// Setting CurrentMode raises SetGridData only when the mode changes, so the handler
+				// is called here too; data and formService must already be assigned. The mode is
+				// taken from the loaded object, and the argument is used only when that part is
+				// missing.
 				ucDataGridBilans.CurrentMode = GetBilansModeFromObject(modeBilansMala);
+				ucDataGridBilans_SetGridData(ucDataGridBilans, EventArgs.Empty);
 
 				//6.3 definicje danych dla RZIS
 				ucDataGridRZiS.SetModes(new DataMode[] { modeRZiSMalaKalk, modeRZiSMalaPor, modeRZiSInnaKalk, modeRZiSInnaPor });
 				ucDataGridRZiS.CurrentMode = GetRZiSModeFromObject(modeRZiSMalaKalk);
+				ucDataGridRZiS_SetGridData(ucDataGridRZiS, EventArgs.Empty);
 
 				//6.4 definicje danych dla zestzmian w kapitale
 				ucDataGridZestZmianWKap.SetModes(new DataMode[] { modeBrak, modeZestZmian });
 				// The changes in equity and cash flow statements are optional, so they default to
 				// "Brak" instead of a real mode.
 				ucDataGridZestZmianWKap.CurrentMode = GetZestZmianWKapModeFromObject(modeBrak);
+				ucDataGridZestZmianWKap_SetGridData(ucDataGridZestZmianWKap, EventArgs.Empty);
 
 				//6.5 definicje danych dla rachprzepływów
 				ucDataGridRachPrzep.SetModes(new DataMode[] { modeBrak, modePrzepPosr, modePrzepBezp });
 				ucDataGridRachPrzep.CurrentMode = GetRachPrzepModeFromObject(modeBrak);
+				ucDataGridRachPrzep_SetGridData(ucDataGridRachPrzep, EventArgs.Empty);
 
 				//6.6 dane dla informacji dodatkowej
                 if (!(this.data.Item3 is JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala))
 				    this.data.Item3 = new JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaMala();
 				this.ucDataGirdInformacjaDodatkowa.SetModes(new DataMode[] { modeBrak, modeInfDodPodatekDochodowyMala });
 				this.ucDataGirdInformacjaDodatkowa.CurrentMode = this.GetInformacjaDodatkowaModeFromObject(modeBrak);
+				this.ucDataGirdInformacjaDodatkowa_SetGridData(this.ucDataGirdInformacjaDodatkowa, EventArgs.Empty);
 
 				//6.7 dodatkowe informacje i objaśnienia
 				this.RefreshInformacjaDodatkowaObjasnienia();
