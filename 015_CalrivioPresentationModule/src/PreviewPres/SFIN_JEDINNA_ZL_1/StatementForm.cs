@@ -292,19 +292,22 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_1
                 // rzis
                 ucDataGridRZiS.SetModes(new DataMode[] { modeRZiSInnaKalk, modeRZiSInnaPor });
                 // The fallback mode is used only when the document has no RZiS. Setting
-                // CurrentMode is assumed to raise SetGridData, which builds the object and fills
-                // the grid.
+                // CurrentMode raises SetGridData only when the mode changes, so the handler is
+                // called here too, which builds the object and fills the grid on every load.
                 ucDataGridRZiS.CurrentMode = GetRZiSModeFromObject(modeRZiSInnaKalk);
+                ucDataGridRZiS_SetGridData(ucDataGridRZiS, EventArgs.Empty);
 
                 // zestawienie zmian
                 ucDataGridZestZmianWKap.SetModes(new DataMode[] { modeBrak, modeZestZmian });
                 // The empty mode is the fallback here, so an absent statement of changes stays
                 // absent instead of being created.
                 ucDataGridZestZmianWKap.CurrentMode = GetZestZmianWKapModeFromObject(modeBrak);
+                ucDataGridZestZmianWKap_SetGridData(ucDataGridZestZmianWKap, EventArgs.Empty);
 
                 // rach przepl
                 ucDataGridRachPrzep.SetModes(new DataMode[] { modeBrak, modePrzepPosr, modePrzepBezp });
                 ucDataGridRachPrzep.CurrentMode = GetRachPrzepModeFromObject(modeBrak);
+                ucDataGridRachPrzep_SetGridData(ucDataGridRachPrzep, EventArgs.Empty);
 
                 // info dodatkowa
                 if (data.DodatkoweInformacjeIObjasnieniaJednstkaInna == null)
