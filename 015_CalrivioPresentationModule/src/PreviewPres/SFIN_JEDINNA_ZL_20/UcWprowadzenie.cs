@@ -502,6 +502,10 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_20
         private void ucPozycjaUzytkownika1_DodajObjasnienie(object sender, PozycjaUzytkownikaArgs e)
         {
             ucPozycjaUzytkownika1.Focus();
+            if (data.WprowadzenieDoSprawozdaniaFinansowego == null)
+            {
+                data.WprowadzenieDoSprawozdaniaFinansowego = new TTrescDokumentuJednostkaInnaWprowadzenieDoSprawozdaniaFinansowego();
+            }
             // Grows P_10 by one slot and puts the new item last. For a null P_10 it starts a
             // one-element array.
             var old = data.WprowadzenieDoSprawozdaniaFinansowego.P_10;
