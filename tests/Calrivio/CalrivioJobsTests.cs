@@ -354,5 +354,100 @@ namespace eDeklaracje.Tests.Calrivio
             // Both sub-items had the same default name; only the removed one is gone.
             Assert.Equal(7m, service.GetInformacjaOPodatkuRows(form.DeserializeDocumentToObject()).Single(r => r.Level == 2).KwotaRBA);
         }
+
+        /// <summary>The kinds of the SFIN_JEDINNA and SFIN_JEDMALA statement views.</summary>
+        private static readonly string[][] InnaMalaKinds =
+        {
+            new[] { "SFJINZ (1)", "1-0E" }, new[] { "SFJINZ (1)", "1-2" }, new[] { "SFJINZ (1)", "1-3" }, new[] { "SFJINZ (2)", "1-0E" },
+            new[] { "SFJMAZ (1)", "1-0E" }, new[] { "SFJMAZ (1)", "1-2" }, new[] { "SFJMAZ (1)", "1-3" }, new[] { "SFJMAZ (2)", "1-0E" },
+        };
+
+        [Fact]
+        public void AnAmountTypedInIsStoredWhenTheWindowIsClosedAndSavingConfirmed()
+        {
+            var lost = new List<string>();
+            foreach (string[] kind in InnaMalaKinds)
+            {
+                IFinancialStatementFormType formType = FinancialStatementFormTypeCatalog.GetFormType(kind[0], kind[1]);
+                FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+                preview.FinancialStatement = controller.CreateFinancialStatement(formType.CreateEmptyForm("Fundacja"), taxPayer);
+                preview.FinancialStatementForm = formType.CreateEmptyForm("Fundacja");
+                using (Form view = Show(preview))
+                {
+                    C1.Win.C1FlexGrid.C1FlexGrid grid = Grid(view, "ucDataGridBilans");
+                    Assert.True(grid.StartEditing(RowIndex(grid, Rows(grid).First(r => r.HasKwoty && !r.HasSumFormula)), grid.Cols["KwotaA"].Index));
+                    ((C1.Win.C1Input.C1TextBox)grid.Editor).Value = 4242.42m;
+                    Assert.True(grid.FinishEditing());
+                    // Closed with the window's close button, every question answered yes.
+                    using (new MessageBoxAnswer(DialogResult.Yes))
+                        view.Close();
+                }
+                if (!controller.GetFinancialStatementById(preview.FinancialStatement.Id).XmlFile.OuterXml.Contains("4242.42"))
+                    lost.Add(string.Join(" ", kind));
+            }
+            Assert.Empty(lost);
+        }
+
+        [Fact]
+        public void RowsImportedIntoAnOpenStatementAreShownInItsBalanceSheetAndProfitAndLossGrids()
+        {
+            foreach (string[] kind in InnaMalaKinds)
+            {
+                IFinancialStatementFormType formType = FinancialStatementFormTypeCatalog.GetFormType(kind[0], kind[1]);
+                IFinancialStatementForm source = formType.CreateEmptyForm("Fundacja");
+                FormServiceBase service = source.CreateFormService();
+                object data = source.DeserializeDocumentToObject();
+                service.SetBilansModeInObject(data, service.GetBilansDataModes().First(m => !m.IsEmpty));
+                service.SetRZiSModeInObject(data, service.GetRZiSDataModes().First(m => !m.IsEmpty));
+                service.GetBilansRows(data).First(r => r.HasKwoty && !r.HasSumFormula).KwotaA = 4321m;
+                service.GetRZiSRows(data).First(r => r.HasKwoty && !r.HasSumFormula).KwotaA = 1234m;
+                source.SerializeObjectToDocument(data);
+                int sourceId = controller.CreateFinancialStatement(source, taxPayer).Id;
+
+                FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+                preview.FinancialStatementForm = formType.CreateEmptyForm("Fundacja 2025");
+                preview.FinancialStatement = new FinancialStatementConstructor().ConstructFinancialStatement(preview.FinancialStatementForm);
+                using (Form view = Show(preview))
+                {
+                    // Imported and the view loaded again, as the view's import does.
+                    var importData = (ImportDataPresenter)chain.GetPresenter<IImportDataPresenter>();
+                    importData.TaxPayer = taxPayer;
+                    importData.FinancialStatementForm = preview.FinancialStatementForm;
+                    importData.ImportFromStatement(sourceId);
+                    ((IFinancialStatementPreviewView)view).LoadDataIntoView();
+                    Assert.Contains(Rows(Grid(view, "ucDataGridBilans")), r => r.KwotaA == 4321m);
+                    Assert.Contains(Rows(Grid(view, "ucDataGridRZiS")), r => r.KwotaA == 1234m);
+                }
+            }
+        }
+
+        [Fact]
+        public void ADetailAddedToARowOfTheLastGroupFollowsTheRowsEarlierDetail()
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, JedOpVersion).CreateEmptyForm("Fundacja");
+            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+            preview.FinancialStatement = new FinancialStatementConstructor().ConstructFinancialStatement(form);
+            preview.FinancialStatementForm = form;
+            using (Form view = Show(preview))
+            {
+                UcGridBilans bilans = Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans;
+                C1.Win.C1FlexGrid.C1FlexGrid grid = Find<C1.Win.C1FlexGrid.C1FlexGrid>(bilans, "grid");
+                List<IBilansRow> rows = Rows(grid).ToList();
+                // A row without sub-rows after which no row of its level or above follows.
+                IBilansRow parent = rows.Last(r => r.CanHaveDetails && r.ChildRows.Count == 0 && rows.Skip(rows.IndexOf(r) + 1).All(n => n.Level > r.Level));
+                for (int i = 0; i < 2; i++)
+                {
+                    grid.Row = RowIndex(grid, parent);
+                    Menu(bilans, "mnuAddDetails").PerformClick();
+                }
+                rows = Rows(grid).ToList();
+                Assert.Equal(parent.ChildRows, rows.Skip(rows.IndexOf(parent) + 1).Take(2));
+            }
+        }
+
+        private static C1.Win.C1FlexGrid.C1FlexGrid Grid(Control view, string name)
+        {
+            return Find<C1.Win.C1FlexGrid.C1FlexGrid>(Find<UcDataGrid>(view, name).DataGridAsBilans, "grid");
+        }
     }
 }
