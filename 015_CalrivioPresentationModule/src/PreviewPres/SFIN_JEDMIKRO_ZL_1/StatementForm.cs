@@ -472,7 +472,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_1
                     this.SaveToExcel(dlgExcel.FileName, ucDataGridRZiS);
                     this.SaveToExcel(dlgExcel.FileName, ucDataGridZestZmianWKap);
                     this.SaveToExcel(dlgExcel.FileName, ucDataGridRachPrzep);
-                    this.SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa);
+                    if (!ucDataGirdInformacjaDodatkowa.CurrentMode.IsEmpty)
+                        this.SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa.DataGridAsInformacjaDodatkowa);
 
                     DialogResult result = MessageBox.Show("Zapisano sprawozdanie do Excela. Czy otworzć plik?", "Eksport do Excela", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     // OK is also treated as consent to open the file.

@@ -183,8 +183,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
         }
 
         /// <summary>
-        /// The income-tax grid is written unconditionally under a fixed sheet name, whatever its
-        /// mode.
+        /// The income-tax grid is written under a fixed sheet name; the caller skips it in the
+        /// empty mode.
         /// </summary>
         private void SaveToExcel(string fileName, UcGirdInformacjaDodatkowa grid)
         {
@@ -539,7 +539,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_2
                     SaveToExcel(dlgExcel.FileName, ucDataGridRZiS);
                     SaveToExcel(dlgExcel.FileName, ucDataGridZestZmianWKap);
                     SaveToExcel(dlgExcel.FileName, ucDataGridRachPrzep);
-                    SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa);
+                    if (!ucDataGirdInformacjaDodatkowa.CurrentMode.IsEmpty)
+                        SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa.DataGridAsInformacjaDodatkowa);
 
                     DialogResult dr = MessageBox.Show("Zapisano sprawozdanie do Excela. Czy otworzć plik?", "Eksport do Excela", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes || dr == DialogResult.OK)

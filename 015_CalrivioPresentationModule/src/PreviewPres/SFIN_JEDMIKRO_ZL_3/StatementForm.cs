@@ -525,7 +525,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_3
                     SaveToExcel(dlgExcel.FileName, ucDataGridRZiS);
                     SaveToExcel(dlgExcel.FileName, ucDataGridZestZmianWKap);
                     SaveToExcel(dlgExcel.FileName, ucDataGridRachPrzep);
-                    SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa);
+                    if (!ucDataGirdInformacjaDodatkowa.CurrentMode.IsEmpty)
+                        SaveToExcel(dlgExcel.FileName, ucDataGirdInformacjaDodatkowa.DataGridAsInformacjaDodatkowa);
 
                     DialogResult dr = MessageBox.Show("Zapisano sprawozdanie do Excela. Czy otworzć plik?", "Eksport do Excela", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     // OK is accepted as well as Yes, the same as in the close prompt.
