@@ -260,9 +260,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_2
                 // grids
                 //  bilans
                 this.ucDataGridBilans.SetModes(this.modeBilansOp, this.modeBilansInna);
-                // The balance handler is not called here, unlike the other grids; setting
-                // CurrentMode is expected to raise SetGridData and fill the grid.
                 this.ucDataGridBilans.CurrentMode = this.GetBilansModeFromObject(modeBilansOp);
+                this.ucDataGridBilans_SetGridData(this.ucDataGridBilans, EventArgs.Empty);
                 //  rzis
                 this.ucDataGridRZiS.SetModes(this.modeRZiSOp, this.modeRZiSInnaKalk, this.modeRZiSInnaPor);
                 this.ucDataGridRZiS.CurrentMode = this.GetRZiSModeFromObject(this.modeRZiSOp);

@@ -323,6 +323,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_3
 
                 this.ucDataGridBilans.SetModes(modeBilansOp, modeBilansInna);
                 this.ucDataGridBilans.CurrentMode = GetBilansModeFromObject(modeBilansOp);
+                ucDataGridBilans_SetGridData(this.ucDataGridBilans, EventArgs.Empty);
 
                 this.ucDataGridRZiS.SetModes(modeRZiSOp, modeRZiSInnaKalk, modeRZiSInnaPor);
                 this.ucDataGridRZiS.CurrentMode = GetRZiSModeFromObject(modeRZiSOp);
