@@ -18,8 +18,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_1
 
         /// <summary>
         /// Form for one financial statement. The data object "data" is read from the presenter's
-        /// document in LoadDataIntoView and written back only by the OK and Save buttons. Each grid
-        /// tab keeps its part of "data" in step with the mode chosen in that tab.
+        /// document in LoadDataIntoView and written back only by the OK and Save buttons and the
+        /// save prompt on closing. Each grid tab keeps its part of "data" in step with the mode
+        /// chosen in that tab.
         /// </summary>
         private Calrivio.Forms.SFIN_JEDMIKRO_ZL_1.JednostkaMikro data;
         private Calrivio.Forms.SFIN_JEDMIKRO_ZL_1.FormService2 formService;
@@ -414,6 +415,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDMIKRO_ZL_1
                     {
                         // If the final save fails, the close is cancelled so nothing entered is
                         // lost.
+                        ucWprowadzenie1.SaveData(ucNaglowek1.DataOd, ucNaglowek1.DataDo, ucNaglowek1.DataSporzadzenia);
+                        presenter.FinancialStatementForm.CustomName = ucNaglowek1.NazwaSprawozdania;
+                        presenter.FinancialStatementForm.SerializeObjectToDocument(data);
                         if (!presenter.Save(true))
                         {
                             e.Cancel = true;
