@@ -449,5 +449,64 @@ namespace eDeklaracje.Tests.Calrivio
         {
             return Find<C1.Win.C1FlexGrid.C1FlexGrid>(Find<UcDataGrid>(view, name).DataGridAsBilans, "grid");
         }
+
+        // The statement view (SFJOPZ 1-3): closing with a save, an import into the open statement, a
+        // foreign address whose country is not chosen yet.
+
+        [Fact]
+        public void ClosingTheViewAndAnsweringYesSavesTheEditedAmount()
+        {
+            FinancialStatement statement = controller.CreateFinancialStatement(NewFormWithAmount(1m), taxPayer);
+            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+            preview.FinancialStatement = statement;
+            preview.FinancialStatementForm = NewFormWithAmount(1m);
+            using (Form view = Show(preview))
+            {
+                Rows(BilansGrid(view)).First(r => r.KwotaA == 1m).KwotaA = 777m;
+                using (new MessageBoxAnswer(DialogResult.Yes))
+                    view.Close();
+            }
+            Assert.Contains("777", controller.GetFinancialStatementById(statement.Id).XmlFile.OuterXml);
+        }
+
+        [Fact]
+        public void RowsImportedIntoTheOpenStatementAreShownInItsBalanceGrid()
+        {
+            FinancialStatement source = controller.CreateFinancialStatement(NewFormWithAmount(4321m), taxPayer);
+            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+            preview.FinancialStatementForm = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, JedOpVersion).CreateEmptyForm("Fundacja");
+            preview.FinancialStatement = new FinancialStatementConstructor().ConstructFinancialStatement(preview.FinancialStatementForm);
+            using (Form view = Show(preview))
+            {
+                // As the view's import does once its dialog has imported the rows.
+                var importData = (ImportDataPresenter)chain.GetPresenter<IImportDataPresenter>();
+                importData.TaxPayer = taxPayer;
+                importData.FinancialStatementForm = preview.FinancialStatementForm;
+                importData.ImportFromStatement(source.Id);
+                ((IFinancialStatementPreviewView)view).LoadDataIntoView();
+                Assert.Contains(Rows(BilansGrid(view)), r => r.KwotaA == 4321m);
+            }
+        }
+
+        [Fact]
+        public void AForeignAddressWhoseCountryIsNotChosenIsSavedWithItsTown()
+        {
+            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+            preview.FinancialStatement = controller.CreateFinancialStatement(NewFormWithAmount(1m), taxPayer);
+            preview.FinancialStatementForm = NewFormWithAmount(1m);
+            using (Form view = Show(preview))
+            {
+                Find<CheckBox>(view, "chkAdresZagraniczny").Checked = true;
+                Find<TextBox>(view, "txtAdresZagrMiejsc").Text = "Berlin";
+                using (new MessageBoxAnswer(DialogResult.Yes))
+                    Find<Button>(view, "btnSave").PerformClick();
+            }
+            Assert.Contains("Berlin", controller.GetFinancialStatementById(preview.FinancialStatement.Id).XmlFile.OuterXml);
+        }
+
+        private static C1.Win.C1FlexGrid.C1FlexGrid BilansGrid(Form view)
+        {
+            return Find<C1.Win.C1FlexGrid.C1FlexGrid>(Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans, "grid");
+        }
     }
 }
