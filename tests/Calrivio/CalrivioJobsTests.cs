@@ -355,18 +355,21 @@ namespace eDeklaracje.Tests.Calrivio
             Assert.Equal(7m, service.GetInformacjaOPodatkuRows(form.DeserializeDocumentToObject()).Single(r => r.Level == 2).KwotaRBA);
         }
 
-        /// <summary>The kinds of the SFIN_JEDINNA and SFIN_JEDMALA statement views.</summary>
-        private static readonly string[][] InnaMalaKinds =
+        /// <summary>The kinds of the statement views, the SFIN_JEDINNA and SFIN_JEDMALA ones first.</summary>
+        private static readonly string[][] StatementKinds =
         {
             new[] { "SFJINZ (1)", "1-0E" }, new[] { "SFJINZ (1)", "1-2" }, new[] { "SFJINZ (1)", "1-3" }, new[] { "SFJINZ (2)", "1-0E" },
             new[] { "SFJMAZ (1)", "1-0E" }, new[] { "SFJMAZ (1)", "1-2" }, new[] { "SFJMAZ (1)", "1-3" }, new[] { "SFJMAZ (2)", "1-0E" },
+            new[] { "SFJMIZ (1)", "1-0E" }, new[] { "SFJMIZ (1)", "1-2" }, new[] { "SFJMIZ (1)", "1-3" }, new[] { "SFJMIZ (2)", "1-0E" },
+            new[] { "SFJOPZ (1)", "1-0E" }, new[] { "SFJOPZ (1)", "1-2" }, new[] { "SFJOPZ (1)", "1-3" }, new[] { "SFJOPZ (2)", "1-0E" },
+            new[] { "SFSINZ (1)", "1-0" }, new[] { "SFSINZ (1)", "1-2" },
         };
 
         [Fact]
         public void AnAmountTypedInIsStoredWhenTheWindowIsClosedAndSavingConfirmed()
         {
             var lost = new List<string>();
-            foreach (string[] kind in InnaMalaKinds)
+            foreach (string[] kind in StatementKinds)
             {
                 IFinancialStatementFormType formType = FinancialStatementFormTypeCatalog.GetFormType(kind[0], kind[1]);
                 FinancialStatementPreviewPres preview = chain.PreviewPresenter();
@@ -391,7 +394,7 @@ namespace eDeklaracje.Tests.Calrivio
         [Fact]
         public void RowsImportedIntoAnOpenStatementAreShownInItsBalanceSheetAndProfitAndLossGrids()
         {
-            foreach (string[] kind in InnaMalaKinds)
+            foreach (string[] kind in StatementKinds.Take(8))
             {
                 IFinancialStatementFormType formType = FinancialStatementFormTypeCatalog.GetFormType(kind[0], kind[1]);
                 IFinancialStatementForm source = formType.CreateEmptyForm("Fundacja");
