@@ -589,13 +589,13 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 			// followed directly by its own details.
 			row = new FormServiceTypes.InformacjaDodatkowaKwotaRow(obiekt.P_ID_1, "P_ID_1");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
 			row = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_2, "P_ID_2");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
@@ -604,7 +604,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 
 			row = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_3, "P_ID_3");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
@@ -612,7 +612,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 
 			row = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_4, "P_ID_4");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
@@ -620,7 +620,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 
 			row = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_5, "P_ID_5");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
@@ -628,7 +628,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 
 			row = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_6, "P_ID_6");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
@@ -636,7 +636,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 
 			row = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_7, "P_ID_7");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
@@ -646,7 +646,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 			// which has no "other" part.
 			row = new FormServiceTypes.InformacjaDodatkowaPozycja2Row(obiekt.P_ID_8, "P_ID_8");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
@@ -654,7 +654,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 
 			row = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_9, "P_ID_9");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
@@ -662,13 +662,13 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_1
 
 			row = new FormServiceTypes.InformacjaDodatkowaKwotaRow(obiekt.P_ID_10, "P_ID_10");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 
 			row = new FormServiceTypes.InformacjaDodatkowaKwotaRow(obiekt.P_ID_11, "P_ID_11");
 			row.Description = xsd.GetElementDescriptionFromXmlSchema(row.Name);
-			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 8);
+			if (row.Description.EndsWith(" (0)")) row.Description = row.Description.Substring(0, row.Description.Length - 4);
 			if (row.Description.EndsWith(" (Suma)")) row.Description = row.Description.Substring(0, row.Description.Length - 7);
 			addToResult.Add(row);
 		}
