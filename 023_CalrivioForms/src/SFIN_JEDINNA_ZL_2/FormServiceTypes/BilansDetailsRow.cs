@@ -328,6 +328,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_2.FormServiceTypes
                 PropertyChangedEventHandler newHandler;
                 do
                 {
+                    handler = propChanged;
                     newHandler = (PropertyChangedEventHandler)Delegate.Combine(handler, value);
                 }
                 while ((object)System.Threading.Interlocked.CompareExchange(ref propChanged, newHandler, handler) !=
@@ -339,6 +340,7 @@ namespace Calrivio.Forms.SFIN_JEDINNA_ZL_2.FormServiceTypes
                 PropertyChangedEventHandler newHandler;
                 do
                 {
+                    handler = propChanged;
                     newHandler = (PropertyChangedEventHandler)Delegate.Remove(handler, value);
                 }
                 while ((object)System.Threading.Interlocked.CompareExchange(ref propChanged, newHandler, handler) !=
