@@ -175,11 +175,11 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             JednostkaMikro statementObject = (JednostkaMikro)dataObject;
             DataVariant result;
 
-            // The tax information mode is reported only when Item3 has the small-unit type and its
+            // The tax information mode is reported only when Item3 has the micro type and its
             // tax part is set. Every other case gives modeIfNull.
             if(statementObject.Item3 != null)
-                if(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala) {
-                    if(((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
+                if(statementObject.Item3 is JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro) {
+                    if(((JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
                         result = this.ModeInformacjaOPodatku;
                     else
                         result = modeIfNull;
@@ -318,23 +318,23 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
 
         public override void SetInformacjaOPodatkuModeInObject(object dataObject, DataVariant mode) {
             JednostkaMikro statementObject = (JednostkaMikro)dataObject;
-            if((object)this.GetInformacjaOPodatkuModeFromObject(dataObject, null) == (object)mode)
+            if((object)this.GetInformacjaOPodatkuModeFromObject(dataObject, this.ModeBrak) == (object)mode)
                 return;
 
             if(mode == null || mode.IsEmpty) {
-                if(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)
-                    ((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = null;
+                if(statementObject.Item3 is JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro)
+                    ((JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = null;
                 else
-                    statementObject.Item3 = new JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala();
+                    statementObject.Item3 = new JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro();
                 return;
             }
 
-            // When Item3 already has the small-unit type, its other content is kept. Only the tax
+            // When Item3 already has the micro type, its other content is kept. Only the tax
             // information is replaced, with a new empty object.
-            if(!(statementObject.Item3 is JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala))
-                statementObject.Item3 = new JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala();
+            if(!(statementObject.Item3 is JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro))
+                statementObject.Item3 = new JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro();
             TInformacjaDodatkowaDotyczacaPodatkuDochodowego insert_value = new TInformacjaDodatkowaDotyczacaPodatkuDochodowego();
-            ((JednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = insert_value;
+            ((JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro)statementObject.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = insert_value;
         }
 
 

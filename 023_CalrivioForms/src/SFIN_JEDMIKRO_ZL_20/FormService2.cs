@@ -169,12 +169,12 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
         }
 
         /// <summary>
-        /// The note counts as present only when Item3 is the small-unit type and its tax note is
+        /// The note counts as present only when Item3 is the micro type and its tax note is
         /// set.
         /// </summary>
         public override DataVariant GetInformacjaOPodatkuModeFromObject(object dataObject, DataVariant modeIfNull) {
             TTrescDokumentuJednostkaMikro obj = ((TDokument)dataObject).TrescDokumentu.JednostkaMikro;
-            if (obj.Item3 != null && obj.Item3 is TTrescDokumentuJednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala && ((TTrescDokumentuJednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)obj.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
+            if (obj.Item3 != null && obj.Item3 is TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro && ((TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro)obj.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
                 return ModeInformacjaOPodatku;
 
             return modeIfNull;
@@ -315,27 +315,27 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
 
         public override void SetInformacjaOPodatkuModeInObject(object dataObject, DataVariant mode) {
             TTrescDokumentuJednostkaMikro obj = ((TDokument)dataObject).TrescDokumentu.JednostkaMikro;
-            if (GetInformacjaOPodatkuModeFromObject(dataObject, null) == mode)
+            if (GetInformacjaOPodatkuModeFromObject(dataObject, ModeBrak) == mode)
                 return;
 
-            // Clearing keeps an existing small-unit Item3 and only removes its tax note. Any other
-            // Item3, including null, is replaced with a new empty small-unit object, which drops
+            // Clearing keeps an existing micro Item3 and only removes its tax note. Any other
+            // Item3, including null, is replaced with a new empty micro object, which drops
             // its content.
             if (mode == null || mode.IsEmpty) {
-                if (obj.Item3 is TTrescDokumentuJednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)
-                    ((TTrescDokumentuJednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)obj.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = null;
+                if (obj.Item3 is TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro)
+                    ((TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro)obj.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = null;
                 else
-                    obj.Item3 = new TTrescDokumentuJednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala();
+                    obj.Item3 = new TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro();
                 return;
             }
 
-            // Setting the note turns Item3 into the small-unit type first. Content of any other
+            // Setting the note turns Item3 into the micro type first. Content of any other
             // Item3 type is discarded.
-            if (!(obj.Item3 is TTrescDokumentuJednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala))
-                obj.Item3 = new TTrescDokumentuJednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala();
+            if (!(obj.Item3 is TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro))
+                obj.Item3 = new TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro();
 
             TInformacjaDodatkowaDotyczacaPodatkuDochodowego itm = new TInformacjaDodatkowaDotyczacaPodatkuDochodowego();
-            ((TTrescDokumentuJednostkaMikroDodatkoweInformacjeIObjasnieniaJednostkaMala)obj.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = itm;
+            ((TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro)obj.Item3).InformacjaDodatkowaDotyczacaPodatkuDochodowego = itm;
             return;
         }
 
@@ -721,9 +721,9 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
 
                 DataVariant rachPrzeplMode = GetRachPrzepModeFromObject(dokument, null);
                 if (ModePrzepPosr.Equals(rachPrzeplMode))
-                    res.RachPrzepNazwa = Labels.SFJEDZMikroRachPrzeplJednInnaMetodaBezp;
-                else if (ModePrzepBezp.Equals(rachPrzeplMode))
                     res.RachPrzepNazwa = Labels.SFJEDZMikroRachPrzeplJednInnaMetodaPosr;
+                else if (ModePrzepBezp.Equals(rachPrzeplMode))
+                    res.RachPrzepNazwa = Labels.SFJEDZMikroRachPrzeplJednInnaMetodaBezp;
                 else
                     res.RachPrzepNazwa = Labels.SFJEDZMikroRachPrzeplJednInnaB4;
                 res.RachPrzepDane = GetObjectPropertyAsBilansRows(obiekt.RachPrzeplywowJednostkaInna, Linki.Przeplywy).ToArray();
