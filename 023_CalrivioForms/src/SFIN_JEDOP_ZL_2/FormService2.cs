@@ -785,8 +785,9 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_2
                 {
                     wprOpisy.Append("Sprawozdanie finansowe nie zawiera zmian, które nastąpiły po zakończeniu okresu objętego sprawozdaniem, nie ujętych w sprawozdaniu finansowym, jednakże mających istotny wpływ na działalność jednostki, na jej sytuację majątkową i finansową oraz wynik finansowy").AppendLine();
 
-                    // This reads P_5 without checking it for null, although P_5 is checked below.
-                    wprOpisy.Append("Uzasadnienie braku zmian w sprawozdaniu:").Append(wprowadzenie.P_5.P_5C).AppendLine();
+                    // P_5 is read only when present, as it is below.
+                    if (wprowadzenie.P_5 != null)
+                        wprOpisy.Append("Uzasadnienie braku zmian w sprawozdaniu:").Append(wprowadzenie.P_5.P_5C).AppendLine();
                 }
 
                 var wprDodInfrormacje = new List<IPozycjaUzytkownikaRow>();
