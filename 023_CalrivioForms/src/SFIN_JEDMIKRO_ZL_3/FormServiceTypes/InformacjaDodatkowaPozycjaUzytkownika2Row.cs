@@ -289,19 +289,19 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_3.FormServiceTypes
                 detailsData.Kwoty.RP = new TKwotaInformacjiDodatkowej();
             }
 
-            // A nameless sub-item takes its parent's name plus ".1", e.g. parent "3" gives "3.1";
-            // every sub-item of the same parent gets that same suffix.
+            // A nameless sub-item takes its parent's name plus its position among the parent's
+            // sub-items, e.g. the second sub-item of parent "3" gives "3.2".
             if (String.IsNullOrEmpty(detailsData.NazwaPozycji))
             {
-                string num = (Name + ".1");
+                string num = (Name + "." + (this.childRows.Count + 1));
                 detailsData.NazwaPozycji = num;
             }
 
             detailsRow = new InformacjaDodatkowaPozycjaUzytkownika2Row(detailsData);
             detailsRow.Level = this.Level + 1;
-            // Name is overwritten after construction, so the child's Name is always parent + ".1"
-            // whatever the two-argument constructor would have set.
-            detailsRow.Name = this.Name + ".1";
+            // Name is overwritten after construction: parent plus the child's position, whatever
+            // the two-argument constructor would have set.
+            detailsRow.Name = this.Name + "." + (this.childRows.Count + 1);
 
             this.childRows.Add(detailsRow);
             detailsRow.ParentRow = this;
