@@ -44,7 +44,7 @@ namespace ePuap.Forms
         /// </summary>
         public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn)
         {
-            string fileName = absoluteUri.AbsolutePath;
+            string fileName = absoluteUri.IsFile ? absoluteUri.LocalPath : Uri.UnescapeDataString(absoluteUri.AbsolutePath);
             Stream result;
 
             if (File.Exists(fileName))
