@@ -486,9 +486,10 @@ namespace Calrivio.Forms {
 					Type dstItemType = dstProp.PropertyType.GetElementType();
 					Type srcItemType = srcProp.PropertyType.GetElementType();
 
-					// Only arrays whose elements are named like types1 are rebuilt. Any other
-					// array property is skipped entirely.
-					if (dstItemType.Name == types1.Name && srcItemType.Name == types1.Name)
+					// Arrays whose elements are named like types1 are rebuilt through
+					// CopyFormsValuesRachPrzeplywow, other arrays of non-primitive elements (such as
+					// the detail positions) element by element. Arrays of primitives are skipped.
+					if (srcItemType != null && !IsPrimitive(dstItemType))
 					{
 						Array srcArray = (Array)srcValue;
 						Array dstArray = Array.CreateInstance(dstItemType, srcArray.Length);
@@ -499,7 +500,10 @@ namespace Calrivio.Forms {
 							if (srcItem == null) continue;
 
 							object dstItem = Activator.CreateInstance(dstItemType);
-							CopyFormsValuesRachPrzeplywow(srcItem, dstItem, types1, types2);
+							if (dstItemType.Name == types1.Name && srcItemType.Name == types1.Name)
+								CopyFormsValuesRachPrzeplywow(srcItem, dstItem, types1, types2);
+							else
+								CopyFormsValues(srcItem, dstItem, types1, types2);
 							dstArray.SetValue(dstItem, i);
 						}
 
