@@ -511,5 +511,64 @@ namespace eDeklaracje.Tests.Calrivio
         {
             return Find<C1.Win.C1FlexGrid.C1FlexGrid>(Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans, "grid");
         }
+
+        [Fact]
+        public void ConvertingA1_3StatementTo1_0EKeepsItsDetailPositions()
+        {
+            IFinancialStatementForm op = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, JedOpVersion).CreateEmptyForm("Fundacja");
+            var opData = (global::Calrivio.Forms.SFIN_JEDOP_ZL_3.JednostkaOp)WithDetail(op);
+            Assert.Contains("Maszyny 4321", new XmlCreator<global::Calrivio.Forms.SFIN_JEDOP_ZL_20.TDokument>(false)
+                .Create(FormConverterJedOp.ConvertZL3toZL20(opData), "1-0E").OuterXml);
+
+            IFinancialStatementForm inna = FinancialStatementFormTypeCatalog.GetFormType("SFJINZ (1)", JedOpVersion).CreateEmptyForm("Sp. z o.o.");
+            var innaData = (global::Calrivio.Forms.SFIN_JEDINNA_ZL_3.JednostkaInna)WithDetail(inna);
+            Assert.Contains("Maszyny 4321", new XmlCreator<global::Calrivio.Forms.SFIN_JEDINNA_ZL_20.TDokument>(false)
+                .Create(FormConverter.ConvertZL3toZL20(innaData), "1-0E").OuterXml);
+        }
+
+        [Fact]
+        public void AMicroStatementsTaxNoteIsShownAndKeptBesideItsExplanations()
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType("SFJMIZ (1)", "1-2").CreateEmptyForm("Mikro");
+            FormServiceBase service = form.CreateFormService();
+            var data = (global::Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.JednostkaMikro)form.DeserializeDocumentToObject();
+            var supplement = new global::Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.JednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro
+            {
+                InformacjeUzupelniajaceDoBilansu = new[] { new global::Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.TInformacjaDodatkowa { Opis = "Objaśnienie" } }
+            };
+            data.Item3 = supplement;
+
+            service.SetInformacjaOPodatkuModeInObject(data, service.GetInformacaOPodatkuDataModes().Single(m => !m.IsEmpty));
+            service.GetInformacjaOPodatkuRows(data)[0].KwotaRBA = 55m;
+            form.SerializeObjectToDocument(data);
+
+            Assert.Same(supplement, data.Item3);
+            Assert.Single(supplement.InformacjeUzupelniajaceDoBilansu);
+            Assert.Equal(55m, form.GetFinancialStatementData().InformacjaDodatkowaOPodatku[0].KwotaRBA);
+        }
+
+        [Fact]
+        public void PrintDataOfAStatementWithoutChangesAndWithoutTheirJustificationIsMade()
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, "1-0E").CreateEmptyForm("Fundacja");
+            var data = (global::Calrivio.Forms.SFIN_JEDOP_ZL_1.JednostkaOp)form.DeserializeDocumentToObject();
+            ((global::Calrivio.Forms.SFIN_JEDOP_ZL_1.JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOp)data.Item).P_4 =
+                new global::Calrivio.Forms.SFIN_JEDOP_ZL_1.JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOpP_4 { P_4A = false, P_4B = false };
+            form.SerializeObjectToDocument(data);
+
+            Assert.Contains("nie zawiera zmian", form.GetFinancialStatementData().WprOpisy);
+        }
+
+        /// <summary>The statement's data with a detail position, named and with an amount, under a balance sheet row.</summary>
+        private static object WithDetail(IFinancialStatementForm form)
+        {
+            FormServiceBase service = form.CreateFormService();
+            object data = form.DeserializeDocumentToObject();
+            service.SetBilansModeInObject(data, service.GetBilansDataModes().First(m => !m.IsEmpty));
+            IBilansRow detail = service.GetBilansRows(data).First(r => r.CanHaveDetails && r.ParentRow != null).AddDetails();
+            detail.Description = "Maszyny 4321";
+            detail.KwotaA = 4321m;
+            return data;
+        }
     }
 }
