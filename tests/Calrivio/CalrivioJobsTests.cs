@@ -548,6 +548,39 @@ namespace eDeklaracje.Tests.Calrivio
         }
 
         [Fact]
+        public void AMicro2StatementKeepsItsExplanationsWhenOpenedAndItsChosenTaxNoteWhenSaved()
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType("SFJMIZ (2)", "1-0E").CreateEmptyForm("Mikro");
+            var document = (global::Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.TDokument)form.DeserializeDocumentToObject();
+            document.TrescDokumentu.JednostkaMikro.Item3 = new global::Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.TTrescDokumentuJednostkaMikroInformacjeUzupelniajaceDoBilansuJednostkaMikro
+            {
+                InformacjeUzupelniajaceDoBilansu = new[] { new global::Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.TInformacjaDodatkowa { Opis = "Objaśnienie" } }
+            };
+            form.SerializeObjectToDocument(document);
+            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
+            preview.FinancialStatement = new FinancialStatementConstructor().ConstructFinancialStatement(form);
+            preview.FinancialStatement.TaxPayerID = taxPayer.Id;
+            preview.FinancialStatementForm = form;
+            using (Form view = Show(preview))
+            {
+                Assert.Single(Find<UcInformacjaDodatkowaZalaczniki>(view, "ucInformacjaDodatkowaZalaczniki1").Controls.OfType<ListView>().Single().Items);
+                Find<ComboBox>(Find<UcDataGrid>(view, "ucDataGirdInformacjaDodatkowa"), "cmbWariant").SelectedIndex = 1;
+                using (new MessageBoxAnswer(DialogResult.Yes))
+                    Find<Button>(view, "btnSave").PerformClick();
+            }
+
+            FinancialStatement saved = controller.GetFinancialStatementById(preview.FinancialStatement.Id);
+            preview = chain.PreviewPresenter();
+            preview.FinancialStatement = saved;
+            preview.FinancialStatementForm = new FinancialStatementDataProvider().GetFinancialStatementData(saved.CustomName, saved.XmlFile);
+            using (Form view = Show(preview))
+            {
+                Assert.Equal(1, Find<ComboBox>(Find<UcDataGrid>(view, "ucDataGirdInformacjaDodatkowa"), "cmbWariant").SelectedIndex);
+                Assert.Single(Find<UcInformacjaDodatkowaZalaczniki>(view, "ucInformacjaDodatkowaZalaczniki1").Controls.OfType<ListView>().Single().Items);
+            }
+        }
+
+        [Fact]
         public void PrintDataOfAStatementWithoutChangesAndWithoutTheirJustificationIsMade()
         {
             IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, "1-0E").CreateEmptyForm("Fundacja");
