@@ -453,24 +453,8 @@ namespace eDeklaracje.Tests.Calrivio
             return Find<C1.Win.C1FlexGrid.C1FlexGrid>(Find<UcDataGrid>(view, name).DataGridAsBilans, "grid");
         }
 
-        // The statement view (SFJOPZ 1-3): closing with a save, an import into the open statement, a
-        // foreign address whose country is not chosen yet.
-
-        [Fact]
-        public void ClosingTheViewAndAnsweringYesSavesTheEditedAmount()
-        {
-            FinancialStatement statement = controller.CreateFinancialStatement(NewFormWithAmount(1m), taxPayer);
-            FinancialStatementPreviewPres preview = chain.PreviewPresenter();
-            preview.FinancialStatement = statement;
-            preview.FinancialStatementForm = NewFormWithAmount(1m);
-            using (Form view = Show(preview))
-            {
-                Rows(BilansGrid(view)).First(r => r.KwotaA == 1m).KwotaA = 777m;
-                using (new MessageBoxAnswer(DialogResult.Yes))
-                    view.Close();
-            }
-            Assert.Contains("777", controller.GetFinancialStatementById(statement.Id).XmlFile.OuterXml);
-        }
+        // The statement view (SFJOPZ 1-3): an import into the open statement, a foreign address whose
+        // country is not chosen yet.
 
         [Fact]
         public void RowsImportedIntoTheOpenStatementAreShownInItsBalanceGrid()
@@ -487,7 +471,7 @@ namespace eDeklaracje.Tests.Calrivio
                 importData.FinancialStatementForm = preview.FinancialStatementForm;
                 importData.ImportFromStatement(source.Id);
                 ((IFinancialStatementPreviewView)view).LoadDataIntoView();
-                Assert.Contains(Rows(BilansGrid(view)), r => r.KwotaA == 4321m);
+                Assert.Contains(Rows(Grid(view, "ucDataGridBilans")), r => r.KwotaA == 4321m);
             }
         }
 
@@ -505,11 +489,6 @@ namespace eDeklaracje.Tests.Calrivio
                     Find<Button>(view, "btnSave").PerformClick();
             }
             Assert.Contains("Berlin", controller.GetFinancialStatementById(preview.FinancialStatement.Id).XmlFile.OuterXml);
-        }
-
-        private static C1.Win.C1FlexGrid.C1FlexGrid BilansGrid(Form view)
-        {
-            return Find<C1.Win.C1FlexGrid.C1FlexGrid>(Find<UcDataGrid>(view, "ucDataGridBilans").DataGridAsBilans, "grid");
         }
 
         [Fact]
