@@ -11,7 +11,7 @@ namespace Jpk.Forms
 		public FileInfo GetDelivaryNoteFilePath(XmlDocument deliveryNoteXML)
 		{
 			var tempFileName = Path.GetTempFileName() + ".pdf";
-			FileStream newPdfFile = File.OpenWrite(tempFileName) as FileStream;
+			FileStream newPdfFile = File.OpenWrite(tempFileName);
 
 			var pdfReader = new PdfReader(GetResourceStream(typeof(PDF.PDF), "UPO_JPK_mod.pdf"));
 			PdfStamper pdfStamper = new PdfStamper(pdfReader, newPdfFile);

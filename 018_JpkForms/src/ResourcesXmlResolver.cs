@@ -39,7 +39,7 @@ namespace Jpk.Forms
 			// A real file on disk takes priority over an embedded resource of the same name.
 			if (absoluteUri.IsFile && File.Exists(absoluteUri.LocalPath))
 			{
-				return (Stream)new FileStream(absoluteUri.LocalPath, FileMode.Open, FileAccess.Read, FileShare.Read);
+				return new FileStream(absoluteUri.LocalPath, FileMode.Open, FileAccess.Read, FileShare.Read);
 			}
 
 

@@ -13,7 +13,7 @@ namespace Jpk.Forms
 			// validations at once.
 			xmlValidationErrorList.Clear();
 			var schemas = new XmlSchemaSet();
-			schemas.XmlResolver = (XmlResolver)new ResourcesXmlResolver(typeof(XSD.XSD));
+			schemas.XmlResolver = new ResourcesXmlResolver(typeof(XSD.XSD));
 
 			var set = new XmlReaderSettings();
 			// The schema name resolves through the resolver, which loads it from the XSD

@@ -152,7 +152,7 @@ namespace Calrivio.Model
 
         private static void SignXml(XmlDocument destination, XmlElement signaturenode)
         {
-            XmlNode importedNode = destination.ImportNode((XmlNode)signaturenode, true);
+            XmlNode importedNode = destination.ImportNode(signaturenode, true);
             destination.DocumentElement.AppendChild(importedNode);
 
         }

@@ -50,7 +50,7 @@ namespace Calrivio.Forms {
 				// The two TKwotyPozycji types share a name but live in different namespaces. The
 				// typed CopyFormsValues overload relies on both so it can recognise amount nodes
 				// on each side.
-				CopyFormsValues((object)source.Bilans, (object)destForm.Bilans, typeof(SFIN_JEDINNA_ZL_3.TKwotyPozycji), typeof(Calrivio.Forms.SFIN_JEDINNA_ZL_20.TKwotyPozycji));
+				CopyFormsValues(source.Bilans, destForm.Bilans, typeof(SFIN_JEDINNA_ZL_3.TKwotyPozycji), typeof(Calrivio.Forms.SFIN_JEDINNA_ZL_20.TKwotyPozycji));
 			}
 
 			// ------------------------------------------------
@@ -62,7 +62,7 @@ namespace Calrivio.Forms {
 			// ZestZmianWKapitale
 			if (source.ZestZmianWKapitale != null) {
 				destForm.ZestZmianWKapitale = new ZestZmianWKapitaleJednostkaInna();
-				CopyFormsValues((object)source.ZestZmianWKapitale, (object)destForm.ZestZmianWKapitale, typeof(SFIN_JEDINNA_ZL_3.TKwotyPozycji), typeof(Calrivio.Forms.SFIN_JEDINNA_ZL_20.TKwotyPozycji));
+				CopyFormsValues(source.ZestZmianWKapitale, destForm.ZestZmianWKapitale, typeof(SFIN_JEDINNA_ZL_3.TKwotyPozycji), typeof(Calrivio.Forms.SFIN_JEDINNA_ZL_20.TKwotyPozycji));
 			}
 			// ------------------------------------------------
 			// PRzepływ 

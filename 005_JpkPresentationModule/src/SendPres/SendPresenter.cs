@@ -81,7 +81,7 @@ namespace Jpk.Presentation.Module.SendPres
                 {
                     // JpkDocuments must be set before ShowView; each item must also be a
                     // JpkDocumentSummary, or the cast throws InvalidCastException.
-                    var jpkForm = JpkFormCreator.CreateJpkForm(jpkDocument.JpkFile, ((JpkDocumentSummary)jpkDocument).CustomName);
+                    var jpkForm = JpkFormCreator.CreateJpkForm(jpkDocument.JpkFile, jpkDocument.CustomName);
 
                     // With only DateTo set (e.g. 2023-03-31), both dateStart and dateEnd become
                     // 2023-03-31, so a single date is checked as a one-day period. The current
@@ -148,14 +148,14 @@ namespace Jpk.Presentation.Module.SendPres
 
         public void SearchForCertificate()
         {
-            var cert = certificateProvider.FindCertificateViaUI("Certyfikaty", "Wybierz certyfikat (podpis kwalifikoawny), przy użyciu którego podpisać pliki kontrolne.", (IWin32Window)view);
+            var cert = certificateProvider.FindCertificateViaUI("Certyfikaty", "Wybierz certyfikat (podpis kwalifikoawny), przy użyciu którego podpisać pliki kontrolne.", view);
             if (cert != null)
                 view.Certificate = cert;
         }
 
         public void SearchForCertificateKeyEncryption()
         {
-            var cert = certificateProvider.FindCertificateViaUI("Certyfikaty", "Wybierz certyfikat, przy użyciu którego zaszyfrować plik kontrolny.", (IWin32Window)view);
+            var cert = certificateProvider.FindCertificateViaUI("Certyfikaty", "Wybierz certyfikat, przy użyciu którego zaszyfrować plik kontrolny.", view);
             if (cert != null)
                 view.CertificateKeyEncryption = cert;
         }

@@ -104,7 +104,7 @@ namespace ePuap.Presentation.Module.TaxDeclarationFormPres
 
         private void SetSelectedTaxDeclarationForms(List<TaxDeclarationForm> selected)
         {
-            foreach (DataGridViewRow row in (IEnumerable) this.dataGridView1.Rows)
+            foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 object item = row.DataBoundItem;
             }

@@ -164,7 +164,7 @@ namespace Jpk.Forms.JPK_V7K_1
       // declaration leave the total blank instead of writing zero.
       if (P_10.HasValue || P_11.HasValue || P_13.HasValue || P_15.HasValue || P_17.HasValue || P_19.HasValue || P_21.HasValue || P_22.HasValue || P_23.HasValue || P_25.HasValue || P_27.HasValue || P_29.HasValue || P_31.HasValue)
         P_37 = new decimal?(P_10.GetValueOrDefault() + P_11.GetValueOrDefault() + P_13.GetValueOrDefault() + P_15.GetValueOrDefault() + P_17.GetValueOrDefault() + P_19.GetValueOrDefault() + P_21.GetValueOrDefault() + P_22.GetValueOrDefault() + P_23.GetValueOrDefault() + P_25.GetValueOrDefault() + P_27.GetValueOrDefault() + P_29.GetValueOrDefault() + P_31.GetValueOrDefault());
-      iObiektObliczany.UstawWartoscObliczona("P_37", (object)P_37);
+      iObiektObliczany.UstawWartoscObliczona("P_37", P_37);
       // Each computed total is read back through DajWartoscObowiazujaca before later steps use it.
       // This way a value in force for that field, rather than the raw sum, feeds P_49 to P_62.
       P_37 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_37");
@@ -173,7 +173,7 @@ namespace Jpk.Forms.JPK_V7K_1
       decimal? P_38 = new decimal?(0M);
       if (P_16.HasValue || P_18.HasValue || P_20.HasValue || P_24.HasValue || P_26.HasValue || P_28.HasValue || P_30.HasValue || P_32.HasValue || P_33.HasValue || P_34.HasValue || P_35.HasValue || P_36.HasValue)
         P_38 = new decimal?(P_16.GetValueOrDefault() + P_18.GetValueOrDefault() + P_20.GetValueOrDefault() + P_24.GetValueOrDefault() + P_26.GetValueOrDefault() + P_28.GetValueOrDefault() + P_30.GetValueOrDefault() + P_32.GetValueOrDefault() + P_33.GetValueOrDefault() + P_34.GetValueOrDefault() - P_35.GetValueOrDefault() - P_36.GetValueOrDefault());
-      iObiektObliczany.UstawWartoscObliczona("P_38", (object)P_38);
+      iObiektObliczany.UstawWartoscObliczona("P_38", P_38);
       P_38 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_38");
       decimal? P_39 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_39");
       decimal? P_40 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_40");
@@ -187,7 +187,7 @@ namespace Jpk.Forms.JPK_V7K_1
       decimal? P_48 = new decimal?();
       if (P_39.HasValue || P_41.HasValue || P_43.HasValue || P_44.HasValue || P_45.HasValue || P_46.HasValue || P_47.HasValue)
         P_48 = new decimal?(P_39.GetValueOrDefault() + P_41.GetValueOrDefault() + P_43.GetValueOrDefault() + P_44.GetValueOrDefault() + P_45.GetValueOrDefault() + P_46.GetValueOrDefault() + P_47.GetValueOrDefault());
-      iObiektObliczany.UstawWartoscObliczona("P_48", (object)P_48);
+      iObiektObliczany.UstawWartoscObliczona("P_48", P_48);
       P_48 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_48");
       decimal? P_49 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_49");
       if (P_49.HasValue || P_38.HasValue || P_48.HasValue)
@@ -198,7 +198,7 @@ namespace Jpk.Forms.JPK_V7K_1
         if (P_49.GetValueOrDefault() > maksP_49)
         {
           P_49 = new decimal?(maksP_49);
-          iObiektObliczany.UstawWartoscObliczona("P_49", (object)P_49);
+          iObiektObliczany.UstawWartoscObliczona("P_49", P_49);
           P_49 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_49");
         }
       }
@@ -211,7 +211,7 @@ namespace Jpk.Forms.JPK_V7K_1
         if (P_50.GetValueOrDefault() > maksP_50)
         {
           P_50 = new decimal?(maksP_50);
-          iObiektObliczany.UstawWartoscObliczona("P_50", (object)P_50);
+          iObiektObliczany.UstawWartoscObliczona("P_50", P_50);
           P_50 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_50");
         }
       }
@@ -226,14 +226,14 @@ namespace Jpk.Forms.JPK_V7K_1
           // 1000, P_48 = 300, P_49 = 200 and P_50 = 100 give 400. The caps on P_49 and P_50 above
           // keep this at zero or more.
           P_51 = new decimal?(P_38.GetValueOrDefault() - P_48.GetValueOrDefault() - P_49.GetValueOrDefault() - P_50.GetValueOrDefault());
-          iObiektObliczany.UstawWartoscObliczona("P_51", (object)P_51);
+          iObiektObliczany.UstawWartoscObliczona("P_51", P_51);
           P_51 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_51");
         }
         else
         {
           decimal num = 0M;
           P_51 = new decimal?(num);
-          iObiektObliczany.UstawWartoscObliczona("P_51", (object)P_51);
+          iObiektObliczany.UstawWartoscObliczona("P_51", P_51);
           P_51 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_51");
         }
       }
@@ -253,14 +253,14 @@ namespace Jpk.Forms.JPK_V7K_1
           decimal num = 0M;
           P_53 = new decimal?(num);
         }
-        iObiektObliczany.UstawWartoscObliczona("P_53", (object)P_53);
+        iObiektObliczany.UstawWartoscObliczona("P_53", P_53);
         P_53 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_53");
       }
       decimal? P_54 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_54");
       decimal? P_62 = new decimal?();
       if (P_53.HasValue)
         P_62 = new decimal?(Math.Max(0M, P_53.GetValueOrDefault() - P_54.GetValueOrDefault()));
-      iObiektObliczany.UstawWartoscObliczona("P_62", (object)P_62);
+      iObiektObliczany.UstawWartoscObliczona("P_62", P_62);
       P_62 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_62");
     }
   }

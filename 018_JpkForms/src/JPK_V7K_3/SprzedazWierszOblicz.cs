@@ -150,7 +150,7 @@ namespace Jpk.Forms.JPK_V7K_3 {
                 // Item1 holds either the payment due date or the payment date, never both; the
                 // element name says which one it is.
                 if (wiersz.Item1Specified && wiersz.Item1ElementName == Item1ChoiceType.TerminPlatnosci) {
-                    wartosc = (DateTime)wiersz.Item1;
+                    wartosc = wiersz.Item1;
                 } else {
                     wartosc = null;
                 }
@@ -158,7 +158,7 @@ namespace Jpk.Forms.JPK_V7K_3 {
 
             } else if (nazwa == "DataZaplaty") {
                 if (wiersz.Item1Specified && wiersz.Item1ElementName == Item1ChoiceType.DataZaplaty) {
-                    wartosc = (DateTime)wiersz.Item1;
+                    wartosc = wiersz.Item1;
                 } else {
                     wartosc = null;
                 }

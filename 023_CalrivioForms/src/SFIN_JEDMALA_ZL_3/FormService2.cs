@@ -19,7 +19,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_3
 		/// <summary>
 		/// Tryb: bez żadnych danych z formularza.
 		/// </summary>
-		public readonly DataVariant ModeBrak = new DataVariant((string)null, "0x007BE8CF", true);
+		public readonly DataVariant ModeBrak = new DataVariant(null, "0x007BE8CF", true);
 
 		/// <summary>
 		/// Tryb: Bilans dla małej jednostki.
@@ -610,8 +610,8 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_3
 			// Amount positions become full balance rows. Any other value becomes a row without
 			// amounts.
 			return value is TKwotyPozycji
-				? (IBilansRow)new BilansRow((TKwotyPozycji)value, name)
-				: (IBilansRow)new BilansBezKwotRow((object)value, name)
+				? new BilansRow((TKwotyPozycji)value, name)
+				: new BilansBezKwotRow(value, name)
 				;
 		}
 

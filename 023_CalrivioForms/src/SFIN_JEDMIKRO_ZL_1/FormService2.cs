@@ -16,7 +16,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
     public class FormService2 : FormServiceBase {
 
         ///<summary>Tryb specjalny oznaczający brak danych.</summary>
-        public readonly DataVariant ModeBrak = new DataVariant((string)null, "brak", true);
+        public readonly DataVariant ModeBrak = new DataVariant(null, "brak", true);
 
         ///<summary>Tryb dla Bilansu micro.</summary>
         public readonly DataVariant ModeBilansMikro = new DataVariant(@"JednostkaMikro.Item", "wariant micro");
@@ -198,7 +198,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             // Modes are compared by reference, not by path. Several modes share the same path, so
             // only instance identity tells them apart. When the requested mode is already in
             // place, the method returns early and the entered data stays as it is.
-            if((object)this.GetBilansModeFromObject(dataObject, null) == (object)mode)
+            if(this.GetBilansModeFromObject(dataObject, null) == mode)
                 return;
 
             // A null or empty mode removes the balance sheet entirely.
@@ -208,15 +208,15 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             }
 
             // A mode that is none of the three balance sheet modes leaves Item1 unchanged.
-            if((object)mode == (object)this.ModeBilansMikro) {
+            if(mode == this.ModeBilansMikro) {
                 statementObject.Item1 = new BilansJednostkaMikro();
                 return;
             }
-            if((object)mode == (object)this.ModeBilansMala) {
+            if(mode == this.ModeBilansMala) {
                 statementObject.Item1 = new BilansJednostkaMala();
                 return;
             }
-            if((object)mode == (object)this.ModeBilansInna) {
+            if(mode == this.ModeBilansInna) {
                 statementObject.Item1 = new BilansJednostkaInna();
                 return;
             }
@@ -229,7 +229,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             // and returns early. Every switch below replaces data, so only a real change may reach
             // it.
             DataVariant currentMode = this.GetRZiSModeFromObject(dataObject, null);
-            if((object)currentMode == (object)mode)
+            if(currentMode == mode)
                 return;
 
             if(mode == null || mode.IsEmpty) {
@@ -238,39 +238,39 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
 
             // Switching between micro G and micro F keeps the existing RZiSJednostkaMikro wrapper
             // and replaces only its inner Item. Any other change rebuilds the whole Item2.
-            if(((object)mode == (object)this.ModeRZiSMikroG && (object)currentMode == (object)this.ModeRZiSMikroF)
-                || ((object)mode == (object)this.ModeRZiSMikroF && (object)currentMode == (object)this.ModeRZiSMikroG)) {
+            if((mode == this.ModeRZiSMikroG && currentMode == this.ModeRZiSMikroF)
+                || (mode == this.ModeRZiSMikroF && currentMode == this.ModeRZiSMikroG)) {
                 RZiSJednostkaMikro sO = (RZiSJednostkaMikro)statementObject.Item2;
-                if((object)mode == (object)this.ModeRZiSMikroG)
+                if(mode == this.ModeRZiSMikroG)
                     sO.Item = new RZiSJednostkaMikroG();
                 else
                     sO.Item = new TPozycjaSprawozdania();
                 return;
             }
 
-            if((object)mode == (object)this.ModeRZiSMikroG) {
+            if(mode == this.ModeRZiSMikroG) {
                 statementObject.Item2 = new RZiSJednostkaMikro { Item = new RZiSJednostkaMikroG() };
                 return;
             }
-            if((object)mode == (object)this.ModeRZiSMikroF) {
+            if(mode == this.ModeRZiSMikroF) {
                 statementObject.Item2 = new RZiSJednostkaMikro { Item = new TPozycjaSprawozdania() };
                 return;
             }
 
-            if((object)mode == (object)this.ModeRZiSMalaKalk) {
+            if(mode == this.ModeRZiSMalaKalk) {
                 statementObject.Item2 = new RZiSJednostkaMala { Item = new RZiSJednostkaMalaRZiSKalk() };
                 return;
             }
-            if((object)mode == (object)this.ModeRZiSMalaPor) {
+            if(mode == this.ModeRZiSMalaPor) {
                 statementObject.Item2 = new RZiSJednostkaMala { Item = new RZiSJednostkaMalaRZiSPor() };
                 return;
             }
 
-            if((object)mode == (object)this.ModeRZiSInnaKalk) {
+            if(mode == this.ModeRZiSInnaKalk) {
                 statementObject.Item2 = new RZiSJednostkaInna { Item = new RZiSJednostkaInnaRZiSKalk() };
                 return;
             }
-            if((object)mode == (object)this.ModeRZiSInnaPor) {
+            if(mode == this.ModeRZiSInnaPor) {
                 statementObject.Item2 = new RZiSJednostkaInna { Item = new RZiSJednostkaInnaRZiSPor() };
                 return;
             }
@@ -282,7 +282,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             // ModeBrak is used as the fallback here, so an absent section matches ModeBrak and
             // nothing changes. Any other non-empty mode creates a new, empty statement of changes
             // in equity.
-            if((object)this.GetZestZmianWKapModeFromObject(dataObject, this.ModeBrak) == (object)mode)
+            if(this.GetZestZmianWKapModeFromObject(dataObject, this.ModeBrak) == mode)
                 return;
 
             if(mode == null || mode.IsEmpty) {
@@ -298,7 +298,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             JednostkaMikro statementObject = (JednostkaMikro)dataObject;
             // As with the statement of changes in equity, an absent section matches ModeBrak. A
             // real change always discards the existing cash flow data.
-            if((object)this.GetRachPrzepModeFromObject(dataObject, this.ModeBrak) == (object)mode)
+            if(this.GetRachPrzepModeFromObject(dataObject, this.ModeBrak) == mode)
                 return;
 
             if(mode == null || mode.IsEmpty) {
@@ -307,7 +307,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
             }
 
             // Any non-empty mode other than the indirect one builds the direct variant.
-            if((object)mode == (object)this.ModePrzepPosr) {
+            if(mode == this.ModePrzepPosr) {
                 statementObject.RachPrzeplywowJednostkaInna = new RachPrzeplywowJednostkaInna() { Item = new RachPrzeplywowJednostkaInnaPrzeplywyPosr() };
                 return;
             }
@@ -318,7 +318,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_1 {
 
         public override void SetInformacjaOPodatkuModeInObject(object dataObject, DataVariant mode) {
             JednostkaMikro statementObject = (JednostkaMikro)dataObject;
-            if((object)this.GetInformacjaOPodatkuModeFromObject(dataObject, this.ModeBrak) == (object)mode)
+            if(this.GetInformacjaOPodatkuModeFromObject(dataObject, this.ModeBrak) == mode)
                 return;
 
             if(mode == null || mode.IsEmpty) {

@@ -344,8 +344,8 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_2
         {
             JednostkaOp jednostkaOp = (JednostkaOp)dataObject;
             if (jednostkaOp.ZestZmianWKapitaleJednostkaInna != null)
-                return this.GetObjectAsBilansRows((object)jednostkaOp.ZestZmianWKapitaleJednostkaInna).ToArray();
-            return (IBilansRow[])null;
+                return this.GetObjectAsBilansRows(jednostkaOp.ZestZmianWKapitaleJednostkaInna).ToArray();
+            return null;
         }
 
         public override IBilansRow[] GetRachPrzepRows(object dataObject)
@@ -353,8 +353,8 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_2
             JednostkaOp jednostkaOp = (JednostkaOp)dataObject;
             // A statement whose Item is null yields null rather than an empty row list.
             if (jednostkaOp.RachPrzeplywow != null && jednostkaOp.RachPrzeplywow.Item != null)
-                return this.GetObjectPropertyAsBilansRows((object)jednostkaOp.RachPrzeplywow, "Item").ToArray();
-            return (IBilansRow[])null;
+                return this.GetObjectPropertyAsBilansRows(jednostkaOp.RachPrzeplywow, "Item").ToArray();
+            return null;
         }
 
         public override IInformacjaDodatkowaRow[] GetInformacjaOPodatkuRows(object dataObject)
@@ -368,7 +368,7 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_2
                 if (informacjaDodatkowa.InformacjaDodatkowaDotyczacaPodatkuDochodowego != null)
                     return GetInformacjaDodatkowaAsRows(informacjaDodatkowa.InformacjaDodatkowaDotyczacaPodatkuDochodowego).ToArray();
             }
-            return (IInformacjaDodatkowaRow[])null;
+            return null;
         }
 
         /// <summary>
@@ -880,7 +880,7 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_2
             {
                 data.JestZestZmian = true;
                 data.ZestZmianNazwa = "Zmiany w funduszu statutowym";
-                data.ZestZmianDane = this.GetObjectAsBilansRows((object)obiekt.ZestZmianWKapitaleJednostkaInna).ToArray();
+                data.ZestZmianDane = this.GetObjectAsBilansRows(obiekt.ZestZmianWKapitaleJednostkaInna).ToArray();
                 data.ZestZmianKolumnaA = dataPorA;
                 data.ZestZmianKolumnaB = dataPorB;
                 data.ZestZmianKolumnaB1 = dodDaneNazwa;

@@ -97,7 +97,7 @@ namespace eDeklaracje.Presentation.CertyficatePres
 
 		public void SearchForCertificate()
 		{
-			X509Certificate2 certyficate = signatureProvider.FindCertificateViaUI(Strings.ChoseDigitalSignature, Strings.ClickOKToSearchForDigitalCertificate, (IWin32Window)this.view);
+			X509Certificate2 certyficate = signatureProvider.FindCertificateViaUI(Strings.ChoseDigitalSignature, Strings.ClickOKToSearchForDigitalCertificate, view);
 			if ( certyficate != null )
 			{
 				this.view.Certificate = certyficate;

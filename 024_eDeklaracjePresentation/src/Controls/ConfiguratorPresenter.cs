@@ -339,7 +339,7 @@ namespace eDeklaracje.Presentation.Controls
 		
 		public void SearchForCertificate()
 		{
-			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertXAdESDes, (IWin32Window)_view);
+			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertXAdESDes, _view);
 			if (cert != null)
 			{
                 _view.DefaultCertificate = cert;
@@ -348,7 +348,7 @@ namespace eDeklaracje.Presentation.Controls
 
 		public void SearchForCertificateJPK()
 		{
-			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertJPKDes, (IWin32Window)_view);
+			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertJPKDes, _view);
 			if (cert != null)
 			{
 				_view.DefaultCertificateJPK = cert;
@@ -357,7 +357,7 @@ namespace eDeklaracje.Presentation.Controls
 
 		public void SearchForCertificateEPuap()
 		{
-			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertEPuapDes, (IWin32Window)_view);
+			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertEPuapDes, _view);
 			if (cert != null)
 			{
                 _view.DefaultCertificateEPuap = cert;
@@ -366,7 +366,7 @@ namespace eDeklaracje.Presentation.Controls
 
 		public void SearchForCertificateFenvoFen()
 		{
-			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertFenvoFenDes, (IWin32Window)_view);
+			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertFenvoFenDes, _view);
 			if (cert != null)
 			{
 				_view.DefaultCertificateFenvoFen = cert;
@@ -375,7 +375,7 @@ namespace eDeklaracje.Presentation.Controls
 
 		public void SearchForCertificateSigningKeyJPK()
 		{
-			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertSigningKeyJPKDes, (IWin32Window)_view);
+			X509Certificate2 cert = _signatureProvider.FindCertificateViaUI(Resources.SearchOptions, Resources.SearchForCertSigningKeyJPKDes, _view);
 			if (cert != null)
 			{
 				_view.DefaultCertificateKeyEncryptionJPK = cert;

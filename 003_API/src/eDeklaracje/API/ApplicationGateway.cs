@@ -161,7 +161,7 @@ namespace eDeklaracje.API {
                     Name = option.GetTaxPayerName(),
                 };
 
-                taxpayerRep.Add((TaxPayer)taxpayer);
+                taxpayerRep.Add(taxpayer);
 
                 // Id is read after Add, so it must hold the value assigned when the row was
                 // stored.

@@ -261,9 +261,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDINNA_ZL_20
                     }
                 }
             }
-            ((TNaglowekSprawozdaniaFinansowego)data.Naglowek).DataSporzadzenia = dateCreated;
-            ((TNaglowekSprawozdaniaFinansowego)data.Naglowek).OkresOd = dateFrom;
-            ((TNaglowekSprawozdaniaFinansowego)data.Naglowek).OkresDo = dateTo;
+            data.Naglowek.DataSporzadzenia = dateCreated;
+            data.Naglowek.OkresOd = dateFrom;
+            data.Naglowek.OkresDo = dateTo;
 
             // The whole section is rebuilt on each save. Anything not assigned below stays null:
             // P_2 when the duration is unlimited, P_6 when no merger is checked, and P_10 when

@@ -206,9 +206,9 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDOP_ZL_1
 
     private void WriteDataFromControls(DateTime dateFrom, DateTime dateTo, DateTime dateCreated)
     {
-      ((TNaglowekSprawozdaniaFinansowego)data.Naglowek).DataSporzadzenia = dateCreated;
-      ((TNaglowekSprawozdaniaFinansowego)data.Naglowek).OkresOd = dateFrom;
-      ((TNaglowekSprawozdaniaFinansowego)data.Naglowek).OkresDo = dateTo;
+      data.Naglowek.DataSporzadzenia = dateCreated;
+      data.Naglowek.OkresOd = dateFrom;
+      data.Naglowek.OkresDo = dateTo;
 
       JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOp wprowadzenie =
         new JednostkaOpWprowadzenieDoSprawozdaniaFinansowegoJednostkaOp();

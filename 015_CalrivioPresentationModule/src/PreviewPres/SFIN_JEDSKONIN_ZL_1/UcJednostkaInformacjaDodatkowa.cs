@@ -145,7 +145,7 @@ namespace Calrivio.Presentation.Module.PreviewPres.SFIN_JEDSKONIN_ZL_1
             var currentRecord = WybranyWiersz;
             if (currentRecord != null)
             {
-                var informacjeDodatkoweObjasnienia = ((FormServiceBase)FormService).GetObjectAsInformacjaDodatkowaObjasnieniaRows
+                var informacjeDodatkoweObjasnienia = FormService.GetObjectAsInformacjaDodatkowaObjasnieniaRows
                     ((object[])currentRecord.InformacjaDodatkowa);
                 ucInformacjaDodatkowaZalaczniki1.SetData(informacjeDodatkoweObjasnienia);
             }

@@ -87,7 +87,7 @@ namespace FenvoFen.Gateway.Internals.RestAPI
 			JavaScriptSerializer serializer = new JavaScriptSerializer();
 			// Without this raise, Serialize throws once the JSON exceeds the serializer default;
 			// Base64 inflates the file by 4/3, so a file of about 15 MB already reaches 20 MB.
-			serializer.MaxJsonLength = (int)20 * 1024 * 1024; // 20 MB
+			serializer.MaxJsonLength = 20 * 1024 * 1024; // 20 MB
 			var jsonbody = serializer.Serialize(apiRequest);
 			byte[] bodybytes = Encoding.UTF8.GetBytes(jsonbody);
 

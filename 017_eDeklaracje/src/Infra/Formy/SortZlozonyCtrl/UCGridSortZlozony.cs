@@ -159,7 +159,7 @@ namespace Infra.Formy.SortZlozonyCtrl
             // transparent: an invisible image that keeps the text indented like rows with an
             // arrow.
             _BitmapaZnakZanikaniaAsc = new Bitmap((Image)_BitmapaAsc.Clone());
-            Graphics.FromImage((Image)_BitmapaZnakZanikaniaAsc).FillRectangle(
+            Graphics.FromImage(_BitmapaZnakZanikaniaAsc).FillRectangle(
                 new SolidBrush(c1FlexGrid1.BackColor),
                 0, 0, _BitmapaZnakZanikaniaAsc.Width,
                 _BitmapaZnakZanikaniaAsc.Height);
@@ -309,11 +309,11 @@ namespace Infra.Formy.SortZlozonyCtrl
             for (int i = 0; i < c1FlexGrid1.Rows.Count; i++)
             {
                 c1FlexGrid1.SetCellStyle(i, 0, (string)null);
-                ((RowCol)c1FlexGrid1.Rows[i]).UserData = null;
+                c1FlexGrid1.Rows[i].UserData = null;
             }
             if (hi.Type == HitTestTypeEnum.Cell)
             {
-                ((RowCol)c1FlexGrid1.Rows[hi.Row]).UserData = true;
+                c1FlexGrid1.Rows[hi.Row].UserData = true;
                 c1FlexGrid1.SetCellStyle(hi.Row, hi.Column, "FirstColStyle");
             }
             c1FlexGrid1.Redraw = true;
@@ -369,7 +369,7 @@ namespace Infra.Formy.SortZlozonyCtrl
                     e.Image = _BitmapaDesc;
                     break;
                 case System.Windows.Forms.SortOrder.None:
-                    if (((RowCol)row).UserData != null || e.Style.Name == c1FlexGrid1.Styles.Focus.Name)
+                    if (row.UserData != null || e.Style.Name == c1FlexGrid1.Styles.Focus.Name)
                     {
                         e.Image = _BitmapaZnakZanikania;
                     }
