@@ -1,7 +1,7 @@
 // Stand-in server: stands in for the outside servers the program talks to and that can't be had
-// here (the maker's licence/update/usage service, and the parts the module issues add). It listens
-// on 127.0.0.1 only, does the real work (stores what it receives, answers from what it stored) and
-// keeps its data in memory for as long as it runs.
+// here (the maker's licence/update/usage service, the e-Deklaracje gateway, ePUAP, the JPK upload API
+// and the FenvoFen API). It listens on 127.0.0.1 only, does the real work (stores what it receives,
+// answers from what it stored) and keeps its data in memory for as long as it runs.
 //
 // Start: dotnet StandInServer.dll <http-port> [<https-port> <certificate.pfx> [<pfx-password>]]
 // A missing certificate.pfx is made at start (see HttpsCertificate).
