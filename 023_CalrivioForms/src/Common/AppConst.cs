@@ -6,9 +6,9 @@ namespace Calrivio.Common
     /// </summary>
     internal static class AppConst
     {
-        internal const string V_14 = "_";
-        internal const string V_15 = "KwotaA";
-        internal const string V_16 = "KwotaB";
-        internal const string V_17 = "KwotaB1";
+        internal const string DetailNameSuffix = "_";
+        internal const string KwotaAProperty = "KwotaA";
+        internal const string KwotaBProperty = "KwotaB";
+        internal const string KwotaB1Property = "KwotaB1";
     }
 }

@@ -333,14 +333,14 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_2.FormServiceTypes
 				
 				if (String.IsNullOrEmpty(detailsData.NazwaPozycji))
 				{
-					string fullName = this.Name + Calrivio.Common.AppConst.V_14;
+					string fullName = this.Name + Calrivio.Common.AppConst.DetailNameSuffix;
 					detailsData.NazwaPozycji = fullName;
 				}
 				bilansSzRow = new BilansDetailsRow(detailsData);
 				bilansSzRow.Level = this.Level + 1;
 				// Every child gets the same name, the parent name plus the suffix, so siblings are
 				// not told apart by Name.
-				bilansSzRow.Name = this.Name + Calrivio.Common.AppConst.V_14;
+				bilansSzRow.Name = this.Name + Calrivio.Common.AppConst.DetailNameSuffix;
 				this._childRows.Add(bilansSzRow);
 				// The child row is linked before the data array changes; if reflection throws
 				// below, the row stays in ChildRows with no data behind it.

@@ -96,7 +96,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.FormServiceTypes
 			set
 			{
 				_dataSource.KwotyPozycji.KwotaA = value;
-				RaisePropertyChanged(Calrivio.Common.AppConst.V_15);
+				RaisePropertyChanged(Calrivio.Common.AppConst.KwotaAProperty);
 			}
 		}
 
@@ -109,7 +109,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.FormServiceTypes
 			set
 			{
 				_dataSource.KwotyPozycji.KwotaB = value;
-				RaisePropertyChanged(Calrivio.Common.AppConst.V_16);
+				RaisePropertyChanged(Calrivio.Common.AppConst.KwotaBProperty);
 			}
 		}
 
@@ -137,7 +137,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.FormServiceTypes
 					_dataSource.KwotyPozycji.KwotaB1Specified = true;
 					_dataSource.KwotyPozycji.KwotaB1 = value.Value;
 				}
-				RaisePropertyChanged(Calrivio.Common.AppConst.V_17);
+				RaisePropertyChanged(Calrivio.Common.AppConst.KwotaB1Property);
 			}
 		}
 
@@ -321,13 +321,13 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_2.FormServiceTypes
 			// given is kept.
 			if (String.IsNullOrEmpty(detailsData.NazwaPozycji))
 			{
-				string fullName = this.Name + Calrivio.Common.AppConst.V_14;
+				string fullName = this.Name + Calrivio.Common.AppConst.DetailNameSuffix;
 				detailsData.NazwaPozycji = fullName;
 			}
 			IBilansRow bilansSzRow = new BilansDetailsRow(detailsData);
 			bilansSzRow.Level = this.Level + 1;
 			// Name is set after construction because the one-argument constructor leaves it empty.
-			bilansSzRow.Name = this.Name + Calrivio.Common.AppConst.V_14;
+			bilansSzRow.Name = this.Name + Calrivio.Common.AppConst.DetailNameSuffix;
 			this._childRows.Add(bilansSzRow);
 			bilansSzRow.ParentRow = this;
 
