@@ -150,8 +150,8 @@ namespace ePuap.Presentation.Module
             this.view.ShowNoLicenseText = false;
             this.view.NoLicnseText = string.Empty;
             this.view.ShowEPuapDocumentData();
-            bool flag = this.view.ShowDialog() == DialogResult.Cancel;
-            if (!flag)
+            bool cancelled = this.view.ShowDialog() == DialogResult.Cancel;
+            if (!cancelled)
             {
                 this.SetCertificate(this.view.Certificate);
                 this.SetSenderID(this.view.SenderID);
@@ -161,20 +161,20 @@ namespace ePuap.Presentation.Module
                 // saved while the dialog was open, such as a new default certificate, are not
                 // overwritten.
                 config = Configurator.GetCurrentConfiguration();
-                bool flag2 = false;
+                bool defaultsChanged = false;
                 // Sender ID and reply inbox are stored as defaults only when none is configured
                 // yet; existing defaults are never replaced.
                 if (string.IsNullOrEmpty(config.EPuapDefaultSenderID))
                 {
                     config.EPuapDefaultSenderID = this.SenderID;
-                    flag2 = true;
+                    defaultsChanged = true;
                 }
                 if (string.IsNullOrEmpty(config.EPuapDefaultResponseAddress))
                 {
                     config.EPuapDefaultResponseAddress = this.ResponseAddress;
-                    flag2 = true;
+                    defaultsChanged = true;
                 }
-                if (flag2)
+                if (defaultsChanged)
                 {
                     try
                     {
@@ -187,7 +187,7 @@ namespace ePuap.Presentation.Module
                     }
                 }
             }
-            return !flag;
+            return !cancelled;
         }
 
         public void SearchForCertificate()
@@ -301,7 +301,7 @@ namespace ePuap.Presentation.Module
         /// </summary>
         public bool CheckIfNewEPuapMailboxAddressAndAdd()
         {
-            bool flag = true;
+            bool succeeded = true;
             try
             {
                 EPuapMailbox epuapMailboxByAddress = this.mailboxRepository.GetEPuapMailboxByAddress(this.view.DestinationAddress);
@@ -326,7 +326,7 @@ namespace ePuap.Presentation.Module
                         }
                         else
                         {
-                            flag = false;
+                            succeeded = false;
                         }
                     }
                 }
@@ -334,9 +334,9 @@ namespace ePuap.Presentation.Module
             catch (Exception exception)
             {
                 this.view.ShowMessage("Wystąpił błąd w funkcji książki adresowej ePUAP" + Environment.NewLine + exception.Message, MainViewTitles.ERROR_TITLE, MessageType.Error);
-                flag = false;
+                succeeded = false;
             }
-            return flag;
+            return succeeded;
         }
     }
 }

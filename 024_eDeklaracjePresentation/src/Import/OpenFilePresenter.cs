@@ -159,7 +159,7 @@ namespace eDeklaracje.Presentation.Import
                 var defaultValues = formDefaultsRepository.GetDefaultValues(ApplicationController.TaxPayer.Id ,formType.Type, typeGroup.version).ToDictionary(x => x.FieldName, x => x.Value);
                 foreach (var single in typeGroup.items)
                 {
-                    bool flag = false;
+                    bool counted = false;
                     foreach (string key in defaultValues.Keys)
                     {
                         // All overwrites every defaulted field; ImportIfNotFilled writes only
@@ -170,10 +170,10 @@ namespace eDeklaracje.Presentation.Import
                             single.TaxDeclarationFields[key] = defaultValues[key];
                             // Counts declarations, not fields: one declaration with three defaults
                             // applied adds 1.
-                            if (!flag)
+                            if (!counted)
                             {
                                 ++DefaultValuesUsedCount;
-                                flag = true;
+                                counted = true;
                             }
                         }
                     }
