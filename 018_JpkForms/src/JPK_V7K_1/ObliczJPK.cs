@@ -231,8 +231,7 @@ namespace Jpk.Forms.JPK_V7K_1
         }
         else
         {
-          decimal num = 0M;
-          P_51 = new decimal?(num);
+          P_51 = 0M;
           iObiektObliczany.UstawWartoscObliczona("P_51", P_51);
           P_51 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_51");
         }
@@ -250,8 +249,7 @@ namespace Jpk.Forms.JPK_V7K_1
         }
         else
         {
-          decimal num = 0M;
-          P_53 = new decimal?(num);
+          P_53 = 0M;
         }
         iObiektObliczany.UstawWartoscObliczona("P_53", P_53);
         P_53 = (decimal?)iObiektObliczany.DajWartoscObowiazujaca("P_53");

@@ -140,12 +140,12 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20.FormServiceTypes
             {
                 if (!string.IsNullOrEmpty(Name))
                 {
-                    int num = Name.LastIndexOf('_');
-                    if (num < 0)
+                    int separatorIndex = Name.LastIndexOf('_');
+                    if (separatorIndex < 0)
                     {
                         return Name;
                     }
-                    return Name.Substring(num + 1);
+                    return Name.Substring(separatorIndex + 1);
                 }
                 return Name;
             }
@@ -311,15 +311,15 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20.FormServiceTypes
                 this.childRows.Add(row);
                 row.ParentRow = this;
                 TKwotyPozycjiSprawozdania[] array = (TKwotyPozycjiSprawozdania[])this.detailsProperty.GetValue(this.kwotyPozycji, null)!;
-                bool flag = true;
+                bool append = true;
                 // A detail already in the array (by reference) is only wrapped as a row, not
                 // appended again; this lets existing data be loaded into rows without duplicating
                 // it.
                 if (array != null && array.Contains(detailsData))
                 {
-                    flag = false;
+                    append = false;
                 }
-                if (flag)
+                if (append)
                 {
                     // Arrays are fixed size, so the array grows by one and is written back through
                     // reflection; a null array becomes a one-element array.

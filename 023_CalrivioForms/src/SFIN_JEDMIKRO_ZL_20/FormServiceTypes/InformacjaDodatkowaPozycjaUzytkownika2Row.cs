@@ -293,8 +293,7 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20.FormServiceTypes
             // sub-items, e.g. the second sub-item of parent "3" gives "3.2".
             if (String.IsNullOrEmpty(detailsData.NazwaPozycji))
             {
-                string num = (Name + "." + (this.childRows.Count + 1));
-                detailsData.NazwaPozycji = num;
+                detailsData.NazwaPozycji = Name + "." + (this.childRows.Count + 1);
             }
 
             detailsRow = new InformacjaDodatkowaPozycjaUzytkownika2Row(detailsData);
