@@ -38,7 +38,7 @@ namespace Jpk.Forms.JPK_V7K_2
         {
             XmlDocument xml;
 
-            // With no parameters, or with "PrintEwidencja", the whole document is rendered as it
+            // With a null parameter array, or with "PrintEwidencja", the whole document is rendered as it
             // is, register included.
             if (parameters == null || parameters.Contains("PrintEwidencja"))
             {
