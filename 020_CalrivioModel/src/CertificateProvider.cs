@@ -64,10 +64,8 @@ namespace Calrivio.Model
         /// <returns>Domyślny certyfikat.</returns>
         public X509Certificate2 GetDefaultCertificate()
         {
-            // The lookup uses the JPK thumbprint setting, not the CALRIVIO one read by
-            // DigitalSignatureProvider.GetDefaultCertificate.
             Configuration config = Configurator.GetCurrentConfiguration();
-            return GetCertificate(config.JpkDefaultCertificateThumbprint);
+            return GetCertificate(config.CalrivioDefaultCertificateThumbprint);
         }
 
         /// <summary>
