@@ -21,7 +21,7 @@ namespace Jpk.Forms.JPK_KR_PD_1 {
         private ItemsChoiceType[] itemsElementNameField;
         
         public JPKDziennikKontoZapis() {
-            this.z_3Field = "null";
+            this.z_3Field = null;
         }
         
         [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
