@@ -153,7 +153,7 @@ namespace eDeklaracje.Presentation.BackupPres
 					// disk, so an existing folder is not required here.
 					DirectoryInfo info = new DirectoryInfo(path);
 				}
-				catch ( ArgumentException )
+				catch ( Exception ex ) when ( ex is ArgumentException || ex is NotSupportedException || ex is PathTooLongException )
 				{
 					this.view.ShowMessage(Strings.InvalidDirectoryPathName , Strings.BackupDatabaseMBT, MessageType.Error);
 					return false;

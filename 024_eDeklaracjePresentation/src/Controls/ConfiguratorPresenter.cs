@@ -502,11 +502,11 @@ namespace eDeklaracje.Presentation.Controls
 			{
 				try
 				{
-                    // Only the path format is validated through the DirectoryInfo constructor's
-                    // ArgumentException; the folder is not created or required to exist.
+                    // Only the path format is validated through the exceptions of the DirectoryInfo
+                    // constructor; the folder is not created or required to exist.
                     new DirectoryInfo(GetBackupBuiltInDefaultPath());
 				}
-				catch (ArgumentException)
+				catch (Exception ex) when (ex is ArgumentException || ex is NotSupportedException || ex is PathTooLongException)
 				{
 					_view.ShowMessage("Ścieżka nie jest prawidłowa", Resources.ErrorCaption);
 					isOK = false;
