@@ -1,12 +1,19 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Threading.Tasks;
 using System.Xml;
 using eDeklaracje.Tests.Model;
+using Infra.Net.BCHttps;
 using Jpk.Forms;
 using Jpk.Gateway;
 using Jpk.Model;
+using Org.BouncyCastle.Crypto.Tls;
 using Xunit;
 
 namespace eDeklaracje.Tests.Jpk
@@ -58,6 +65,39 @@ namespace eDeklaracje.Tests.Jpk
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void HttpsRequestRefusesAServerWhoseCertificateIsIssuedForAnotherHost()
+        {
+            // The JPK status address under another host name, reached through a proxy that connects every
+            // CONNECT to the stand-in, whose certificate is issued for 127.0.0.1 and localhost.
+            Uri address = new UriBuilder(ConfigurationManager.AppSettings["JpkStatusUrl"] + "/0") { Host = "jpk.example.com" }.Uri;
+            TcpListener proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            Task.Run(() =>
+            {
+                using (TcpClient client = proxy.AcceptTcpClient())
+                using (TcpClient target = new TcpClient("127.0.0.1", address.Port))
+                {
+                    string header = string.Empty;
+                    int b;
+                    while (!header.EndsWith("\r\n\r\n") && (b = client.GetStream().ReadByte()) >= 0)
+                        header += (char)b;
+                    byte[] established = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                    client.GetStream().Write(established, 0, established.Length);
+                    Task.WaitAny(client.GetStream().CopyToAsync(target.GetStream()), target.GetStream().CopyToAsync(client.GetStream()));
+                }
+            });
+            try
+            {
+                var request = new BCHttpsRequest(address) { Proxy = new WebProxy("127.0.0.1", ((IPEndPoint)proxy.LocalEndpoint).Port) };
+                Assert.Throws<TlsFatalAlert>(() => request.GetResponse());
+            }
+            finally
+            {
+                proxy.Stop();
             }
         }
     }

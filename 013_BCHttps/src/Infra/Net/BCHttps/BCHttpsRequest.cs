@@ -4,6 +4,8 @@ using System.Net.Cache;
 using System.Net.Sockets;
 using System.IO;
 using Org.BouncyCastle.Security;
+using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto.Tls;
 using System.Text;
 using System.Reflection;
@@ -242,7 +244,7 @@ namespace Infra.Net.BCHttps
 
             var rand = new SecureRandom();
             tls = new TlsClientProtocol(inputStream, outputStream, rand);
-            AnonymousTlsClient client = new AnonymousTlsClient();
+            AnonymousTlsClient client = new AnonymousTlsClient(uri.Host);
             tls.Connect(client);
 
             if (!string.IsNullOrEmpty(ContentType))
@@ -284,14 +286,28 @@ namespace Infra.Net.BCHttps
 
         private sealed class AnonymousTlsClient : DefaultTlsClient
         {
+            private readonly string host;
+
+            public AnonymousTlsClient(string host)
+            {
+                this.host = host;
+            }
+
             public override TlsAuthentication GetAuthentication()
             {
-                return new NullAuthentication();
+                return new NullAuthentication(host);
             }
         }
 
         private sealed class NullAuthentication : TlsAuthentication
         {
+            private readonly string host;
+
+            public NullAuthentication(string host)
+            {
+                this.host = host;
+            }
+
             public TlsCredentials GetClientCredentials(Org.BouncyCastle.Crypto.Tls.CertificateRequest certificateRequest)
             {
                 return null;
@@ -310,6 +326,45 @@ namespace Infra.Net.BCHttps
 
                 if (!chain.Build(new X509Certificate2(certificates[0].GetDerEncoded())))
                     throw new TlsFatalAlert(AlertDescription.bad_certificate);
+
+                if (!IsIssuedFor(certificates[0], host))
+                    throw new TlsFatalAlert(AlertDescription.bad_certificate);
+            }
+
+            /// <summary>
+            /// Whether the certificate names the host: a DNS name (with a wildcard for one label) or an
+            /// IP address of its subject alternative names, or, when it has none, its common name.
+            /// </summary>
+            private static bool IsIssuedFor(X509CertificateStructure certificate, string host)
+            {
+                IPAddress address;
+                bool isAddress = IPAddress.TryParse(host, out address);
+                var alternativeNames = certificate.TbsCertificate.Extensions == null ? null
+                    : certificate.TbsCertificate.Extensions.GetExtension(X509Extensions.SubjectAlternativeName);
+                if (alternativeNames == null)
+                {
+                    foreach (string commonName in certificate.Subject.GetValueList(X509Name.CN))
+                        if (MatchesName(commonName, host, isAddress))
+                            return true;
+                    return false;
+                }
+
+                foreach (GeneralName name in GeneralNames.GetInstance(Asn1Object.FromByteArray(alternativeNames.Value.GetOctets())).GetNames())
+                {
+                    if (name.TagNo == GeneralName.DnsName && !isAddress && MatchesName(DerIA5String.GetInstance(name.Name).GetString(), host, false))
+                        return true;
+                    if (name.TagNo == GeneralName.IPAddress && isAddress && address.Equals(new IPAddress(Asn1OctetString.GetInstance(name.Name).GetOctets())))
+                        return true;
+                }
+                return false;
+            }
+
+            private static bool MatchesName(string name, string host, bool isAddress)
+            {
+                int dot = host.IndexOf('.');
+                if (!isAddress && name.StartsWith("*.") && dot > 0)
+                    return string.Equals(name.Substring(1), host.Substring(dot), StringComparison.OrdinalIgnoreCase);
+                return string.Equals(name, host, StringComparison.OrdinalIgnoreCase);
             }
         }
     }
