@@ -11,6 +11,7 @@ internal sealed class ChunkedStream : Stream
     private Stream stream;
     private bool chunksAllowed;
     private long? contentLength;
+    private bool response;
     private long size;
 
     private byte[] buffer;
@@ -32,6 +33,7 @@ internal sealed class ChunkedStream : Stream
         this.stream = stream;
         this.chunksAllowed = allowChunks;
         this.contentLength = contentLength;
+        this.response = true;
     }
 
     #region Properties
@@ -172,7 +174,7 @@ internal sealed class ChunkedStream : Stream
 
     public override void Close()
     {
-        if (chunksAllowed)
+        if (chunksAllowed && !response)
         {
             byte[] zero_bytes = System.Text.Encoding.ASCII.GetBytes((0).ToString("X"));
             stream.Write(zero_bytes, 0, zero_bytes.Length);

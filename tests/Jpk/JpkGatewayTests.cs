@@ -100,5 +100,15 @@ namespace eDeklaracje.Tests.Jpk
                 proxy.Stop();
             }
         }
+
+        [Fact]
+        public void ClosingAChunkedResponseStreamWritesNothingToTheServer()
+        {
+            // The stream that BCHttpResponse gives for a chunked answer, here over an answer that can only be read.
+            var answer = new MemoryStream(Encoding.ASCII.GetBytes("5\r\nhello\r\n0\r\n\r\n"), false);
+            var stream = (Stream)Activator.CreateInstance(typeof(BCHttpsRequest).Assembly.GetType("ChunkedStream"), answer, true, null);
+            Assert.Equal("hello", new StreamReader(stream).ReadToEnd());
+            stream.Close();
+        }
     }
 }
