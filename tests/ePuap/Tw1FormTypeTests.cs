@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Xml;
 using eDeklaracje.TaxDeclarationFormContracts;
+using global::ePuap.Forms;
+using global::ePuap.Forms.Tw1_3;
 using Xunit;
 
 namespace eDeklaracje.Tests.ePuap
@@ -45,6 +47,24 @@ namespace eDeklaracje.Tests.ePuap
             Assert.Equal("2024-02-03", xml.SelectSingleNode("//*[local-name()='DataDoreczenia']").InnerText);
             XmlNode partner = xml.SelectSingleNode("//*[local-name()='OsobaNiefizyczna'][*[local-name()='Nazwa']='Wspolnik']");
             Assert.Equal("123456785", partner.SelectSingleNode("*[local-name()='REGON']").InnerText);
+        }
+
+        [Fact]
+        public void VersionTransformsKeepAttachments()
+        {
+            var values = new Dictionary<string, string> { { "I_6", "TW/1/2024" }, { "II_1203", "Jan" }, { "II_1204", "Kowalski" } };
+            var creator12 = new XmlCreator<global::ePuap.Forms.Tw1_2.DokumentTyp>(true);
+            var dok12 = creator12.Create(new global::ePuap.Forms.Tw1_2.FormType().CreateFromDictionary(values).XML);
+            dok12.TrescDokumentu.Zalaczniki = new[] { new global::ePuap.Forms.Tw1_2.ZalacznikTyp { DaneZalacznika = "QUJD", nazwaPliku = "a.txt" } };
+
+            XmlDocument xml13 = new SchemaTransform12to13().TransformFrom12To13(creator12.Create(dok12));
+            Assert.Equal("QUJD", xml13.SelectSingleNode("//*[local-name()='DaneZalacznika']")?.InnerText);
+
+            var creator13 = new XmlCreator<DokumentTyp>(true);
+            var dok13 = creator13.Create(xml13);
+            dok13.TrescDokumentu.Zalaczniki = new[] { new global::ePuap.Forms.Tw1_2.ZalacznikTyp { DaneZalacznika = "REVG", nazwaPliku = "b.txt" } };
+            XmlDocument xml12 = new SchemaTransform13to12().TransformFrom13To12(creator13.Create(dok13));
+            Assert.Equal("REVG", xml12.SelectSingleNode("//*[local-name()='DaneZalacznika']")?.InnerText);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace ePuap.Forms.Tw1_3
             dok.TrescDokumentu = TransformTrescFrom12to13(dok12);
 
             if (dok12.TrescDokumentu != null && dok12.TrescDokumentu.Zalaczniki != null && dok12.TrescDokumentu.Zalaczniki.Length > 0)
-                dok.TrescDokumentu.Zalaczniki = new ZalacznikTyp[dok12.TrescDokumentu.Zalaczniki.Length];
+                dok.TrescDokumentu.Zalaczniki = CopyArray(dok12.TrescDokumentu.Zalaczniki);
 
             XmlDocument newXmlDok = xmlCreator.Create(dok);
             XmlNode oldXmlNode = xmlDok12.SelectSingleNode("Dokument/TrescDokumentu/Wniosek/Zobowiazany");

@@ -71,7 +71,7 @@ namespace ePuap.Forms.Tw1_3
             }
             if (dokument.TrescDokumentu != null && dokument.TrescDokumentu.Zalaczniki != null && dokument.TrescDokumentu.Zalaczniki.Length > 0)
             {
-                dokument12.TrescDokumentu.Zalaczniki = new Tw1_2.ZalacznikTyp[dokument.TrescDokumentu.Zalaczniki.Length];
+                dokument12.TrescDokumentu.Zalaczniki = CloneArray(dokument.TrescDokumentu.Zalaczniki);
             }
 
             XmlDocument xmlDok12 = Creator12to13.Create(dokument12);
