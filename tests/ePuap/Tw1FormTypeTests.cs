@@ -66,5 +66,17 @@ namespace eDeklaracje.Tests.ePuap
             XmlDocument xml12 = new SchemaTransform13to12().TransformFrom13To12(creator13.Create(dok13));
             Assert.Equal("REVG", xml12.SelectSingleNode("//*[local-name()='DaneZalacznika']")?.InnerText);
         }
+
+        [Fact]
+        public void TransformTo12KeepsAPersonWithoutIdentifier()
+        {
+            var values = new Dictionary<string, string> { { "I_6", "TW/1/2024" }, { "II_1203", "Jan" }, { "II_1204", "Kowalski" } };
+            var creator13 = new XmlCreator<DokumentTyp>(true);
+            var dok13 = creator13.Create(new FormType().CreateFromDictionary(values).XML);
+            dok13.DaneDokumentu.Nadawcy = new[] { new PodmiotTyp { Item = new OsobaTyp { Imie = "Anna" } } };
+
+            XmlDocument xml12 = new SchemaTransform13to12().TransformFrom13To12(creator13.Create(dok13));
+            Assert.Equal("Anna", xml12.SelectSingleNode("//*[local-name()='Nadawcy']//*[local-name()='Imie']")?.InnerText);
+        }
     }
 }

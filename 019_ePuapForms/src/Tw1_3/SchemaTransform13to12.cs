@@ -452,7 +452,6 @@ namespace ePuap.Forms.Tw1_3
             {
                 osoba = new Tw1_2.OsobaTyp();
                 osoba.Adres = createDaneDokumentu(a.Adres);
-                if (a.IdOsoby != null)
                 {
                     osoba.Adres = createDaneDokumentu(a.Adres);
                     osoba.IdOsoby = createDaneDokumentu(a.IdOsoby);
