@@ -107,5 +107,28 @@ namespace eDeklaracje.Tests.Common
                 Assert.Equal(1, grid._LiczbaRekordow);
             }
         }
+
+        [Fact]
+        public void SortingAGridWithSubtotalsKeepsItsRowsInTheirGroups()
+        {
+            var table = Pozycje();
+            table.Rows.Add("Czynsz", 50m);
+            using (var form = new Form())
+            {
+                var grid = new InfraFlexGrid { Dock = DockStyle.Fill };
+                grid.ColumnInfo = "3,1,0,0,0,85,Columns:0{Width:20;}\t1{Name:\"Nazwa\";Caption:\"Nazwa\";}\t2{Name:\"Kwota\";Caption:\"Kwota\";}\t";
+                var source = new BindingSource(table, null);
+                grid.DataSource = source;
+                form.Controls.Add(grid);
+                form.Show();
+                Application.DoEvents();
+
+                // The current row's fixed cell is empty.
+                grid.Row = grid.Rows.Fixed;
+                grid.Subtotal(AggregateEnum.Sum, 0, grid.Cols["Nazwa"].Index, grid.Cols["Kwota"].Index);
+                grid.Sort(SortFlags.Descending, grid.Cols["Kwota"].Index);
+                Assert.Equal("Nazwa ASC, Kwota DESC", source.Sort);
+            }
+        }
     }
 }

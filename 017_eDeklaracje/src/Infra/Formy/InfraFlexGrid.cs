@@ -1542,7 +1542,7 @@ namespace Infra.Formy
 				if(this.Row >= this.Rows.Fixed && this.Row < this.Rows.Count)
 				{
 					for(int i = 0 ; i < this.Cols.Count ; i++)
-						nazwaWierszaNaKtoryWrocic = this.Rows[this.Row][i].ToString();
+						nazwaWierszaNaKtoryWrocic = Convert.ToString(this.Rows[this.Row][i]);
 				}
 
 
@@ -1580,7 +1580,7 @@ namespace Infra.Formy
 					for(int i = Rows.Fixed ; i < Rows.Count ; i++)
 					{
 						for(int j = 0 ; j < this.Cols.Count ; j++)
-							rowNazwa = this.Rows[i][j].ToString();
+							rowNazwa = Convert.ToString(this.Rows[i][j]);
 
 						if(nazwaWierszaNaKtoryWrocic == rowNazwa)
 						{
