@@ -143,6 +143,28 @@ namespace eDeklaracje.Tests.Calrivio
         }
 
         [Fact]
+        public void ARowSummedByAnEarlierAndALaterTotalIsOrderedAfterTheRowsItSums()
+        {
+            IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType(JedOpCode, JedOpVersion).CreateEmptyForm("Fundacja");
+            FormServiceBase service = form.CreateFormService();
+            object data = form.DeserializeDocumentToObject();
+            service.SetBilansModeInObject(data, service.GetBilansDataModes().First(m => !m.IsEmpty));
+            IBilansRow[] rows = service.GetBilansRows(data).Take(5).ToArray();
+
+            // In list order: a = [b], b = [c], d = [b], c = [e]; b is summed by a and by d.
+            IBilansRow a = rows[0], b = rows[1], d = rows[2], c = rows[3], e = rows[4];
+            foreach (var sum in new[] { Tuple.Create(a, b), Tuple.Create(b, c), Tuple.Create(d, b), Tuple.Create(c, e) })
+            {
+                sum.Item1.HasSumFormula = true;
+                sum.Item1.SumFormula = "[" + sum.Item2.Name + "]";
+            }
+            e.HasSumFormula = false;
+
+            List<IBilansRow> order = FormulaCalculations.GetFormulasInOrder(rows).ToList();
+            Assert.True(order.IndexOf(c) < order.IndexOf(b) && order.IndexOf(b) < order.IndexOf(a));
+        }
+
+        [Fact]
         public void StatementXmlIsImportedAndRowDataIsImportedIntoAnother()
         {
             FinancialStatement source = controller.CreateFinancialStatement(NewFormWithAmount(4321m), taxPayer);

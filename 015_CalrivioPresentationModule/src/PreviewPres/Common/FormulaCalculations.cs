@@ -75,9 +75,8 @@ namespace Calrivio.Presentation.Module.PreviewPres.Common
                     }
                 }
 
-                // No later sum uses this row, so it replaces any copies already placed under root
-                // or becomes a new top-level node.
-                if (!parentFound)
+                // Copies already placed under root by earlier sums are replaced as well; a row no
+                // sum uses becomes a new top-level node.
                 {
                     List<CalculationNode> foundNodes = new List<CalculationNode>();
                     root.FindNode(node.Row.Name, foundNodes);
