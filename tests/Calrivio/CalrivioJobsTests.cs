@@ -593,6 +593,38 @@ namespace eDeklaracje.Tests.Calrivio
             Assert.Contains("nie zawiera zmian", form.GetFinancialStatementData().WprOpisy);
         }
 
+        [Fact]
+        public void ChoosingNoTaxNoteWhenThereIsNoneKeepsTheOtherVariantOfTheAdditionalInformation()
+        {
+            // Each kind with its additional information of the variant that holds no tax note.
+            var kinds = new Dictionary<string[], object>
+            {
+                { new[] { "SFJMAZ (1)", "1-0E" }, new global::Calrivio.Forms.SFIN_JEDMALA_ZL_1.JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaInna() },
+                { new[] { "SFJMAZ (1)", "1-2" }, new global::Calrivio.Forms.SFIN_JEDMALA_ZL_2.JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaInna() },
+                { new[] { "SFJMAZ (1)", "1-3" }, new global::Calrivio.Forms.SFIN_JEDMALA_ZL_3.JednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaInna() },
+                { new[] { "SFJMAZ (2)", "1-0E" }, new global::Calrivio.Forms.SFIN_JEDMALA_ZL_20.TTrescDokumentuJednostkaMalaDodatkoweInformacjeIObjasnieniaJednostkaInna() },
+                { new[] { "SFJOPZ (1)", "1-0E" }, new global::Calrivio.Forms.SFIN_JEDOP_ZL_1.JednostkaOpDodatkoweInformacjeIObjasnieniaJednostkaInna() },
+                { new[] { "SFJOPZ (1)", "1-2" }, new global::Calrivio.Forms.SFIN_JEDOP_ZL_2.JednostkaOpDodatkoweInformacjeIObjasnieniaJednostkaInna() },
+                { new[] { "SFJOPZ (1)", "1-3" }, new global::Calrivio.Forms.SFIN_JEDOP_ZL_3.JednostkaOpDodatkoweInformacjeIObjasnieniaJednostkaInna() },
+            };
+            var replaced = new List<string>();
+            foreach (var kind in kinds)
+            {
+                IFinancialStatementForm form = FinancialStatementFormTypeCatalog.GetFormType(kind.Key[0], kind.Key[1]).CreateEmptyForm("Fundacja");
+                FormServiceBase service = form.CreateFormService();
+                object data = form.DeserializeDocumentToObject();
+                var document = data as global::Calrivio.Forms.SFIN_JEDMALA_ZL_20.TDokument;
+                object unit = document == null ? data : document.TrescDokumentu.JednostkaMala;
+                System.Reflection.PropertyInfo item3 = unit.GetType().GetProperty("Item3");
+                item3.SetValue(unit, kind.Value);
+
+                service.SetInformacjaOPodatkuModeInObject(data, service.GetInformacaOPodatkuDataModes().Single(m => m.IsEmpty));
+                if (item3.GetValue(unit) != kind.Value)
+                    replaced.Add(string.Join(" ", kind.Key));
+            }
+            Assert.Empty(replaced);
+        }
+
         /// <summary>The statement's data with a detail position, named and with an amount, under a balance sheet row.</summary>
         private static object WithDetail(IFinancialStatementForm form)
         {

@@ -285,9 +285,9 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_1
         public override void SetInformacjaOPodatkuModeInObject(Object dataObject, DataVariant mode)
         {
             JednostkaMala jednostkaMala = (JednostkaMala)dataObject;
-            // Null is the fallback, so this compares against null when Item3 holds no tax note,
-            // rather than against ModeBrak.
-            if (GetInformacjaOPodatkuModeFromObject(dataObject, null) != mode)
+            // ModeBrak is the fallback, so choosing ModeBrak when Item3 holds no tax note leaves
+            // Item3 as it is.
+            if (GetInformacjaOPodatkuModeFromObject(dataObject, ModeBrak) != mode)
             {
                 // Clearing the tax note keeps the rest of the additional-information object and
                 // only nulls the tax part. If Item3 holds some other type, or null, it is replaced

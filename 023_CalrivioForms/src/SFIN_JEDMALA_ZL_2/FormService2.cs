@@ -449,9 +449,9 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_2
 		{
 			var jednostka = (JednostkaMala)dataObject;
 
-			// The lookup default is null, not ModeBrak, so asking for ModeBrak on an object with
-			// no tax note still goes past this check.
-			if (this.GetInformacjaOPodatkuModeFromObject(dataObject, null) != mode)
+			// The lookup default is ModeBrak, so asking for ModeBrak on an object with no tax note
+			// leaves Item3 as it is.
+			if (this.GetInformacjaOPodatkuModeFromObject(dataObject, ModeBrak) != mode)
 			{
 				if ((mode == null) || mode.IsEmpty)
 				{

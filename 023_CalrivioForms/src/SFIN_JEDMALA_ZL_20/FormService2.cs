@@ -354,7 +354,7 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
         public override void SetInformacjaOPodatkuModeInObject(object dataObject, DataVariant mode)
         {
             var doc = ((TDokument)dataObject).TrescDokumentu.JednostkaMala;
-            var currentMode = this.GetInformacjaOPodatkuModeFromObject(dataObject, null);
+            var currentMode = this.GetInformacjaOPodatkuModeFromObject(dataObject, ModeBrak);
             if (!object.ReferenceEquals(currentMode, mode))
             {
                 // When clearing, only the tax element is removed. If Item3 holds some other type,

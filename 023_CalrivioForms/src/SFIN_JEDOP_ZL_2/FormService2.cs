@@ -266,9 +266,9 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_2
         public override void SetInformacjaOPodatkuModeInObject(object dataObject, DataVariant mode)
         {
             JednostkaOp jednostkaOp = (JednostkaOp)dataObject;
-            // A null fallback means that both an absent Item3 and a missing tax note read as null,
-            // so the empty mode is never equal and always takes the clearing path.
-            if (this.GetInformacjaOPodatkuModeFromObject(dataObject, null) != mode)
+            // With ModeBrak as the fallback, an absent Item3 and a missing tax note read as
+            // ModeBrak, so choosing the empty mode then leaves Item3 as it is.
+            if (this.GetInformacjaOPodatkuModeFromObject(dataObject, ModeBrak) != mode)
             {
                 if (mode == null || mode.IsEmpty)
                 {
