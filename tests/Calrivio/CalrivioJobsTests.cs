@@ -625,6 +625,64 @@ namespace eDeklaracje.Tests.Calrivio
             Assert.Empty(replaced);
         }
 
+        [Fact]
+        public void ATaxNoteRowsSchemaDescriptionLosesOnlyTheMarkItEndsWith()
+        {
+            // Each kind with the marks its tax note rows cut off the end of a schema description.
+            var cut = new List<string>();
+            foreach (string[] kind in new[]
+            {
+                new[] { "SFJMIZ (1)", "1-2", ": ", ", " }, new[] { "SFJMIZ (1)", "1-3", ": ", ", " }, new[] { "SFJMIZ (2)", "1-0E", ": ", ", " },
+                new[] { "SFJMAZ (1)", "1-2", ":ZK", ":WB" }, new[] { "SFJMAZ (1)", "1-3", ":ZK", ":WB" }, new[] { "SFJMAZ (2)", "1-0E", "?????", "!!!!!!" },
+                new[] { "SFJOPZ (1)", "1-0E", " [A]", " [RM]" }, new[] { "SFJOPZ (1)", "1-2", " [A]", " [RM]" }, new[] { "SFJOPZ (1)", "1-3", " [A]", " [RM]" },
+                new[] { "SFSINZ (1)", "1-2", " w zlotych" },
+            })
+            {
+                IFinancialStatementFormType formType = FinancialStatementFormTypeCatalog.GetFormType(kind[0], kind[1]);
+                IFinancialStatementForm form = formType.CreateEmptyForm("Fundacja");
+                FormServiceBase service = form.CreateFormService();
+                object data = form.DeserializeDocumentToObject();
+                // The consolidated kind keeps its tax note per entity, by name; the others ignore the name.
+                service.SetInformacjaOPodatkuModeInObject(data, service.GetInformacaOPodatkuDataModes().Single(m => !m.IsEmpty), "Fundacja");
+                string[] plain = service.GetInformacjaOPodatkuRows(data, "Fundacja").Select(r => r.Description).ToArray();
+                foreach (string mark in kind.Skip(2))
+                {
+                    var marked = (FormServiceBase)Activator.CreateInstance(service.GetType(), new MarkedSchemaFormType(formType, mark));
+                    if (!plain.SequenceEqual(marked.GetInformacjaOPodatkuRows(data, "Fundacja").Select(r => r.Description)))
+                        cut.Add(kind[0] + " " + kind[1] + " '" + mark + "'");
+                }
+            }
+            Assert.Empty(cut);
+        }
+
+        /// <summary>A form type whose schema descriptions all end with the given mark.</summary>
+        private class MarkedSchemaFormType : IFinancialStatementFormType
+        {
+            private readonly IFinancialStatementFormType formType;
+            private readonly string mark;
+            public MarkedSchemaFormType(IFinancialStatementFormType formType, string mark) { this.formType = formType; this.mark = mark; }
+            public string FormCode { get { return formType.FormCode; } }
+            public string FormSystemCode { get { return formType.FormSystemCode; } }
+            public string SchemaVersion { get { return formType.SchemaVersion; } }
+            public DateTime ValidSince { get { return formType.ValidSince; } }
+            public string CompanyProfile { get { return formType.CompanyProfile; } }
+            public string DisplayName { get { return formType.DisplayName; } }
+            public string Description { get { return formType.Description; } }
+            public string XmlSchemaDocumentMain { get { return formType.XmlSchemaDocumentMain; } }
+            public string GetXmlSchemaFile(object obj) { return formType.GetXmlSchemaFile(obj); }
+            public XmlDocument GetXmlSchemaDocument(object obj) { return Marked(formType.GetXmlSchemaDocument(obj)); }
+            public XmlDocument GetXmlSchemaDocument(string schemaName) { return formType.GetXmlSchemaDocument(schemaName); }
+            public IFinancialStatementForm CreateEmptyForm(string customName) { return formType.CreateEmptyForm(customName); }
+            public IFinancialStatementForm CreateForm(string customName, XmlDocument xml) { return formType.CreateForm(customName, xml); }
+
+            private XmlDocument Marked(XmlDocument schema)
+            {
+                foreach (XmlElement documentation in schema.GetElementsByTagName("documentation", "http://www.w3.org/2001/XMLSchema"))
+                    documentation.InnerText += mark;
+                return schema;
+            }
+        }
+
         /// <summary>The statement's data with a detail position, named and with an amount, under a balance sheet row.</summary>
         private static object WithDetail(IFinancialStatementForm form)
         {

@@ -549,19 +549,19 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             IInformacjaDodatkowaRow mainRow = new FormServiceTypes.InformacjaDodatkowaKwotaRow(oko.P_ID_1, "P_ID_1");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             mainRow = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(oko.P_ID_2, "P_ID_2");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             Add(oko.P_ID_2, mainRow, list);
@@ -569,10 +569,10 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             mainRow = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(oko.P_ID_3, "P_ID_3");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             Add(oko.P_ID_3, mainRow, list);
@@ -580,10 +580,10 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             mainRow = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(oko.P_ID_4, "P_ID_4");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             Add(oko.P_ID_4, mainRow, list);
@@ -591,10 +591,10 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             mainRow = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(oko.P_ID_5, "P_ID_5");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             Add(oko.P_ID_5, mainRow, list);
@@ -602,10 +602,10 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             mainRow = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(oko.P_ID_6, "P_ID_6");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             Add(oko.P_ID_6, mainRow, list);
@@ -613,10 +613,10 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             mainRow = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(oko.P_ID_7, "P_ID_7");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             Add(oko.P_ID_7, mainRow, list);
@@ -624,10 +624,10 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             mainRow = new FormServiceTypes.InformacjaDodatkowaPozycja2Row(oko.P_ID_8, "P_ID_8");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             Add(oko.P_ID_8, mainRow, list);
@@ -635,10 +635,10 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             mainRow = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(oko.P_ID_9, "P_ID_9");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             Add(oko.P_ID_9, mainRow, list);
@@ -646,19 +646,19 @@ namespace Calrivio.Forms.SFIN_JEDBNK_ZL_1 {
             mainRow = new FormServiceTypes.InformacjaDodatkowaKwotaRow(oko.P_ID_10, "P_ID_10");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
             mainRow = new FormServiceTypes.InformacjaDodatkowaKwotaRow(oko.P_ID_11, "P_ID_11");
             mainRow.Description = schDoc.GetElementDescriptionFromXmlSchema(mainRow.Name);
             if (mainRow.Description.EndsWith(" [PLN.gr]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 8);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 9);
             }
             if (mainRow.Description.EndsWith(" [liczby naturalne]")) {
-                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 7);
+                mainRow.Description = mainRow.Description.Substring(0, mainRow.Description.Length - 19);
             }
             list.Add(mainRow);
         }

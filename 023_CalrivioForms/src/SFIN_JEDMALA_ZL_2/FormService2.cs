@@ -988,87 +988,87 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_2
 			// Descriptions taken from the schema that end with one of these markers are shortened
 			// before they are shown. Both checks run in turn on the same text.
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			wiersz = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_2, "P_ID_2");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			GetPozycjaAsInformacjaDodatkowaRow(obiekt.P_ID_2, wiersz, wynik);
 			wiersz = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_3, "P_ID_3");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			GetPozycjaAsInformacjaDodatkowaRow(obiekt.P_ID_3, wiersz, wynik);
 			wiersz = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_4, "P_ID_4");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			GetPozycjaAsInformacjaDodatkowaRow(obiekt.P_ID_4, wiersz, wynik);
 			wiersz = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_5, "P_ID_5");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			GetPozycjaAsInformacjaDodatkowaRow(obiekt.P_ID_5, wiersz, wynik);
 			wiersz = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_6, "P_ID_6");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			GetPozycjaAsInformacjaDodatkowaRow(obiekt.P_ID_6, wiersz, wynik);
 			wiersz = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_7, "P_ID_7");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			GetPozycjaAsInformacjaDodatkowaRow(obiekt.P_ID_7, wiersz, wynik);
 			wiersz = new InformacjaDodatkowaPozycja2Row(obiekt.P_ID_8, "P_ID_8");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			GetPozycjaAsInformacjaDodatkowaRow(obiekt.P_ID_8, wiersz, wynik);
 			wiersz = new InformacjaDodatkowaPozycjaRow(obiekt.P_ID_9, "P_ID_9");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			GetPozycjaAsInformacjaDodatkowaRow(obiekt.P_ID_9, wiersz, wynik);
 			wiersz = new InformacjaDodatkowaKwotaRow(obiekt.P_ID_10, "P_ID_10");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 			wiersz = new InformacjaDodatkowaKwotaRow(obiekt.P_ID_11, "P_ID_11");
 			wiersz.Description = doc.GetElementDescriptionFromXmlSchema(wiersz.Name);
 			if (wiersz.Description.EndsWith(":ZK"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 8);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			if (wiersz.Description.EndsWith(":WB"))
-				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 7);
+				wiersz.Description = wiersz.Description.Substring(0, wiersz.Description.Length - 3);
 			wynik.Add(wiersz);
 		}
 

@@ -1107,11 +1107,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
 
@@ -1119,11 +1119,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             this.LoadDetails(obiekt.P_ID_2, row, list);
@@ -1132,11 +1132,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             this.LoadDetails(obiekt.P_ID_3, row, list);
@@ -1145,11 +1145,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             this.LoadDetails(obiekt.P_ID_4, row, list);
@@ -1158,11 +1158,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             this.LoadDetails(obiekt.P_ID_5, row, list);
@@ -1171,11 +1171,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             this.LoadDetails(obiekt.P_ID_6, row, list);
@@ -1184,11 +1184,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             this.LoadDetails(obiekt.P_ID_7, row, list);
@@ -1199,11 +1199,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             this.LoadDetails(obiekt.P_ID_8, row, list);
@@ -1212,11 +1212,11 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             this.LoadDetails(obiekt.P_ID_9, row, list);
@@ -1225,22 +1225,22 @@ namespace Calrivio.Forms.SFIN_JEDMALA_ZL_20
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
             row = new FormServiceTypes.InformacjaDodatkowaKwotaRow(obiekt.P_ID_11, "P_ID_11");
             row.Description = schema.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith("?????"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 5);
             }
             if (row.Description.EndsWith("!!!!!!"))
             {
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 6);
             }
             list.Add(row);
         }

@@ -774,16 +774,16 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
             IInformacjaDodatkowaRow objRow = new InformacjaDodatkowaKwotaRow(obj.P_ID_1, "P_ID_1");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             objRow = new InformacjaDodatkowaPozycjaRow(obj.P_ID_2, "P_ID_2");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             // The user items and the "other" text of P_ID_2 are appended right after its own row
             // and attached to it. The same pattern repeats for each position below.
@@ -791,49 +791,49 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
             objRow = new InformacjaDodatkowaPozycjaRow(obj.P_ID_3, "P_ID_3");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             d_xFSData1(obj.P_ID_3, objRow, lst);
             objRow = new InformacjaDodatkowaPozycjaRow(obj.P_ID_4, "P_ID_4");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             d_xFSData1(obj.P_ID_4, objRow, lst);
             objRow = new InformacjaDodatkowaPozycjaRow(obj.P_ID_5, "P_ID_5");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             d_xFSData1(obj.P_ID_5, objRow, lst);
             objRow = new InformacjaDodatkowaPozycjaRow(obj.P_ID_6, "P_ID_6");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             d_xFSData1(obj.P_ID_6, objRow, lst);
             objRow = new InformacjaDodatkowaPozycjaRow(obj.P_ID_7, "P_ID_7");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             d_xFSData1(obj.P_ID_7, objRow, lst);
             objRow = new InformacjaDodatkowaPozycja2Row(obj.P_ID_8, "P_ID_8");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             // P_ID_8 is a TPozycjaInformacjiDodatkowej2, whose user items are per-period amounts,
             // so it is walked by the d_xFSData2 overloads instead of d_xFSData1.
@@ -841,24 +841,24 @@ namespace Calrivio.Forms.SFIN_JEDMIKRO_ZL_20 {
             objRow = new InformacjaDodatkowaPozycjaRow(obj.P_ID_9, "P_ID_9");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             d_xFSData1(obj.P_ID_9, objRow, lst);
             objRow = new InformacjaDodatkowaKwotaRow(obj.P_ID_10, "P_ID_10");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
             objRow = new InformacjaDodatkowaKwotaRow(obj.P_ID_11, "P_ID_11");
             objRow.Description = dot.GetElementDescriptionFromXmlSchema(objRow.Name);
             if (objRow.Description.EndsWith(": "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 8);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             if (objRow.Description.EndsWith(", "))
-                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 7);
+                objRow.Description = objRow.Description.Substring(0, objRow.Description.Length - 2);
             lst.Add(objRow);
         }
 

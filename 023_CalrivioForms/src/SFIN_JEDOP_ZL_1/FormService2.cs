@@ -442,16 +442,16 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_1
             var tmp1 = new FormServiceTypes.InformacjaDodatkowaKwotaRow(obiekt.P_ID_1, "P_ID_1");
             tmp1.Description = documentation.GetElementDescriptionFromXmlSchema(tmp1.Name);
             if (tmp1.Description.EndsWith(" [A]"))
-                tmp1.Description = tmp1.Description.Substring(0, tmp1.Description.Length - 8);
+                tmp1.Description = tmp1.Description.Substring(0, tmp1.Description.Length - 4);
             if (tmp1.Description.EndsWith(" [RM]"))
-                tmp1.Description = tmp1.Description.Substring(0, tmp1.Description.Length - 7);
+                tmp1.Description = tmp1.Description.Substring(0, tmp1.Description.Length - 5);
             result.Add(tmp1);
             var tmp2 = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_2, "P_ID_2");
             tmp2.Description = documentation.GetElementDescriptionFromXmlSchema(tmp2.Name);
             if (tmp2.Description.EndsWith(" [A]"))
-                tmp2.Description = tmp2.Description.Substring(0, tmp2.Description.Length - 8);
+                tmp2.Description = tmp2.Description.Substring(0, tmp2.Description.Length - 4);
             if (tmp2.Description.EndsWith(" [RM]"))
-                tmp2.Description = tmp2.Description.Substring(0, tmp2.Description.Length - 7);
+                tmp2.Description = tmp2.Description.Substring(0, tmp2.Description.Length - 5);
             result.Add(tmp2);
             // Detail rows come right after their parent row, so the list keeps the order of the
             // form.
@@ -459,72 +459,72 @@ namespace Calrivio.Forms.SFIN_JEDOP_ZL_1
             var tmp3 = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_3, "P_ID_3");
             tmp3.Description = documentation.GetElementDescriptionFromXmlSchema(tmp3.Name);
             if (tmp3.Description.EndsWith(" [A]"))
-                tmp3.Description = tmp3.Description.Substring(0, tmp3.Description.Length - 8);
+                tmp3.Description = tmp3.Description.Substring(0, tmp3.Description.Length - 4);
             if (tmp3.Description.EndsWith(" [RM]"))
-                tmp3.Description = tmp3.Description.Substring(0, tmp3.Description.Length - 7);
+                tmp3.Description = tmp3.Description.Substring(0, tmp3.Description.Length - 5);
             result.Add(tmp3);
             AddDetailsP_ID_3(obiekt.P_ID_3, tmp3, result);
             var tmp4 = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_4, "P_ID_4");
             tmp4.Description = documentation.GetElementDescriptionFromXmlSchema(tmp4.Name);
             if (tmp4.Description.EndsWith(" [A]"))
-                tmp4.Description = tmp4.Description.Substring(0, tmp4.Description.Length - 8);
+                tmp4.Description = tmp4.Description.Substring(0, tmp4.Description.Length - 4);
             if (tmp4.Description.EndsWith(" [RM]"))
-                tmp4.Description = tmp4.Description.Substring(0, tmp4.Description.Length - 7);
+                tmp4.Description = tmp4.Description.Substring(0, tmp4.Description.Length - 5);
             result.Add(tmp4);
             AddDetailsP_ID_4(obiekt.P_ID_4, tmp4, result);
             var tmp5 = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_5, "P_ID_5");
             tmp5.Description = documentation.GetElementDescriptionFromXmlSchema(tmp5.Name);
             if (tmp5.Description.EndsWith(" [A]"))
-                tmp5.Description = tmp5.Description.Substring(0, tmp5.Description.Length - 8);
+                tmp5.Description = tmp5.Description.Substring(0, tmp5.Description.Length - 4);
             if (tmp5.Description.EndsWith(" [RM]"))
-                tmp5.Description = tmp5.Description.Substring(0, tmp5.Description.Length - 7);
+                tmp5.Description = tmp5.Description.Substring(0, tmp5.Description.Length - 5);
             result.Add(tmp5);
             AddDetailsP_ID_5(obiekt.P_ID_5, tmp5, result);
             var tmp6 = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_6, "P_ID_6");
             tmp6.Description = documentation.GetElementDescriptionFromXmlSchema(tmp6.Name);
             if (tmp6.Description.EndsWith(" [A]"))
-                tmp6.Description = tmp6.Description.Substring(0, tmp6.Description.Length - 8);
+                tmp6.Description = tmp6.Description.Substring(0, tmp6.Description.Length - 4);
             if (tmp6.Description.EndsWith(" [RM]"))
-                tmp6.Description = tmp6.Description.Substring(0, tmp6.Description.Length - 7);
+                tmp6.Description = tmp6.Description.Substring(0, tmp6.Description.Length - 5);
             result.Add(tmp6);
             AddDetailsP_ID_6(obiekt.P_ID_6, tmp6, result);
             var tmp7 = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_7, "P_ID_7");
             tmp7.Description = documentation.GetElementDescriptionFromXmlSchema(tmp7.Name);
             if (tmp7.Description.EndsWith(" [A]"))
-                tmp7.Description = tmp7.Description.Substring(0, tmp7.Description.Length - 8);
+                tmp7.Description = tmp7.Description.Substring(0, tmp7.Description.Length - 4);
             if (tmp7.Description.EndsWith(" [RM]"))
-                tmp7.Description = tmp7.Description.Substring(0, tmp7.Description.Length - 7);
+                tmp7.Description = tmp7.Description.Substring(0, tmp7.Description.Length - 5);
             result.Add(tmp7);
             AddDetailsP_ID_7(obiekt.P_ID_7, tmp7, result);
             var tmp8 = new FormServiceTypes.InformacjaDodatkowaPozycja2Row(obiekt.P_ID_8, "P_ID_8");
             tmp8.Description = documentation.GetElementDescriptionFromXmlSchema(tmp8.Name);
             if (tmp8.Description.EndsWith(" [A]"))
-                tmp8.Description = tmp8.Description.Substring(0, tmp8.Description.Length - 8);
+                tmp8.Description = tmp8.Description.Substring(0, tmp8.Description.Length - 4);
             if (tmp8.Description.EndsWith(" [RM]"))
-                tmp8.Description = tmp8.Description.Substring(0, tmp8.Description.Length - 7);
+                tmp8.Description = tmp8.Description.Substring(0, tmp8.Description.Length - 5);
             result.Add(tmp8);
             AddDetailsP_ID_8(obiekt.P_ID_8, tmp8, result);
             var tmp9 = new FormServiceTypes.InformacjaDodatkowaPozycjaRow(obiekt.P_ID_9, "P_ID_9");
             tmp9.Description = documentation.GetElementDescriptionFromXmlSchema(tmp9.Name);
             if (tmp9.Description.EndsWith(" [A]"))
-                tmp9.Description = tmp9.Description.Substring(0, tmp9.Description.Length - 8);
+                tmp9.Description = tmp9.Description.Substring(0, tmp9.Description.Length - 4);
             if (tmp9.Description.EndsWith(" [RM]"))
-                tmp9.Description = tmp9.Description.Substring(0, tmp9.Description.Length - 7);
+                tmp9.Description = tmp9.Description.Substring(0, tmp9.Description.Length - 5);
             result.Add(tmp9);
             AddDetailsP_ID_9(obiekt.P_ID_9, tmp9, result);
             var tmp10 = new FormServiceTypes.InformacjaDodatkowaKwotaRow(obiekt.P_ID_10, "P_ID_10");
             tmp10.Description = documentation.GetElementDescriptionFromXmlSchema(tmp10.Name);
             if (tmp10.Description.EndsWith(" [A]"))
-                tmp10.Description = tmp10.Description.Substring(0, tmp10.Description.Length - 8);
+                tmp10.Description = tmp10.Description.Substring(0, tmp10.Description.Length - 4);
             if (tmp10.Description.EndsWith(" [RM]"))
-                tmp10.Description = tmp10.Description.Substring(0, tmp10.Description.Length - 7);
+                tmp10.Description = tmp10.Description.Substring(0, tmp10.Description.Length - 5);
             result.Add(tmp10);
             var tmp11 = new FormServiceTypes.InformacjaDodatkowaKwotaRow(obiekt.P_ID_11, "P_ID_11");
             tmp11.Description = documentation.GetElementDescriptionFromXmlSchema(tmp11.Name);
             if (tmp11.Description.EndsWith(" [A]"))
-                tmp11.Description = tmp11.Description.Substring(0, tmp11.Description.Length - 8);
+                tmp11.Description = tmp11.Description.Substring(0, tmp11.Description.Length - 4);
             if (tmp11.Description.EndsWith(" [RM]"))
-                tmp11.Description = tmp11.Description.Substring(0, tmp11.Description.Length - 7);
+                tmp11.Description = tmp11.Description.Substring(0, tmp11.Description.Length - 5);
             result.Add(tmp11);
             return result;
         }

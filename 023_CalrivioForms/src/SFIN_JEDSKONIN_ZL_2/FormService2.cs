@@ -622,16 +622,16 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
             IInformacjaDodatkowaRow row = new InformacjaDodatkowaKwotaRow(tinformacja.P_ID_1, "P_ID_1");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             row = new InformacjaDodatkowaPozycjaRow(tinformacja.P_ID_2, "P_ID_2");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             // The children of a position row go directly after their parent in the flat list. They
             // are created through the parent row, so the list order is parent first, then its
@@ -640,73 +640,73 @@ namespace Calrivio.Forms.SFIN_JEDSKONIN_ZL_2
             row = new InformacjaDodatkowaPozycjaRow(tinformacja.P_ID_3, "P_ID_3");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             GetInformacjaDodatkowaAsRows(tinformacja.P_ID_3, row, rows);
             row = new InformacjaDodatkowaPozycjaRow(tinformacja.P_ID_4, "P_ID_4");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             GetInformacjaDodatkowaAsRows(tinformacja.P_ID_4, row, rows);
             row = new InformacjaDodatkowaPozycjaRow(tinformacja.P_ID_5, "P_ID_5");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             GetInformacjaDodatkowaAsRows(tinformacja.P_ID_5, row, rows);
             row = new InformacjaDodatkowaPozycjaRow(tinformacja.P_ID_6, "P_ID_6");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             GetInformacjaDodatkowaAsRows(tinformacja.P_ID_6, row, rows);
             row = new InformacjaDodatkowaPozycjaRow(tinformacja.P_ID_7, "P_ID_7");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             GetInformacjaDodatkowaAsRows(tinformacja.P_ID_7, row, rows);
             // P_ID_8 uses the second position type, which has user items but no Pozostale field.
             row = new InformacjaDodatkowaPozycja2Row(tinformacja.P_ID_8, "P_ID_8");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             GetInformacjaDodatkowaAsRows(tinformacja.P_ID_8, row, rows);
             row = new InformacjaDodatkowaPozycjaRow(tinformacja.P_ID_9, "P_ID_9");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             GetInformacjaDodatkowaAsRows(tinformacja.P_ID_9, row, rows);
             row = new InformacjaDodatkowaKwotaRow(tinformacja.P_ID_10, "P_ID_10");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
             row = new InformacjaDodatkowaKwotaRow(tinformacja.P_ID_11, "P_ID_11");
             row.Description = schemaDoc.GetElementDescriptionFromXmlSchema(row.Name);
             if (row.Description.EndsWith(" w zÅ‚otych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 8);
+                row.Description = row.Description.Substring(0, row.Description.Length - 11);
             if (row.Description.EndsWith(" w zlotych"))
-                row.Description = row.Description.Substring(0, row.Description.Length - 7);
+                row.Description = row.Description.Substring(0, row.Description.Length - 10);
             rows.Add(row);
         }
 
